@@ -407,7 +407,7 @@ namespace _06image
             labelDx.Text = "dx = 0";
             labelDy.Text = "dy = 0";
             labelRotate.Text = "θ = 0";
-            for (int i = 0; i < 256 * 256; i++) form1.img[i] = form1.imf[i];
+            for (int i = 0; i < 256 * 256; i++) form1.img[i] = (float)form1.imf[i];
             form1.menuItemEReset_Click(sender, e);
         }
 
@@ -467,7 +467,7 @@ namespace _06image
             if (form1.imf.Length != 256 * 256)
             {
                 form1.imf = null;
-                form1.imf = new float[256 * 256];
+                form1.imf = new double[256 * 256];
                 for (int i = 0; i < 256 * 256; i++) form1.imf[i] = form1.img[i];
                 form1.imgsize = 256;
             }
@@ -656,7 +656,7 @@ namespace _06image
         {
             int nx = 256, ny = 256, nt = 256, na = 256;
             double be = 1.0;
-            float max, min;
+            double max, min;
             max = form1.max;
             min = form1.min;
             for (int ia = 0; ia < na; ia++)
@@ -697,7 +697,7 @@ namespace _06image
                 form1.pictureBoxDsp.Image = myBitmap;
                 form1.pictureBoxDsp.Refresh();
             }
-            for (int i = 0; i < nx * ny; i++) form1.img[i] = form1.imf[i];
+            for (int i = 0; i < nx * ny; i++) form1.img[i] = (float)form1.imf[i];
         }
         private void Filter(float[] xr, int nx, double pl)  // filter function
         {
@@ -856,7 +856,7 @@ namespace _06image
 
             nx = 256; ny = 256; nz = 256; nt = 256; // 画像
             dx = dy = zpix = 1.0;
-            float max, min;
+            double max, min;
             
             max = form1.max;
             min = form1.min;

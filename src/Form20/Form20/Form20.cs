@@ -24,7 +24,7 @@ namespace _06image
 
             for (int a = 0; a < 256 * 256; a++)
             {
-                form1.img[a] = form1.imf[a] = fr[a];
+                form1.imf[a] = form1.img[a] = fr[a];
             }
 
             form1.labelFname.Text = "実部 画像";
@@ -41,7 +41,7 @@ namespace _06image
 
             for (int a = 0; a < 256 * 256; a++)
             {
-                form1.img[a] = form1.imf[a] = fi[a];
+                form1.imf[a] = form1.img[a] = fi[a];
             }
 
             form1.labelFname.Text = "虚部 画像";
@@ -190,7 +190,7 @@ namespace _06image
             {
                 for (a = 0; a < 256 * 256; a++)
                 {
-                    form1.img[a] = form1.imf[a];
+                    form1.img[a] = (float)form1.imf[a];
                 }
             }
 
@@ -288,7 +288,7 @@ namespace _06image
             if (form1.imf.Length != 256 * 256)
             {
                 form1.imf = null;
-                form1.imf = new float[65536];
+                form1.imf = new double[65536];
                 for (int i = 0; i < 256 * 256; i++)
                 {
                     form1.imf[i] = form1.img[i];

@@ -98,6 +98,7 @@ namespace _06image
 
         private void buttonCancel_Click(object sender, EventArgs e)
         {
+            this.Close();
             base.Dispose();
         }
 
@@ -124,6 +125,7 @@ namespace _06image
                     this.form1.imf[num2] += ((this.umax - this.umin) * this.ran1()) + this.umin;
                 }
             }
+            this.Close();
             base.Dispose();
         }
 
@@ -142,6 +144,7 @@ namespace _06image
                 }
                 this.form1.imf[i] = this.poidev(this.form1.imf[i] * num2);
             }
+            this.Close();
             base.Dispose();
         }
 
@@ -165,6 +168,7 @@ namespace _06image
                 }
                 this.form1.imf[i] = Math.Log(num2 / num4);
             }
+            this.Close();
             base.Dispose();
         }
 
@@ -178,6 +182,7 @@ namespace _06image
                 int num4 = (int)(this.ny * this.ran1());
                 this.form1.imf[(num4 * this.nx) + num5] = (num * this.ran1()) + this.smin;
             }
+            this.Close();
             base.Dispose();
         }
 

@@ -101,6 +101,7 @@ namespace _06image
 			if (error_check_Cancel()){
 				return;
 			}
+            this.Close();
             this.Dispose();
         }
 
@@ -152,6 +153,7 @@ namespace _06image
 			form1.autoNx = checkBoxWidth.Checked;
 			form1.autoNy = checkBoxHeight.Checked;
 			form1.autoIt = checkBoxImageTyep.Checked;
+			this.Close();
 			this.Dispose();
         }
 		

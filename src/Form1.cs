@@ -90,12 +90,15 @@ namespace _06image
         //------------------------------
         private void menuItemFOpen_Click(object sender, EventArgs e)
         {
-            if (openFileDialog1.ShowDialog() != DialogResult.OK) return;
-            filename = openFileDialog1.FileName;
+            if (openFileDialog1.ShowDialog() == DialogResult.OK) openFile(openFileDialog1.FileName);
+        }
+
+        void openFile(string name)
+        {
+            filename = name;
             fileLen = (int)new FileInfo(filename).Length;
             autoSize();
-            readFile();
-            menuItemEReset_Click(sender, e);
+            menuItemFUpdataAll_Click(null, null);
             menuItemFUpdate.Enabled = toolStripButtonUpdate.Enabled = true;
             menuItemFUpdataAll.Enabled = toolStripButtonUpdateAll.Enabled = true;
             menuItemFEndian.Enabled = true;

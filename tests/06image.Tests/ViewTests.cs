@@ -1,0 +1,57 @@
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace _06image.Tests
+{
+    public class ViewTests : UI
+    {
+        void SetImage(int nx, int ny)
+        {
+            form1.nx = nx;
+            form1.ny = ny;
+            form1.imf = Enumerable.Range(0, nx * ny).Select(i => (double)(i % nx + i / nx)).ToArray();
+            form1.menuItemEReset_Click(null, null);
+        }
+
+        [Fact]
+        public void OriginalSizeShowsTheImageAndItsValues()
+        {
+            SetImage(300, 200);
+            form1.menuItemVOriginalSize.PerformClick();
+            Pump();
+            Form205org view = Application.OpenForms.OfType<Form205org>().Single();
+            Assert.True(form1.toolStripButtonOriginalSize.Checked);
+            Assert.Equal(new Size(300, 200), view.pictureBoxOriginalSize.Size);
+            Bitmap bm = (Bitmap)view.pictureBoxOriginalSize.Image;
+            Assert.Equal(Color.FromArgb(255, 255, 255), bm.GetPixel(299, 199));
+            Assert.Equal(Color.FromArgb(0, 0, 0), bm.GetPixel(0, 0));
+
+            typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(view.pictureBoxOriginalSize, new object[] { new MouseEventArgs(MouseButtons.None, 0, 10, 20, 0) });
+            Assert.Equal("Val : 30", ((ToolStripStatusLabel)Field(view, "toolStripStatusValue")).Text);
+            Click(view, "ToolStripMenuXPro");
+            Assert.Equal(Enumerable.Range(20, 300).Select(i => i.ToString()), Clipboard.GetText().Split('\n').Where(l => l != ""));
+
+            SetImage(100, 50);
+            Assert.Equal(new Size(100, 50), view.pictureBoxOriginalSize.Size);
+        }
+
+        [Fact]
+        public void BirdsEyeDrawsAndUnchecksWhenClosed()
+        {
+            SetImage(512, 512);
+            form1.toolStripButtonBev.PerformClick();
+            Pump();
+            Form5 view = Application.OpenForms.OfType<Form5>().Single();
+            Assert.True(form1.menuItemVBev.Checked);
+            Assert.NotNull(view.pictureBoxBev.Image);
+            view.Close();
+            Pump();
+            Assert.False(form1.menuItemVBev.Checked);
+            Assert.False(form1.toolStripButtonBev.Checked);
+        }
+    }
+}

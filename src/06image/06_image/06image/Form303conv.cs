@@ -136,6 +136,8 @@ namespace _06image
         private void mksf()
         {
             fwhm = (double)numericUpDownLSF.Value;
+            lsf = new double[nx];
+            psf = new double[nx * ny];
             for (int i = 0; i < nx; i++) lsf[i] = 0.0;
  
              switch (flag_sf)
@@ -352,6 +354,7 @@ namespace _06image
         private void buttonConvolution_Click(object sender, EventArgs e)
         {
             int i, j, k, l;
+            if (flag_sf != 0) mksf();
             int fw = nx, fh = ny;
             double[] image = new double[nx * ny];
             for (i = 0; i < nx * ny; i++) image[i] = form1.imf[i];

@@ -1,0 +1,58 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace _06image.Tests
+{
+    // issue 6: デモ画面の小さな誤り
+    public class SlipTests : UI
+    {
+        // ファイルを開いたときと同じく、n×n の画像を表示画像にする
+        void SetImage(int n, Func<int, int, double> f)
+        {
+            form1.n0 = 0;
+            form1.nx = form1.ny = n;
+            form1.fileLen = n * n * 4;
+            form1.imf = new double[n * n];
+            for (int j = 0; j < n; j++)
+                for (int i = 0; i < n; i++) form1.imf[j * n + i] = f(i - n / 2, j - n / 2);
+            form1.menuItemEReset_Click(null, null);
+        }
+
+        // 円板二つの模型
+        static double Disks(int x, int y, int n)
+        {
+            return (x * x + y * y < n * n * 9 / 64 ? 1 : 0) + ((x - n / 8) * (x - n / 8) + y * y < n * n / 64 ? 1 : 0);
+        }
+
+        static void SetValue(Form demo, string name, int value)
+        {
+            ((NumericUpDown)Field(demo, name)).Value = value;
+            Pump();
+        }
+
+        static double[] Row(double[] a, int w, int j)
+        {
+            return a.Skip(j * w).Take(w).ToArray();
+        }
+
+        [Fact]
+        public void ConvolutionFollowsTheImageSize()
+        {
+            SetImage(16, (x, y) => x == 0 && y == 0 ? 1 : 0);
+            Form303conv demo = Open<Form303conv>(form1.menuItemDConvolution);
+            SetValue(demo, "numericUpDownLSF", 4);
+            Click(demo, "buttonPSFgauss");
+            SetImage(32, (x, y) => x == 0 && y == 0 ? 1 : 0);
+            Click(demo, "toolStripGetImage");
+            Click(demo, "buttonConvolution");
+            Assert.Equal(1.0, form1.imf.Sum(), 2);
+            Assert.Equal(form1.imf.Max(), form1.imf[16 * 32 + 16]);
+            Click(demo, "toolStripLenaImage");
+            Click(demo, "buttonPSFgauss");
+            Assert.Equal(255, ((Bitmap)((PictureBox)Field(demo, "pictureBoxImage")).Image).GetPixel(64, 64).R);
+        }
+    }
+}

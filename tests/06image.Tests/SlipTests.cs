@@ -54,5 +54,18 @@ namespace _06image.Tests
             Click(demo, "buttonPSFgauss");
             Assert.Equal(255, ((Bitmap)((PictureBox)Field(demo, "pictureBoxImage")).Image).GetPixel(64, 64).R);
         }
+
+        [Fact]
+        public void FanBeamProjectsFewerAnglesThanRows()
+        {
+            SetImage(64, (x, y) => Disks(x, y, 64));
+            Form311reconfan demo = Open<Form311reconfan>(form1.menuItemDFan);
+            Click(demo, "buttonProjection");
+            double[] all = (double[])form1.imf.Clone();
+            SetValue(demo, "numericUpDownProjection", 16);
+            Click(demo, "buttonProjection");
+            Assert.Equal(16, form1.ny);
+            for (int j = 0; j < 16; j++) Assert.True(Rmse(Row(all, 64, 4 * j), Row(form1.imf, 64, j)) < 1e-9, "row " + j);
+        }
     }
 }

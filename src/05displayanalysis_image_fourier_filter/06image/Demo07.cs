@@ -354,9 +354,9 @@ namespace _06image
 			prj = new double[px*pa];
 			for ( int k=0 ; k<px*pa ; k++ ) prj[k] = 0;
 
-			sp = new double[px+pa+2];
-			n1 = new int[px+pa+2];
-			n2 = new int[px+pa+2];
+			sp = new double[nx+ny+2];
+			n1 = new int[nx+ny+2];
+			n2 = new int[nx+ny+2];
 
 			for ( int j=0 ; j<pa ; j++ )
 			{

@@ -67,5 +67,20 @@ namespace _06image.Tests
             Assert.Equal(16, form1.ny);
             for (int j = 0; j < 16; j++) Assert.True(Rmse(Row(all, 64, 4 * j), Row(form1.imf, 64, j)) < 1e-9, "row " + j);
         }
+
+        [Fact]
+        public void FanBeamFbpTwiceInARow()
+        {
+            SetImage(64, (x, y) => Disks(x, y, 64));
+            double[] phantom = (double[])form1.imf.Clone();
+            Form311reconfan demo = Open<Form311reconfan>(form1.menuItemDFan);
+            Click(demo, "buttonProjection");
+            Click(demo, "buttonFanPara");
+            Click(demo, "buttonFBP");
+            double[] first = (double[])form1.imf.Clone();
+            Assert.True(Rmse(phantom, first) < 0.2, "RMSE " + Rmse(phantom, first));
+            Click(demo, "buttonFBP");
+            Assert.Equal(first, form1.imf);
+        }
     }
 }

@@ -544,7 +544,7 @@ namespace _06image
 
 		void BackProjection( object sender, EventArgs ev )
 		{			
-			px = nx*zp;
+			int px = nx*zp;
 			pa = (int)numericUpDownProjection.Value;
 
 			int px0;

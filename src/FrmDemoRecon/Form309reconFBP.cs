@@ -244,6 +244,7 @@ namespace _06image
 				fr[i] = form1.imf[i];
 			}
 
+			prz = null;
 			forward_projection(sender, e);
 
 			form1.n0 = 0;

@@ -82,5 +82,23 @@ namespace _06image.Tests
             Click(demo, "buttonFBP");
             Assert.Equal(first, form1.imf);
         }
+
+        [Fact]
+        public void FbpSecondProjectionWithAnotherCount()
+        {
+            Form309reconfbp demo = Open<Form309reconfbp>(form1.menuItemDFBP);
+            Timer timer = (Timer)Field(demo, "timer_bp");
+            SetValue(demo, "numericUpDownProjection", 32);
+            foreach (string b in new[] { "buttonProjection", "button1DFFT", "buttonRampFiltering", "button1DIFT", "buttonBackProjection" }) Click(demo, b);
+            Pump(() => !timer.Enabled, 30000);
+            Click(demo, "toolStripSheppImage");
+            SetValue(demo, "numericUpDownProjection", 16);
+            Click(demo, "buttonProjection");
+            Click(demo, "buttonBackProjection");
+            Pump(() => !timer.Enabled, 30000);
+            // フィルタなしの逆投影は負にならない
+            Assert.True(form1.imf.Min() >= 0, "min " + form1.imf.Min());
+            Assert.True(form1.imf.Max() > 0);
+        }
     }
 }

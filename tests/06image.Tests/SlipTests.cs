@@ -100,5 +100,19 @@ namespace _06image.Tests
             Assert.True(form1.imf.Min() >= 0, "min " + form1.imf.Min());
             Assert.True(form1.imf.Max() > 0);
         }
+
+        [Fact]
+        public void ArtWith64ProjectionsStaysBounded()
+        {
+            Form312reconaart demo = Open<Form312reconaart>(form1.menuItemDAart);
+            double[] phantom = (double[])form1.imf.Clone();
+            SetValue(demo, "numericUpDownProjection", 64);
+            Click(demo, "buttonMakeProjection");
+            SetValue(demo, "numericUpDownIteration", 64);
+            Click(demo, "buttonAuto");
+            Assert.True(form1.imf.Max() < 10 && form1.imf.Min() > -10, "range " + form1.imf.Min() + ".." + form1.imf.Max());
+            double start = Rmse(phantom, phantom.Select(v => 1.0).ToArray());
+            Assert.True(Rmse(phantom, form1.imf) < start / 2, "RMSE " + Rmse(phantom, form1.imf) + " from " + start);
+        }
     }
 }

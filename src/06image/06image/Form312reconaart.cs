@@ -557,7 +557,7 @@ namespace _06image
             }
             for (ix = 0; ix < nx * ny; ix++)
             {
-                im1[ix] /= pa;
+                im1[ix] /= nx;
             }
         }
 

@@ -114,5 +114,19 @@ namespace _06image.Tests
             double start = Rmse(phantom, phantom.Select(v => 1.0).ToArray());
             Assert.True(Rmse(phantom, form1.imf) < start / 2, "RMSE " + Rmse(phantom, form1.imf) + " from " + start);
         }
+
+        [Fact]
+        public void OsemCounterRestartsAfterNewProjection()
+        {
+            SetImage(32, (x, y) => Disks(x, y, 32));
+            Form316reconosem demo = Open<Form316reconosem>(form1.menuItemDOSEM);
+            Click(demo, "buttonMakeProjection");
+            SetValue(demo, "numericUpDownIteration", 19);
+            Click(demo, "buttonAuto");
+            Label iteration = (Label)Field(demo, "labelIteration"), subset = (Label)Field(demo, "labelProjection");
+            Assert.Equal("回数 - 1 セット - 3", iteration.Text + " " + subset.Text);
+            Click(demo, "buttonMakeProjection");
+            Assert.Equal("回数 - 0 セット - 0", iteration.Text + " " + subset.Text);
+        }
     }
 }

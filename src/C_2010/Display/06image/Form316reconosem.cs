@@ -258,7 +258,7 @@ namespace _06image
 			{
 				im0[i] = 1.0;
 			}
-			ni = 0;
+			nn = 0;
 			draw_iteration_number();
 		}
 

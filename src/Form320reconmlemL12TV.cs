@@ -174,6 +174,7 @@ namespace _06image {
             reset_array();
             for (int j = 0; j < nx * ny; j++) {
                 prj[j] = fre[j] = form1.imf[j];
+                im0[j] = 1.0;
             }
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;

@@ -128,5 +128,32 @@ namespace _06image.Tests
             Click(demo, "buttonMakeProjection");
             Assert.Equal("回数 - 0 セット - 0", iteration.Text + " " + subset.Text);
         }
+
+        [Fact]
+        public void MlemAfterNoiseOnTheProjections()
+        {
+            SetImage(32, (x, y) => Disks(x, y, 32));
+            Form320reconmlemL12TV demo = Open<Form320reconmlemL12TV>(form1.menuItemDMLEML12TV);
+            Click(demo, "buttonMakeProjection");
+            // 雑音の画面が出たら、ガウス雑音を既定の強さで加える
+            Timer ok = new Timer { Interval = 50 };
+            ok.Tick += (s, e) =>
+            {
+                Form390addnoise d = Application.OpenForms.OfType<Form390addnoise>().FirstOrDefault();
+                if (d == null || (double)Field(d, "aave") == 0) return;
+                ok.Stop();
+                ((Button)Field(d, "buttonOKGauss")).PerformClick();
+            };
+            ok.Start();
+            Click(demo, "toolStripAddNoise");
+            ok.Dispose();
+            // 雑音の画面は Close せず Dispose で閉じるので、Mono では他の画面が無効のまま残る
+            form1.Enabled = demo.Enabled = true;
+            Button run = (Button)Field(demo, "buttonAuto");
+            run.PerformClick();
+            Pump(() => run.Enabled, 10000);
+            Assert.True(run.Enabled);
+            Assert.True(form1.imf.Max() > 0, "all zero");
+        }
     }
 }

@@ -496,7 +496,7 @@ namespace _06image
 
 			this.form1.Text = "デモ - [バタワースフィルタ]";
 			this.form1.labelSize.Text = "[ " + nx.ToString() + "x" + ny.ToString() + " float ]";
-			this.form1.labelFname.Text = "2次元フーリエ変換（実部画像）";
+			this.form1.labelFname.Text = "2次元フーリエ逆変換（実部画像）";
 
 			this.form1.menuItemEReset_Click(sender, e);
 

@@ -155,5 +155,14 @@ namespace _06image.Tests
             Assert.True(run.Enabled);
             Assert.True(form1.imf.Max() > 0, "all zero");
         }
+
+        [Fact]
+        public void ButterworthNamesTheInverseTransform()
+        {
+            Form305butfil demo = Open<Form305butfil>(form1.menuItemDButterworth);
+            Click(demo, "buttonFFT");
+            Click(demo, "buttonIFT");
+            Assert.Equal("2次元フーリエ逆変換（実部画像）", form1.labelFname.Text);
+        }
     }
 }

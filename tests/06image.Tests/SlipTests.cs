@@ -1,0 +1,168 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace _06image.Tests
+{
+    // issue 6: デモ画面の小さな誤り
+    public class SlipTests : UI
+    {
+        // ファイルを開いたときと同じく、n×n の画像を表示画像にする
+        void SetImage(int n, Func<int, int, double> f)
+        {
+            form1.n0 = 0;
+            form1.nx = form1.ny = n;
+            form1.fileLen = n * n * 4;
+            form1.imf = new double[n * n];
+            for (int j = 0; j < n; j++)
+                for (int i = 0; i < n; i++) form1.imf[j * n + i] = f(i - n / 2, j - n / 2);
+            form1.menuItemEReset_Click(null, null);
+        }
+
+        // 円板二つの模型
+        static double Disks(int x, int y, int n)
+        {
+            return (x * x + y * y < n * n * 9 / 64 ? 1 : 0) + ((x - n / 8) * (x - n / 8) + y * y < n * n / 64 ? 1 : 0);
+        }
+
+        static void SetValue(Form demo, string name, int value)
+        {
+            ((NumericUpDown)Field(demo, name)).Value = value;
+            Pump();
+        }
+
+        static double[] Row(double[] a, int w, int j)
+        {
+            return a.Skip(j * w).Take(w).ToArray();
+        }
+
+        [Fact]
+        public void ConvolutionFollowsTheImageSize()
+        {
+            SetImage(16, (x, y) => x == 0 && y == 0 ? 1 : 0);
+            Form303conv demo = Open<Form303conv>(form1.menuItemDConvolution);
+            SetValue(demo, "numericUpDownLSF", 4);
+            Click(demo, "buttonPSFgauss");
+            SetImage(32, (x, y) => x == 0 && y == 0 ? 1 : 0);
+            Click(demo, "toolStripGetImage");
+            Click(demo, "buttonConvolution");
+            Assert.Equal(1.0, form1.imf.Sum(), 2);
+            Assert.Equal(form1.imf.Max(), form1.imf[16 * 32 + 16]);
+            Click(demo, "toolStripLenaImage");
+            Click(demo, "buttonPSFgauss");
+            Assert.Equal(255, ((Bitmap)((PictureBox)Field(demo, "pictureBoxImage")).Image).GetPixel(64, 64).R);
+        }
+
+        [Fact]
+        public void FanBeamProjectsFewerAnglesThanRows()
+        {
+            SetImage(64, (x, y) => Disks(x, y, 64));
+            Form311reconfan demo = Open<Form311reconfan>(form1.menuItemDFan);
+            Click(demo, "buttonProjection");
+            double[] all = (double[])form1.imf.Clone();
+            SetValue(demo, "numericUpDownProjection", 16);
+            Click(demo, "buttonProjection");
+            Assert.Equal(16, form1.ny);
+            for (int j = 0; j < 16; j++) Assert.True(Rmse(Row(all, 64, 4 * j), Row(form1.imf, 64, j)) < 1e-9, "row " + j);
+        }
+
+        [Fact]
+        public void FanBeamFbpTwiceInARow()
+        {
+            SetImage(64, (x, y) => Disks(x, y, 64));
+            double[] phantom = (double[])form1.imf.Clone();
+            Form311reconfan demo = Open<Form311reconfan>(form1.menuItemDFan);
+            Click(demo, "buttonProjection");
+            Click(demo, "buttonFanPara");
+            Click(demo, "buttonFBP");
+            double[] first = (double[])form1.imf.Clone();
+            Assert.True(Rmse(phantom, first) < 0.2, "RMSE " + Rmse(phantom, first));
+            Click(demo, "buttonFBP");
+            Assert.Equal(first, form1.imf);
+        }
+
+        [Fact]
+        public void FbpSecondProjectionWithAnotherCount()
+        {
+            Form309reconfbp demo = Open<Form309reconfbp>(form1.menuItemDFBP);
+            Timer timer = (Timer)Field(demo, "timer_bp");
+            SetValue(demo, "numericUpDownProjection", 32);
+            foreach (string b in new[] { "buttonProjection", "button1DFFT", "buttonRampFiltering", "button1DIFT", "buttonBackProjection" }) Click(demo, b);
+            Pump(() => !timer.Enabled, 30000);
+            Click(demo, "toolStripSheppImage");
+            SetValue(demo, "numericUpDownProjection", 16);
+            Click(demo, "buttonProjection");
+            Click(demo, "buttonBackProjection");
+            Pump(() => !timer.Enabled, 30000);
+            // フィルタなしの逆投影は負にならない
+            Assert.True(form1.imf.Min() >= 0, "min " + form1.imf.Min());
+            Assert.True(form1.imf.Max() > 0);
+        }
+
+        [Fact]
+        public void ArtWith64ProjectionsStaysBounded()
+        {
+            Form312reconaart demo = Open<Form312reconaart>(form1.menuItemDAart);
+            double[] phantom = (double[])form1.imf.Clone();
+            SetValue(demo, "numericUpDownProjection", 64);
+            Click(demo, "buttonMakeProjection");
+            SetValue(demo, "numericUpDownIteration", 64);
+            Click(demo, "buttonAuto");
+            Assert.True(form1.imf.Max() < 10 && form1.imf.Min() > -10, "range " + form1.imf.Min() + ".." + form1.imf.Max());
+            double start = Rmse(phantom, phantom.Select(v => 1.0).ToArray());
+            Assert.True(Rmse(phantom, form1.imf) < start / 2, "RMSE " + Rmse(phantom, form1.imf) + " from " + start);
+        }
+
+        [Fact]
+        public void OsemCounterRestartsAfterNewProjection()
+        {
+            SetImage(32, (x, y) => Disks(x, y, 32));
+            Form316reconosem demo = Open<Form316reconosem>(form1.menuItemDOSEM);
+            Click(demo, "buttonMakeProjection");
+            SetValue(demo, "numericUpDownIteration", 19);
+            Click(demo, "buttonAuto");
+            Label iteration = (Label)Field(demo, "labelIteration"), subset = (Label)Field(demo, "labelProjection");
+            Assert.Equal("回数 - 1 セット - 3", iteration.Text + " " + subset.Text);
+            Click(demo, "buttonMakeProjection");
+            Assert.Equal("回数 - 0 セット - 0", iteration.Text + " " + subset.Text);
+        }
+
+        [Fact]
+        public void MlemAfterNoiseOnTheProjections()
+        {
+            SetImage(32, (x, y) => Disks(x, y, 32));
+            Form320reconmlemL12TV demo = Open<Form320reconmlemL12TV>(form1.menuItemDMLEML12TV);
+            Click(demo, "buttonMakeProjection");
+            // 雑音の画面が出たら、ガウス雑音を既定の強さで加える
+            Timer ok = new Timer { Interval = 50 };
+            ok.Tick += (s, e) =>
+            {
+                Form390addnoise d = Application.OpenForms.OfType<Form390addnoise>().FirstOrDefault();
+                if (d == null || (double)Field(d, "aave") == 0) return;
+                ok.Stop();
+                ((Button)Field(d, "buttonOKGauss")).PerformClick();
+            };
+            ok.Start();
+            Click(demo, "toolStripAddNoise");
+            ok.Dispose();
+            // 雑音の画面は Close せず Dispose で閉じるので、Mono では他の画面が無効のまま残る
+            form1.Enabled = demo.Enabled = true;
+            Button run = (Button)Field(demo, "buttonAuto");
+            run.PerformClick();
+            Pump(() => run.Enabled, 10000);
+            Assert.True(run.Enabled);
+            Assert.True(form1.imf.Max() > 0, "all zero");
+        }
+
+        [Fact]
+        public void ButterworthNamesTheInverseTransform()
+        {
+            Form305butfil demo = Open<Form305butfil>(form1.menuItemDButterworth);
+            Click(demo, "buttonFFT");
+            Click(demo, "buttonIFT");
+            Assert.Equal("2次元フーリエ逆変換（実部画像）", form1.labelFname.Text);
+        }
+    }
+}

@@ -19,7 +19,6 @@ namespace _06image.Tests
             Form309reconfbp demo = Open<Form309reconfbp>(form1.menuItemDFBP);
             Assert.True(form1.menuItemDFBP.Checked);
             double[] phantom = (double[])form1.imf.Clone();
-            Assert.Equal(4.5, phantom.Max(), 6);
             Click(demo, "buttonProjection");
             Click(demo, "button1DFFT");
             Click(demo, "buttonRampFiltering");

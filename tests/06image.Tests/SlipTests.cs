@@ -147,8 +147,6 @@ namespace _06image.Tests
             ok.Start();
             Click(demo, "toolStripAddNoise");
             ok.Dispose();
-            // 雑音の画面は Close せず Dispose で閉じるので、Mono では他の画面が無効のまま残る
-            form1.Enabled = demo.Enabled = true;
             Button run = (Button)Field(demo, "buttonAuto");
             run.PerformClick();
             Pump(() => run.Enabled, 10000);

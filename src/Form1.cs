@@ -179,146 +179,133 @@ namespace _06image
             }
         }
 
-        //------------------------------
-        //表示
-        //------------------------------
-        private void menuItemVOriginalSize_Click(object sender, EventArgs e)
-        {
-            if (menuItemVOriginalSize.Checked)
-            {
-                form205.Activate();
-                return;
-            }
-            form205 = new Form205org();
-            form205.form1 = this;
-            form205.Show();
-            menuItemVOriginalSize.Checked = toolStripButtonOriginalSize.Checked = true;
-            if (imf != null) display();
-        }
-
-        private void menuItemVBev_Click(object sender, EventArgs e)
-        {
-            if (menuItemVBev.Checked)
-            {
-                form5.Activate();
-                return;
-            }
-            form5 = new Form5();
-            form5.form1 = this;
-            form5.Show();
-            menuItemVBev.Checked = toolStripButtonBev.Checked = true;
-            if (imf != null) display();
-        }
-
-        //------------------------------
-        //デモ
-        //------------------------------
-        void openDemo(ToolStripMenuItem item, Func<Form> make)
+        //メニューの項目で開く画面（開いていれば前面に）
+        void openForm(ToolStripMenuItem item, Func<Form> make)
         {
             if (item.Checked)
             {
                 ((Form)item.Tag).Activate();
                 return;
             }
-            Form demo = make();
-            item.Tag = demo;
+            Form form = make();
+            item.Tag = form;
             item.Checked = true;
-            demo.Show();
+            form.Show();
         }
 
+        //------------------------------
+        //表示
+        //------------------------------
+        private void menuItemVOriginalSize_Click(object sender, EventArgs e)
+        {
+            openForm(menuItemVOriginalSize, () => form205 = new Form205org { form1 = this });
+            toolStripButtonOriginalSize.Checked = true;
+            if (imf != null) display();
+        }
+
+        private void menuItemVBev_Click(object sender, EventArgs e)
+        {
+            openForm(menuItemVBev, () => form5 = new Form5 { form1 = this });
+            toolStripButtonBev.Checked = true;
+            if (imf != null) display();
+        }
+
+        //------------------------------
+        //デモ
+        //------------------------------
         private void menuItemDCalc_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDCalc, () => new Form300calc { form1 = this });
+            openForm(menuItemDCalc, () => new Form300calc { form1 = this });
         }
 
         private void menuItemDBinarize_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDBinarize, () => new Form301bin { form1 = this });
+            openForm(menuItemDBinarize, () => new Form301bin { form1 = this });
         }
 
         private void menuItemDSpatialfilter_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDSpatialfilter, () => new Form302spfil { form1 = this });
+            openForm(menuItemDSpatialfilter, () => new Form302spfil { form1 = this });
         }
 
         private void menuItemDConvolution_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDConvolution, () => new Form303conv { form1 = this });
+            openForm(menuItemDConvolution, () => new Form303conv { form1 = this });
         }
 
         private void menuItemDFourier_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDFourier, () => new Form304fft { form1 = this });
+            openForm(menuItemDFourier, () => new Form304fft { form1 = this });
         }
 
         private void menuItemDButterworth_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDButterworth, () => new Form305butfil { form1 = this });
+            openForm(menuItemDButterworth, () => new Form305butfil { form1 = this });
         }
 
         private void menuItemDResampling_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDResampling, () => new Form307resamp { form1 = this });
+            openForm(menuItemDResampling, () => new Form307resamp { form1 = this });
         }
 
         private void menuItemDFourierMethod_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDFourierMethod, () => new Form308reconft { form1 = this });
+            openForm(menuItemDFourierMethod, () => new Form308reconft { form1 = this });
         }
 
         private void menuItemDFBP_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDFBP, () => new Form309reconfbp { form1 = this });
+            openForm(menuItemDFBP, () => new Form309reconfbp { form1 = this });
         }
 
         private void menuItemDMLEM_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDMLEM, () => new Form310reconmlem { form1 = this });
+            openForm(menuItemDMLEM, () => new Form310reconmlem { form1 = this });
         }
 
         private void menuItemDFan_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDFan, () => new Form311reconfan { form1 = this });
+            openForm(menuItemDFan, () => new Form311reconfan { form1 = this });
         }
 
         private void menuItemDAart_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDAart, () => new Form312reconaart { form1 = this });
+            openForm(menuItemDAart, () => new Form312reconaart { form1 = this });
         }
 
         private void menuItemDMart_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDMart, () => new Form313reconmart { form1 = this });
+            openForm(menuItemDMart, () => new Form313reconmart { form1 = this });
         }
 
         private void menuItemDMsirt_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDMsirt, () => new Form315reconmsirt { form1 = this });
+            openForm(menuItemDMsirt, () => new Form315reconmsirt { form1 = this });
         }
 
         private void menuItemDOSEM_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDOSEM, () => new Form316reconosem { form1 = this });
+            openForm(menuItemDOSEM, () => new Form316reconosem { form1 = this });
         }
 
         private void menuItemDGM_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDGM, () => new Form317recongm { form1 = this });
+            openForm(menuItemDGM, () => new Form317recongm { form1 = this });
         }
 
         private void menuItemDSDM_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDSDM, () => new Form318reconsdm { form1 = this });
+            openForm(menuItemDSDM, () => new Form318reconsdm { form1 = this });
         }
 
         private void menuItemDCGM_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDCGM, () => new Form319reconcgm { form1 = this });
+            openForm(menuItemDCGM, () => new Form319reconcgm { form1 = this });
         }
 
         private void menuItemDMLEML12TV_Click(object sender, EventArgs e)
         {
-            openDemo(menuItemDMLEML12TV, () => new Form320reconmlemL12TV { form1 = this });
+            openForm(menuItemDMLEML12TV, () => new Form320reconmlemL12TV { form1 = this });
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -39,7 +38,5 @@ namespace _06image.Tests
             Pump(() => auto.Enabled && (worker == null || !worker.IsBusy), 120000);
             Pump();
         }
-
-        protected static double Mean(double[] a) { return a.Average(); }
     }
 }

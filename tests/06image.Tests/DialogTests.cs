@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -6,20 +5,6 @@ namespace _06image.Tests
 {
     public class DialogTests : UI
     {
-        // ShowDialog の間にダイアログのボタンを押すタイマー
-        static void ClickWhenShown<T>(string button) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialog == null) return;
-                timer.Stop();
-                ((Button)Field(dialog, button)).PerformClick();
-            };
-            timer.Start();
-        }
-
         [Fact]
         public void AddNoiseTwiceLeavesEveryWindowEnabled()
         {
@@ -27,7 +12,7 @@ namespace _06image.Tests
             for (int k = 0; k < 2; k++)
             {
                 double[] before = (double[])form1.imf.Clone();
-                ClickWhenShown<Form390addnoise>("buttonOKGauss");
+                WhenShown<Form390addnoise>(d => ((Button)Field(d, "buttonOKGauss")).PerformClick());
                 Click(demo, "toolStripAddNoise");
                 Assert.NotEqual(before, form1.imf);
                 Assert.True(demo.Enabled);
@@ -38,7 +23,7 @@ namespace _06image.Tests
         [Fact]
         public void SizeDialogOkLeavesForm1Enabled()
         {
-            ClickWhenShown<Form101size>("buttonOK");
+            WhenShown<Form101size>(d => ((Button)Field(d, "buttonOK")).PerformClick());
             Click(form1, "menuItemFSize");
             Assert.True(form1.Enabled);
         }

@@ -58,20 +58,15 @@ namespace _06image.Tests
             }
             File.WriteAllBytes(path, data);
             OpenFile();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            WhenShown<Form101size>(dialog =>
             {
-                Form101size dialog = Application.OpenForms.OfType<Form101size>().FirstOrDefault(f => f.Visible);
-                if (dialog == null) return;
-                timer.Stop();
                 ((ComboBox)Field(dialog, "comboBoxImageType")).SelectedIndex = 3;
                 foreach (string c in new[] { "checkBoxHeader", "checkBoxWidth", "checkBoxHeight", "checkBoxImageTyep" }) ((CheckBox)Field(dialog, c)).Checked = false;
                 ((TextBox)Field(dialog, "textBoxHeader")).Text = "16";
                 ((TextBox)Field(dialog, "textBoxWidth")).Text = "64";
                 ((TextBox)Field(dialog, "textBoxHeight")).Text = "48";
                 ((Button)Field(dialog, "buttonOK")).PerformClick();
-            };
-            timer.Start();
+            });
             Click(form1, "menuItemFSize");
             Assert.Equal("[ 64x48 ushort ]", form1.labelSize.Text);
             Assert.Equal(256, form1.imf[1]);

@@ -72,7 +72,7 @@ namespace _06image.Tests
             Form302spfil demo = Open<Form302spfil>(form1.menuItemDSpatialfilter);
             double[] phantom = (double[])form1.imf.Clone();
             Click(demo, "button3x3filter");
-            Assert.Equal(Mean(phantom), Mean(form1.imf), 9);
+            Assert.Equal(phantom.Average(), form1.imf.Average(), 9);
             Assert.True(TotalVariation(form1.imf, 256) < TotalVariation(phantom, 256));
             Click(demo, "button3x3reset");
             Assert.Equal(phantom, form1.imf);
@@ -116,7 +116,7 @@ namespace _06image.Tests
             Click(demo, "buttonButterworth");
             Click(demo, "buttonIFT");
             Assert.InRange(form1.imf.Max(), 3.6, 3.8);
-            Assert.Equal(Mean(phantom), Mean(form1.imf), 9);
+            Assert.Equal(phantom.Average(), form1.imf.Average(), 9);
         }
 
         [Fact]

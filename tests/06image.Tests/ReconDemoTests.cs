@@ -34,7 +34,7 @@ namespace _06image.Tests
             Assert.Equal(auto, form1.imf);
             Run(demo, 9);
             Assert.True(Rmse(phantom, form1.imf) < 0.35, "RMSE " + Rmse(phantom, form1.imf));
-            Assert.Equal(Mean(phantom), Mean(form1.imf), 3);
+            Assert.Equal(phantom.Average(), form1.imf.Average(), 3);
         }
 
         [Fact]

@@ -136,17 +136,8 @@ namespace _06image.Tests
             Form320reconmlemL12TV demo = Open<Form320reconmlemL12TV>(form1.menuItemDMLEML12TV);
             Click(demo, "buttonMakeProjection");
             // 雑音の画面が出たら、ガウス雑音を既定の強さで加える
-            Timer ok = new Timer { Interval = 50 };
-            ok.Tick += (s, e) =>
-            {
-                Form390addnoise d = Application.OpenForms.OfType<Form390addnoise>().FirstOrDefault();
-                if (d == null || (double)Field(d, "aave") == 0) return;
-                ok.Stop();
-                ((Button)Field(d, "buttonOKGauss")).PerformClick();
-            };
-            ok.Start();
+            WhenShown<Form390addnoise>(d => ((Button)Field(d, "buttonOKGauss")).PerformClick(), d => (double)Field(d, "aave") != 0);
             Click(demo, "toolStripAddNoise");
-            ok.Dispose();
             Button run = (Button)Field(demo, "buttonAuto");
             run.PerformClick();
             Pump(() => run.Enabled, 10000);

@@ -44,6 +44,20 @@ namespace _06image.Tests
             return Application.OpenForms.OfType<T>().Single();
         }
 
+        // ShowDialog の間に、ダイアログが出たら（ready が成り立ったら）act を一度だけ行うタイマー
+        protected static void WhenShown<T>(Action<T> act, Func<T, bool> ready = null) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null || (ready != null && !ready(dialog))) return;
+                timer.Dispose();
+                act(dialog);
+            };
+            timer.Start();
+        }
+
         protected static object Field(object o, string name)
         {
             return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);

@@ -169,11 +169,12 @@ namespace _06image
 
         private void menuItemFSize_Click(object sender, EventArgs e)
         {
-            string before = n0 + " " + nx + " " + ny + " " + imgType + " " + imgSign;
+            Func<string> settings = () => n0 + " " + nx + " " + ny + " " + imgType + " " + imgSign;
+            string before = settings();
             Form101size form101 = new Form101size();
             form101.form1 = this;
             form101.ShowDialog();
-            if (menuItemFUpdate.Enabled && before != n0 + " " + nx + " " + ny + " " + imgType + " " + imgSign)
+            if (menuItemFUpdate.Enabled && before != settings())
             {
                 menuItemFUpdataAll_Click(sender, e);
             }

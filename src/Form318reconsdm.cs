@@ -123,6 +123,7 @@ namespace _06image {
             pa = (int)numericUpDownProjection.Value;
             pr0 = new double[px * pa];
             rt1 = new double[px * pa];
+            if (prj.Length != px * pa) prj = new double[px * pa];
         }
         private void buttonMakeProjection_Click(object sender, EventArgs e) {
             forward_projection(sender, e);

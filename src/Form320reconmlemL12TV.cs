@@ -89,6 +89,7 @@ namespace _06image {
                 im0[j] = 1.0;
             }
             numericUpDownProjection.Maximum = pa * 10;
+            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
             numericUpDownProjection.Value = pa;
         }
 
@@ -102,6 +103,7 @@ namespace _06image {
             }
             draw_image(sender, e, org, nx, ny);
             numericUpDownProjection.Maximum = pa * 10;
+            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
             numericUpDownProjection.Value = pa;
         }
 
@@ -130,6 +132,7 @@ namespace _06image {
             form1.labelSize.Text = "[ 256x256 float ]";
             form1.menuItemEReset_Click(sender, e);
             numericUpDownProjection.Maximum = pa * 10;
+            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
             numericUpDownProjection.Value = pa;
         }
 
@@ -162,6 +165,7 @@ namespace _06image {
             form1.labelSize.Text = "[ 512x512 float ]";
             form1.menuItemEReset_Click(sender, e);
             numericUpDownProjection.Maximum = pa * 10;
+            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
             numericUpDownProjection.Value = pa;
         }
 
@@ -177,6 +181,7 @@ namespace _06image {
                 im0[j] = 1.0;
             }
             numericUpDownProjection.Maximum = pa * 10;
+            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
             numericUpDownProjection.Value = pa;
             form1.menuItemEReset_Click(sender, e);
         }
@@ -192,6 +197,7 @@ namespace _06image {
             pa = (int)numericUpDownProjection.Value;
             pr0 = new double[px * pa];
             rt1 = new double[px * pa];
+            if (prj.Length != px * pa) prj = new double[px * pa];
             cx = new int[pa * nx * ny];
             c0 = new double[pa * nx * ny];
             c1 = new double[pa * nx * ny];
@@ -534,6 +540,9 @@ namespace _06image {
                             c0[ia * nx * ny + iy * nx + ie] = cwt[0];
                             c1[ia * nx * ny + iy * nx + ie] = cwt[1];
                             c2[ia * nx * ny + iy * nx + ie] = cwt[2];
+                        }
+                        else { // 検出器の外：前の角度範囲の重みを残さない
+                            c0[ia * nx * ny + iy * nx + ie] = c1[ia * nx * ny + iy * nx + ie] = c2[ia * nx * ny + iy * nx + ie] = 0;
                         }
                     }
                 }

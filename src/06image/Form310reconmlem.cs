@@ -66,6 +66,7 @@ namespace _06image
             }
 
             numericUpDownProjection.Maximum = pa * 10;
+            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
             numericUpDownProjection.Value = pa;
         }
 
@@ -83,6 +84,7 @@ namespace _06image
             draw_image(sender, e, org, nx, ny);
 
             numericUpDownProjection.Maximum = pa * 10;
+            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
             numericUpDownProjection.Value = pa;
         }
 
@@ -117,6 +119,7 @@ namespace _06image
 
             form1.menuItemEReset_Click(sender, e);
             numericUpDownProjection.Maximum = pa * 10;
+            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
             numericUpDownProjection.Value = pa;
         }
 
@@ -157,6 +160,7 @@ namespace _06image
             form1.menuItemEReset_Click(sender, e);
 
             numericUpDownProjection.Maximum = pa * 10;
+            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
             numericUpDownProjection.Value = pa;
         }
 
@@ -173,9 +177,11 @@ namespace _06image
             for (int i = 0; i < nx * ny; i++)
             {
                 prj[i] = fre[i] = form1.imf[i];
+                im0[i] = 1.0;
             }
 
             numericUpDownProjection.Maximum = pa * 10;
+            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
             numericUpDownProjection.Value = pa;
 
             form1.menuItemEReset_Click(sender, e);
@@ -195,6 +201,7 @@ namespace _06image
             pa = (int)numericUpDownProjection.Value;
             pr0 = new double[px * pa];
             rt1 = new double[px * pa];
+            if (prj.Length != px * pa) prj = new double[px * pa];
             cx = new int[pa * nx * ny];
             c0 = new double[pa * nx * ny];
             c1 = new double[pa * nx * ny];
@@ -409,6 +416,10 @@ namespace _06image
                             c0[k * nx * ny + y * nx + x] = c[0];
                             c1[k * nx * ny + y * nx + x] = c[1];
                             c2[k * nx * ny + y * nx + x] = c[2];
+                        }
+                        else
+                        {   //検出器の外：前の角度範囲の重みを残さない
+                            c0[k * nx * ny + y * nx + x] = c1[k * nx * ny + y * nx + x] = c2[k * nx * ny + y * nx + x] = 0.0;
                         }
                     }
                 }

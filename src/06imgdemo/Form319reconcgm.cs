@@ -210,6 +210,7 @@ namespace _06image
             pa = (int)numericUpDownProjection.Value;
             pr0 = new double[px * pa];
             rt1 = new double[px * pa];
+            if (prj.Length != px * pa) prj = new double[px * pa];
         }
         /// <summary>
         /// 投影

@@ -620,7 +620,7 @@ namespace _06image
                             h = x - jp;
                             p[0] = 0;
                             p[2] = 0;
-                            y = jp - 0.5;
+                            y = -0.5;
                             if ((d = y - (h - (u - r) * 0.5)) > 0.0)
                             {
                                 p[0] = r / (2.0 * u) + d / u;
@@ -630,7 +630,7 @@ namespace _06image
                                 p[0] = d * d / (2.0 * u * r);
                             }
 
-                            y = jp + 0.5;
+                            y = 0.5;
                             if ((d = h + (u - r) * 0.5 - y) > 0.0)
                             {
                                 p[2] = r / (2.0 * u) + d / u;

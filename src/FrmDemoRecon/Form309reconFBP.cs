@@ -92,6 +92,7 @@ namespace _06image
 			for (int i = 0; i < nx * ny; i++) {
 				org[i] = prj[i] = fr[i] = form1.imf[i];
 			}
+			prz = null;
 			numericUpDownProjection.Maximum = pa * 4;
 			numericUpDownProjection.Value = pa;
 
@@ -151,6 +152,7 @@ namespace _06image
 
 			form1.menuItemEReset_Click(sender, e);
 
+			prz = null;
 			numericUpDownProjection.Maximum = pa * 4;
 			numericUpDownProjection.Value = pa;
 
@@ -192,6 +194,7 @@ namespace _06image
 
 			form1.menuItemEReset_Click(sender, e);
 
+			prz = null;
 			numericUpDownProjection.Maximum = pa * 4;
 			numericUpDownProjection.Value = pa;
 
@@ -214,6 +217,7 @@ namespace _06image
 				prj[i] = fr[i] = form1.imf[i];
 			}
 
+			prz = null;
 			numericUpDownProjection.Maximum = pa * 4;
 			numericUpDownProjection.Value = pa;
 
@@ -231,6 +235,10 @@ namespace _06image
 		private void numericUpDownProjection_ValueChanged(object sender, EventArgs e)
 		{
 			pa = (int)numericUpDownProjection.Value;
+			if (prj.Length != px * pa) {
+				prj = new double[px * pa];
+				prz = null;
+			}
 		}
 
 		private void buttonProjection2Pi_Click(object sender, EventArgs e)
@@ -240,6 +248,7 @@ namespace _06image
 			px = form1.nx;
 			pa = (int)numericUpDownProjection.Value;
 
+			fr = new double[nx * ny];
 			for (int i = 0; i < nx * ny; i++) {
 				fr[i] = form1.imf[i];
 			}
@@ -262,6 +271,12 @@ namespace _06image
 
 		private void buttonReal_Click(object sender, EventArgs e)
 		{
+			if (prz == null) {
+				zp = (int)numericUpDownZeroPadding.Value;
+				pz = px * zp;
+				zero_padding();
+			}
+
 			form1.nx = px;
 			form1.ny = pa;
 			form1.imf = new double[px * pa];
@@ -278,6 +293,12 @@ namespace _06image
 
 		private void buttonImaginary_Click(object sender, EventArgs e)
 		{
+			if (prz == null) {
+				zp = (int)numericUpDownZeroPadding.Value;
+				pz = px * zp;
+				zero_padding();
+			}
+
 			form1.nx = px;
 			form1.ny = pa;
 			form1.imf = new double[px * pa];

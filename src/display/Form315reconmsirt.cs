@@ -152,6 +152,7 @@ namespace _06image
             this.reset_array();
             for (int i = 0; i < nx * ny; i++)
                 prj[i] = fre[i] = form1.imf[i];
+            for (int i = 0; i < nx * ny; i++) im0[i] = 1.0;
             numericUpDownProjection.Maximum = pa * 4;
             numericUpDownProjection.Value = pa;
             form1.menuItemEReset_Click(sender, e);
@@ -170,6 +171,7 @@ namespace _06image
             pa = (int)numericUpDownProjection.Value;
             pr0 = new double[px * pa];
             rt1 = new double[px * pa];
+            if (prj.Length != px * pa) prj = new double[px * pa];
         }
 
         private void buttonMakeProjection_Click(object sender, EventArgs e)

@@ -91,6 +91,13 @@ namespace _06image.Tests
             Click(demo, "buttonConvolution");
             Assert.InRange(form1.imf.Max(), 4.1, 4.22);
             Assert.Equal(phantom.Sum(), form1.imf.Sum(), 6);
+            // 256×256 で PSF を作り、512×512 の画像にしてから PSF の絵を押す
+            Click(demo, "buttonPSFgauss");
+            Click(demo, "toolStripLenaImage");
+            Click(demo, "pictureBoxImage");
+            Assert.Equal(512 * 512, form1.imf.Length);
+            Assert.Equal(1.0, form1.imf.Sum(), 9);
+            Assert.Equal(form1.imf.Max(), form1.imf[256 * 512 + 256]);
         }
 
         [Fact]
@@ -103,6 +110,27 @@ namespace _06image.Tests
             Assert.InRange(form1.imf[128 * 256 + 128] / phantom.Sum(), 1 - 1e-7, 1 + 1e-7);
             Click(demo, "button2DIFT");
             Assert.True(phantom.Zip(form1.imf, (a, b) => Math.Abs(a - b)).Max() < 1e-6);
+        }
+
+        [Fact]
+        public void FourierTakesPartsOfAnotherSize()
+        {
+            SetImage(16, (x, y) => 1);
+            Form304fft demo = Open<Form304fft>(form1.menuItemDFourier);
+            SetImage(32, (x, y) => x + y);
+            Click(demo, "toolStripGetImagRee");
+            Click(demo, "pictureBoxImaginary");
+            Assert.Equal(new double[32 * 32], form1.imf);
+            SetImage(64, (x, y) => x);
+            Click(demo, "toolStripGetImageIm");
+            Click(demo, "pictureBoxReal");
+            Assert.Equal(new double[64 * 64], form1.imf);
+            // 実部を表示したまま、大きい画像に雑音を加えて実部にする
+            SetImage(128, (x, y) => 1);
+            WhenShown<Form390addnoise>(d => ((Button)Field(d, "buttonOKGauss")).PerformClick(), d => (double)Field(d, "aave") != 0);
+            Click(demo, "toolStripAddNoise");
+            Click(demo, "pictureBoxImaginary");
+            Assert.Equal(new double[128 * 128], form1.imf);
         }
 
         [Fact]
@@ -131,6 +159,15 @@ namespace _06image.Tests
             Assert.Equal(128, form1.ny);
             double[] every2nd = Enumerable.Range(0, 128 * 128).Select(i => phantom[(i / 128) * 2 * 256 + (i % 128) * 2]).ToArray();
             Assert.Equal(every2nd, form1.imf);
+            // sinc 補間で、標本点が元の画素に重なるとき
+            SetImage(16, (x, y) => Disks(x, y, 16));
+            double[] disks = form1.imf;
+            Click(demo, "toolStripGetImage");
+            Set(demo, "numericUpDownPixel", 1);
+            Set(demo, "numericUpDownImageSize", 16);
+            ((RadioButton)Field(demo, "radioButtonSinc")).Checked = true;
+            Click(demo, "buttonResampling");
+            Assert.True(disks.Zip(form1.imf, (a, b) => Math.Abs(a - b)).Max() < 1e-9);
         }
     }
 }

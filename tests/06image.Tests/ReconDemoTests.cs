@@ -132,5 +132,105 @@ namespace _06image.Tests
             Run(demo, 1);
             Assert.All(form1.imf, v => Assert.True(v > 0 && !double.IsInfinity(v), v.ToString()));
         }
+
+        // 16×16 の円板の画像を表示して、Demo メニューの項目 item からデモを開き、投影数を 16 にする
+        Form Demo(string item)
+        {
+            SetImage(16, (x, y) => Disks(x, y, 16));
+            ((ToolStripMenuItem)Field(form1, item)).PerformClick();
+            Pump();
+            Form demo = Application.OpenForms.Cast<Form>().Single(f => f != form1);
+            Set(demo, "numericUpDownProjection", 16);
+            return demo;
+        }
+
+        [Fact]
+        public void FbpFollowsTheCountAndTheImage()
+        {
+            Form309reconfbp demo = Open<Form309reconfbp>(form1.menuItemDFBP);
+            double[] phantom = (double[])form1.imf.Clone();
+            Click(demo, "buttonReal"); // 変換前の実部は投影そのもの
+            Assert.Equal(phantom, form1.imf);
+            SetImage(32, (x, y) => Disks(x, y, 32));
+            Click(demo, "toolStripGetImage");
+            Set(demo, "numericUpDownProjection", 64);
+            Click(demo, "buttonProjection");
+            Click(demo, "buttonProjection"); // 行より多い投影の画像を、もう一度投影する
+            Assert.Equal(new[] { 32, 64 }, new[] { form1.nx, form1.ny });
+            Click(demo, "button1DFFT");
+            Set(demo, "numericUpDownProjection", 128);
+            Click(demo, "buttonRampFiltering");
+            Assert.Equal(new[] { 32, 128 }, new[] { form1.nx, form1.ny });
+            Click(demo, "button1DFFT");
+            Click(demo, "toolStripSheppImage");
+            Click(demo, "buttonRampFiltering");
+            Assert.Equal(new[] { 256, 256 }, new[] { form1.nx, form1.ny });
+        }
+
+        // 2 のべき乗でない数でも、投影（サブセット）を一度ずつ使う
+        [Theory]
+        [InlineData("menuItemDAart", "numericUpDownProjection")]
+        [InlineData("menuItemDMart", "numericUpDownProjection")]
+        [InlineData("menuItemDOSEM", "numericUpDownSubset")]
+        public void SubsetOrderUsesEachOnce(string item, string count)
+        {
+            Form demo = Demo(item);
+            Set(demo, count, 12);
+            Assert.Equal(Enumerable.Range(0, 12), ((int[])Field(demo, "sub")).OrderBy(v => v));
+        }
+
+        // 投影を作った後で投影数を 32 に増やし、作り直さずに一回分を手で進める
+        [Theory]
+        [InlineData("menuItemDMLEM", "buttonProjection buttonRatio")]
+        [InlineData("menuItemDAart", "buttonProjection buttonRatio buttonBackproj buttonTimes buttonProjection buttonRatio")]
+        [InlineData("menuItemDMart", "buttonProjection buttonRatio buttonBackproj buttonTimes buttonProjection buttonRatio")]
+        [InlineData("menuItemDMsirt", "buttonProjection buttonRatio")]
+        [InlineData("menuItemDOSEM", "buttonProjection buttonRatio")]
+        [InlineData("menuItemDGM", "buttonProjection buttonRatio")]
+        [InlineData("menuItemDSDM", "buttonPrimary")]
+        [InlineData("menuItemDCGM", "buttonGradient")]
+        [InlineData("menuItemDMLEML12TV", "buttonProjection buttonRatio")]
+        public void StepsAfterRaisingTheCount(string item, string steps)
+        {
+            Form demo = Demo(item);
+            Click(demo, "buttonMakeProjection");
+            Set(demo, "numericUpDownProjection", 32);
+            foreach (string step in steps.Split(' ')) Click(demo, step);
+        }
+
+        // 投影数（32）のまま別の大きさの画像を取り、0〜2π にする：重みによる投影が作成した投影と一致する
+        [Theory]
+        [InlineData("menuItemDMLEM")]
+        [InlineData("menuItemDOSEM")]
+        [InlineData("menuItemDMLEML12TV")]
+        public void WeightsFollowTheImageAndTheAngles(string item)
+        {
+            Form demo = Demo(item);
+            Set(demo, "numericUpDownProjection", 32);
+            SetImage(32, (x, y) => 1);
+            Click(demo, "toolStripGetImage");
+            if (demo is Form316reconosem) Set(demo, "numericUpDownSubset", 1);
+            ((RadioButton)Field(demo, "radioButton2Pi")).Checked = true;
+            Click(demo, "buttonMakeProjection");
+            double[] made = form1.imf;
+            Click(demo, "buttonProjection");
+            Assert.True(Rmse(made, form1.imf) < 1e-9, "RMSE " + Rmse(made, form1.imf));
+        }
+
+        // 乗算型の方法：投影に雑音を加えてから、そのまま繰り返す
+        [Theory]
+        [InlineData("menuItemDMLEM")]
+        [InlineData("menuItemDMart")]
+        [InlineData("menuItemDMsirt")]
+        [InlineData("menuItemDOSEM")]
+        public void IteratesAfterNoiseOnTheProjections(string item)
+        {
+            Form demo = Demo(item);
+            Click(demo, "buttonMakeProjection");
+            WhenShown<Form390addnoise>(d => ((Button)Field(d, "buttonOKGauss")).PerformClick(), d => (double)Field(d, "aave") != 0);
+            Click(demo, "toolStripAddNoise");
+            Run(demo, 1);
+            Assert.True(form1.imf.Max() > 0, "all zero");
+        }
     }
 }

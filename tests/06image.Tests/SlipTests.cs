@@ -9,24 +9,6 @@ namespace _06image.Tests
     // issue 6: デモ画面の小さな誤り
     public class SlipTests : UI
     {
-        // ファイルを開いたときと同じく、n×n の画像を表示画像にする
-        void SetImage(int n, Func<int, int, double> f)
-        {
-            form1.n0 = 0;
-            form1.nx = form1.ny = n;
-            form1.fileLen = n * n * 4;
-            form1.imf = new double[n * n];
-            for (int j = 0; j < n; j++)
-                for (int i = 0; i < n; i++) form1.imf[j * n + i] = f(i - n / 2, j - n / 2);
-            form1.menuItemEReset_Click(null, null);
-        }
-
-        // 円板二つの模型
-        static double Disks(int x, int y, int n)
-        {
-            return (x * x + y * y < n * n * 9 / 64 ? 1 : 0) + ((x - n / 8) * (x - n / 8) + y * y < n * n / 64 ? 1 : 0);
-        }
-
         static void SetValue(Form demo, string name, int value)
         {
             ((NumericUpDown)Field(demo, name)).Value = value;

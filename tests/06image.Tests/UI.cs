@@ -58,16 +58,35 @@ namespace _06image.Tests
             timer.Start();
         }
 
+        // ファイルを開いたときと同じく、n×n の画像を表示画像にする
+        protected void SetImage(int n, Func<int, int, double> f)
+        {
+            form1.n0 = 0;
+            form1.nx = form1.ny = n;
+            form1.fileLen = n * n * 4;
+            form1.imf = new double[n * n];
+            for (int j = 0; j < n; j++)
+                for (int i = 0; i < n; i++) form1.imf[j * n + i] = f(i - n / 2, j - n / 2);
+            form1.menuItemEReset_Click(null, null);
+        }
+
+        // 円板二つの模型
+        protected static double Disks(int x, int y, int n)
+        {
+            return (x * x + y * y < n * n * 9 / 64 ? 1 : 0) + ((x - n / 8) * (x - n / 8) + y * y < n * n / 64 ? 1 : 0);
+        }
+
         protected static object Field(object o, string name)
         {
             return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
-        // 名前でボタンを押す
+        // 名前でボタン（や絵）を押す
         protected static void Click(Form form, string name)
         {
             object c = Field(form, name);
             if (c is Button) ((Button)c).PerformClick();
+            else if (c is Control) typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
             else ((ToolStripItem)c).PerformClick();
             Pump();
         }

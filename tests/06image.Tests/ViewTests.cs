@@ -34,6 +34,9 @@ namespace _06image.Tests
             Assert.Equal("Val : 30", ((ToolStripStatusLabel)Field(view, "toolStripStatusValue")).Text);
             Click(view, "ToolStripMenuXPro");
             Assert.Equal(Enumerable.Range(20, 300).Select(i => i.ToString()), Clipboard.GetText().Split('\n').Where(l => l != ""));
+            Click(view, "toolStripMenuCopy");
+            // 画像のコピーが断面のテキストを置き換える（Mono のクリップボードは画像を返さない）
+            Assert.False(Clipboard.ContainsText());
 
             SetImage(100, 50);
             Assert.Equal(new Size(100, 50), view.pictureBoxOriginalSize.Size);

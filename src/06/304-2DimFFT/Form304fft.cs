@@ -87,6 +87,11 @@ namespace _06image
             {
                 org[i] = fr[i] = form1.imf[i];
             }
+            if (fi.Length != nx * ny)
+            {   //大きさの違う虚部は0にする
+                fi = new double[nx * ny];
+                ori = new double[rx * ry];
+            }
 
             //実部画像を表示
             dnum = 1;
@@ -118,6 +123,11 @@ namespace _06image
             for (int i = 0; i < nx * ny; i++)
             {
                 ori[i] = fi[i] = form1.imf[i];
+            }
+            if (fr.Length != nx * ny)
+            {   //大きさの違う実部は0にする
+                fr = new double[nx * ny];
+                org = new double[rx * ry];
             }
 
             //虚部画像を表示
@@ -320,6 +330,8 @@ namespace _06image
                     fi[i] = form1.imf[i];
                 }
             }
+            if (fr.Length != nx * ny) fr = new double[nx * ny];
+            if (fi.Length != nx * ny) fi = new double[nx * ny];
             //クリアして
             form1.menuItemEReset_Click(sender, e);
 

@@ -201,6 +201,7 @@ namespace _06image
             for (int i = 0; i < nx * ny; i++)
             {
                 prj[i] = fre[i] = form1.imf[i];
+                im0[i] = 1.0;
             }
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
@@ -223,6 +224,7 @@ namespace _06image
             pa = (int)numericUpDownProjection.Value;
             pr0 = new double[px * pa];
             rt1 = new double[px * pa];
+            if (prj.Length != px * pa) prj = new double[px * pa];
             define_subset_sequence();
             nn = 0;
             draw_iteration_number();
@@ -370,6 +372,9 @@ namespace _06image
                 m /= 2;
                 r *= 2;
             }
+            bool[] used = new bool[pa];    // 2のべき乗でないとき、残りの投影を順に加える
+            for (int i = 0; i < iii; i++) used[sub[i]] = true;
+            for (int i = 0; i < pa; i++) if (!used[i]) sub[iii++] = i;
         }
 
         private void draw_image(object s, EventArgs e, double[] img, int x, int y)

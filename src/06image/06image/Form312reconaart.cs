@@ -210,6 +210,7 @@ namespace _06image
             pa = (int)numericUpDownProjection.Value;
             pr0 = new double[px * pa];
             rt1 = new double[px * pa];
+            if (prj.Length != px * pa) prj = new double[px * pa];
             define_subset_sequence();
 
             nn = 0;
@@ -360,6 +361,9 @@ namespace _06image
                     sub[i++] = sub[l] + j / 2;
                 }
             }
+            bool[] used = new bool[pa];    // 2のべき乗でないとき、残りの投影を順に加える
+            for (int l = 0; l < i; l++) used[sub[l]] = true;
+            for (int l = 0; l < pa; l++) if (!used[l]) sub[i++] = l;
         }
 
         private void draw_image(object s, EventArgs e, double[] img, int x, int y)

@@ -390,13 +390,13 @@ namespace _06image
                                     x_f[i] = 0.0;
                                     for (int j = 0; j < nx; j++)
                                     {
-                                        x_f[i] += form1.imf[i * nx + j] * Math.Sin(Math.PI * (xx - j)) / (Math.PI * (xx - j));
+                                        x_f[i] += form1.imf[i * nx + j] * (xx == j ? 1.0 : Math.Sin(Math.PI * (xx - j)) / (Math.PI * (xx - j)));
                                     }
                                 }
                                 double yy_f = 0.0;
                                 for (int i = 0; i < ny; i++)
                                 {
-                                    yy_f += x_f[i] * Math.Sin(Math.PI * (yy - i)) / (Math.PI * (yy - i));
+                                    yy_f += x_f[i] * (yy == i ? 1.0 : Math.Sin(Math.PI * (yy - i)) / (Math.PI * (yy - i)));
                                 }
                                 fr[y * nx2 + x] = yy_f;
                             }

@@ -428,6 +428,7 @@ namespace _06image
         private void pictureBoxImage_Click(object sender, EventArgs e)
         {
             int i;
+            if (flag_sf != 0) mksf(); else psf = new double[nx * ny];
             if (psf != null)
             {
                 form1.imf = null;

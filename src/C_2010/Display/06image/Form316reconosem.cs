@@ -110,6 +110,7 @@ namespace _06image
 				im0[i] = 1.0;
 			}
 			numericUpDownProjection.Maximum = Convert.ToDecimal(pa * 10);
+			if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
 			numericUpDownProjection.Value = Convert.ToDecimal(pa);
 			define_subset_sequence();
 			nn = 0;
@@ -128,6 +129,7 @@ namespace _06image
 			}
 			draw_image(sender, e, org, nx, ny);
 			numericUpDownProjection.Maximum = Convert.ToDecimal(pa * 10);
+			if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
 			numericUpDownProjection.Value = Convert.ToDecimal(pa);
 			define_subset_sequence();
 			nn = 0;
@@ -159,6 +161,7 @@ namespace _06image
 			form1.labelSize.Text = "[ 256x256 float ]";
 			form1.menuItemEReset_Click(sender, e);
 			numericUpDownProjection.Maximum = Convert.ToDecimal(pa * 10);
+			if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
 			numericUpDownProjection.Value = Convert.ToDecimal(pa);
 			define_subset_sequence();
 			nn = 0;
@@ -196,6 +199,7 @@ namespace _06image
 			form1.labelSize.Text = "[ 512x512 float ]";
 			form1.menuItemEReset_Click(sender, e);
 			numericUpDownProjection.Maximum = Convert.ToDecimal(pa * 10);
+			if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
 			numericUpDownProjection.Value = Convert.ToDecimal(pa);
 			define_subset_sequence();
 			nn = 0;
@@ -213,8 +217,10 @@ namespace _06image
 			for (int i = 0; i < nx * ny; i++)
 			{
 				prj[i] = fre[i] = form1.imf[i];
+				im0[i] = 1.0;
 			}
 			numericUpDownProjection.Maximum = Convert.ToDecimal(pa * 10);
+			if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
 			numericUpDownProjection.Value = Convert.ToDecimal(pa);
 			form1.menuItemEReset_Click(sender, e);
 			define_subset_sequence();
@@ -240,6 +246,7 @@ namespace _06image
 			pa=(int)numericUpDownProjection.Value;
 			pr0 = new double[px * pa];
 			rt1 = new double[px * pa];
+			if (prj.Length != px * pa) prj = new double[px * pa];
 			define_subset_sequence();
 			nn = 0;
 			draw_iteration_number();
@@ -436,6 +443,9 @@ namespace _06image
 				k = k / 2;
 				l = l * 2;
 			}
+			bool[] used = new bool[ss];    // 2のべき乗でないとき、残りのサブセットを順に加える
+			for (m = 0; m < iii; m++) used[sub[m]] = true;
+			for (m = 0; m < ss; m++) if (!used[m]) { sub[iii] = m; iii++; }
 		}
 
 		private void draw_image(object s, System.EventArgs e, double[] img, int x, int y)
@@ -519,6 +529,10 @@ namespace _06image
 						c0[m * nx * ny + j * nx + i] = s1[0];
 						c1[m * nx * ny + j * nx + i] = s1[1];
 						c2[m * nx * ny + j * nx + i] = s1[2];
+					}
+					else
+					{	// 検出器の外：前の角度範囲の重みを残さない
+						c0[m * nx * ny + j * nx + i] = c1[m * nx * ny + j * nx + i] = c2[m * nx * ny + j * nx + i] = 0.0;
 					}
 				}
 			}

@@ -144,7 +144,7 @@ namespace _06image
             this.ToolStripMenuYPro});
 			this.contextMenuStrip1.Name = "contextMenuStrip1";
 			this.contextMenuStrip1.Size = new System.Drawing.Size(229, 70);
-			this.contextMenuStrip1.Click += new System.EventHandler(this.contextMenuStrip1_Click);
+			this.toolStripMenuCopy.Click += new System.EventHandler(this.contextMenuStrip1_Click);
 			// 
 			// toolStripMenuCopy
 			// 

@@ -263,6 +263,7 @@ namespace _06image
             pa = (int)numericUpDownProjection.Value;		// 投影数を取得
             pr0 = new double[px * pa];                      // 作業用配列の確保
             rt1 = new double[px * pa];        
+            if (prj.Length != px * pa) prj = new double[px * pa];
         }
 
         /// <summary>投影を作成するボタンが押された時のイベント</summary>

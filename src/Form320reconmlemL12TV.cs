@@ -89,7 +89,7 @@ namespace _06image {
                 im0[j] = 1.0;
             }
             numericUpDownProjection.Maximum = pa * 10;
-            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
+            if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
             numericUpDownProjection.Value = pa;
         }
 
@@ -103,7 +103,7 @@ namespace _06image {
             }
             draw_image(sender, e, org, nx, ny);
             numericUpDownProjection.Maximum = pa * 10;
-            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
+            if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
             numericUpDownProjection.Value = pa;
         }
 
@@ -132,7 +132,7 @@ namespace _06image {
             form1.labelSize.Text = "[ 256x256 float ]";
             form1.menuItemEReset_Click(sender, e);
             numericUpDownProjection.Maximum = pa * 10;
-            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
+            if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
             numericUpDownProjection.Value = pa;
         }
 
@@ -165,7 +165,7 @@ namespace _06image {
             form1.labelSize.Text = "[ 512x512 float ]";
             form1.menuItemEReset_Click(sender, e);
             numericUpDownProjection.Maximum = pa * 10;
-            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
+            if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
             numericUpDownProjection.Value = pa;
         }
 
@@ -181,7 +181,7 @@ namespace _06image {
                 im0[j] = 1.0;
             }
             numericUpDownProjection.Maximum = pa * 10;
-            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
+            if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
             numericUpDownProjection.Value = pa;
             form1.menuItemEReset_Click(sender, e);
         }

@@ -66,7 +66,7 @@ namespace _06image
             }
 
             numericUpDownProjection.Maximum = pa * 10;
-            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
+            if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
             numericUpDownProjection.Value = pa;
         }
 
@@ -84,7 +84,7 @@ namespace _06image
             draw_image(sender, e, org, nx, ny);
 
             numericUpDownProjection.Maximum = pa * 10;
-            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
+            if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
             numericUpDownProjection.Value = pa;
         }
 
@@ -119,7 +119,7 @@ namespace _06image
 
             form1.menuItemEReset_Click(sender, e);
             numericUpDownProjection.Maximum = pa * 10;
-            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
+            if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
             numericUpDownProjection.Value = pa;
         }
 
@@ -160,7 +160,7 @@ namespace _06image
             form1.menuItemEReset_Click(sender, e);
 
             numericUpDownProjection.Maximum = pa * 10;
-            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
+            if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
             numericUpDownProjection.Value = pa;
         }
 
@@ -181,7 +181,7 @@ namespace _06image
             }
 
             numericUpDownProjection.Maximum = pa * 10;
-            if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
+            if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
             numericUpDownProjection.Value = pa;
 
             form1.menuItemEReset_Click(sender, e);

@@ -110,7 +110,7 @@ namespace _06image
 				im0[i] = 1.0;
 			}
 			numericUpDownProjection.Maximum = Convert.ToDecimal(pa * 10);
-			if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
+			if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
 			numericUpDownProjection.Value = Convert.ToDecimal(pa);
 			define_subset_sequence();
 			nn = 0;
@@ -129,7 +129,7 @@ namespace _06image
 			}
 			draw_image(sender, e, org, nx, ny);
 			numericUpDownProjection.Maximum = Convert.ToDecimal(pa * 10);
-			if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
+			if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
 			numericUpDownProjection.Value = Convert.ToDecimal(pa);
 			define_subset_sequence();
 			nn = 0;
@@ -161,7 +161,7 @@ namespace _06image
 			form1.labelSize.Text = "[ 256x256 float ]";
 			form1.menuItemEReset_Click(sender, e);
 			numericUpDownProjection.Maximum = Convert.ToDecimal(pa * 10);
-			if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
+			if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
 			numericUpDownProjection.Value = Convert.ToDecimal(pa);
 			define_subset_sequence();
 			nn = 0;
@@ -199,7 +199,7 @@ namespace _06image
 			form1.labelSize.Text = "[ 512x512 float ]";
 			form1.menuItemEReset_Click(sender, e);
 			numericUpDownProjection.Maximum = Convert.ToDecimal(pa * 10);
-			if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
+			if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
 			numericUpDownProjection.Value = Convert.ToDecimal(pa);
 			define_subset_sequence();
 			nn = 0;
@@ -220,7 +220,7 @@ namespace _06image
 				im0[i] = 1.0;
 			}
 			numericUpDownProjection.Maximum = Convert.ToDecimal(pa * 10);
-			if (numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す
+			if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
 			numericUpDownProjection.Value = Convert.ToDecimal(pa);
 			form1.menuItemEReset_Click(sender, e);
 			define_subset_sequence();

@@ -127,8 +127,7 @@ namespace _06image.Tests
             Assert.Equal(new double[64 * 64], form1.imf);
             // 実部を表示したまま、大きい画像に雑音を加えて実部にする
             SetImage(128, (x, y) => 1);
-            WhenShown<Form390addnoise>(d => ((Button)Field(d, "buttonOKGauss")).PerformClick(), d => (double)Field(d, "aave") != 0);
-            Click(demo, "toolStripAddNoise");
+            AddGaussNoise(demo);
             Click(demo, "pictureBoxImaginary");
             Assert.Equal(new double[128 * 128], form1.imf);
         }

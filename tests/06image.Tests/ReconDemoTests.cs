@@ -227,8 +227,7 @@ namespace _06image.Tests
         {
             Form demo = Demo(item);
             Click(demo, "buttonMakeProjection");
-            WhenShown<Form390addnoise>(d => ((Button)Field(d, "buttonOKGauss")).PerformClick(), d => (double)Field(d, "aave") != 0);
-            Click(demo, "toolStripAddNoise");
+            AddGaussNoise(demo);
             Run(demo, 1);
             Assert.True(form1.imf.Max() > 0, "all zero");
         }

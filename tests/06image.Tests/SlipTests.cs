@@ -117,9 +117,7 @@ namespace _06image.Tests
             SetImage(32, (x, y) => Disks(x, y, 32));
             Form320reconmlemL12TV demo = Open<Form320reconmlemL12TV>(form1.menuItemDMLEML12TV);
             Click(demo, "buttonMakeProjection");
-            // 雑音の画面が出たら、ガウス雑音を既定の強さで加える
-            WhenShown<Form390addnoise>(d => ((Button)Field(d, "buttonOKGauss")).PerformClick(), d => (double)Field(d, "aave") != 0);
-            Click(demo, "toolStripAddNoise");
+            AddGaussNoise(demo);
             Button run = (Button)Field(demo, "buttonAuto");
             run.PerformClick();
             Pump(() => run.Enabled, 10000);

@@ -76,6 +76,13 @@ namespace _06image.Tests
             return (x * x + y * y < n * n * 9 / 64 ? 1 : 0) + ((x - n / 8) * (x - n / 8) + y * y < n * n / 64 ? 1 : 0);
         }
 
+        // ノイズの追加を押し、雑音の画面が出たら、ガウス雑音を既定の強さで加える
+        protected static void AddGaussNoise(Form demo)
+        {
+            WhenShown<Form390addnoise>(d => ((Button)Field(d, "buttonOKGauss")).PerformClick(), d => (double)Field(d, "aave") != 0);
+            Click(demo, "toolStripAddNoise");
+        }
+
         protected static object Field(object o, string name)
         {
             return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);

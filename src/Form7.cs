@@ -510,22 +510,22 @@ namespace _06image
                         ix2 = (ix2 + nx) % nx;
                         double y = ny / 2 - (i - nx / 2) * st - (ny / 2 - j) * ct - dy;
                         int iy = (int)Math.Floor(y), iy2 = iy + 1; double ly = y - iy, ly2 = 1 - ly;
-                        int ix3 = ix, ix2_ = ix, ix_ = ix2, ix2_2 = ix2;
+                        int jx = ix, kx = ix, jx2 = ix2, kx2 = ix2;
                         if (iy < 0 || iy >= ny)
                         {
                             iy = (iy + ny) % ny;
-                            ix3 = (nx - ix + nx) % nx;
-                            ix_ = (nx - ix2 + nx) % nx;
+                            jx = (nx - ix + nx) % nx;
+                            jx2 = (nx - ix2 + nx) % nx;
                         }
                         if (iy2 < 0 || iy2 >= ny)
                         {
                             iy2 = (iy2 + ny) % ny;
-                            ix2_ = (nx - ix + nx) % nx;
-                            ix2_2 = (nx - ix2 + nx) % nx;
+                            kx = (nx - ix + nx) % nx;
+                            kx2 = (nx - ix2 + nx) % nx;
                         }
                         form1.img[j * nx + i]
-                            = (float)(ly2 * lx2 * form1.imf[iy * nx + ix3] + ly2 * lx * form1.imf[iy * nx + ix_]
-                                + ly * lx2 * form1.imf[iy2 * nx + ix2_] + ly * lx * form1.imf[iy2 * nx + ix2_2]);
+                            = (float)(ly2 * lx2 * form1.imf[iy * nx + jx] + ly2 * lx * form1.imf[iy * nx + jx2]
+                                + ly * lx2 * form1.imf[iy2 * nx + kx] + ly * lx * form1.imf[iy2 * nx + kx2]);
                     }
                 }
             }

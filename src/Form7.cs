@@ -587,7 +587,7 @@ namespace _06image
         private void make_cij_xct()
         {
             int ia, ja, i, jp, id;
-            double pi, dx, y, x, si, co, d, u, r, h;
+            double ra, yy, y, x, si, co, d, u, r, h;
             double[] p = new double[3];
             int ch = 256, nx = 256; // 画像サイズ
 
@@ -603,18 +603,18 @@ namespace _06image
             for (i = 0; i < 256; ++i)
             {
                 progressBar1.Value = 100 * i / 256;
-                pi = pi2pi * Math.PI * i / 256;
-                si = Math.Sin(pi);
-                co = Math.Cos(pi);
+                ra = pi2pi * Math.PI * i / 256;
+                si = Math.Sin(ra);
+                co = Math.Cos(ra);
                 if (Math.Abs(si) > Math.Abs(co)) { u = Math.Abs(si); r = Math.Abs(co); }
                 else { u = Math.Abs(co); r = Math.Abs(si); }
                 for (ia = 0; ia < 256; ++ia)
                 {
-                    dx = 256 / 2 - ia;
+                    yy = 256 / 2 - ia;
                     for (ja = 0; ja < 256; ++ja)
                     {
                         jp = ja - 256 / 2;
-                        x = jp * co + dx * si; jp = (int)Math.Floor(x + 0.50);
+                        x = jp * co + yy * si; jp = (int)Math.Floor(x + 0.50);
                         if (jp + 256 / 2 >= 1 && jp + 256 / 2 <= 256 - 2)
                         {
                             h = x - jp;

@@ -363,16 +363,16 @@ namespace _06image
             labelProgress.Text = "フィルタ処理"; labelProgress.Refresh();
             progressBar1.Value = 0;
 
-            float[] img = new float[1024 * 256];
-            zero_padding(img, 1024, 256, form1.img, 256, 256);
+            float[] prz = new float[1024 * 256];
+            zero_padding(prz, 1024, 256, form1.img, 256, 256);
 
-            FFT_Filter_IFT(img, 1024, 256, 1.0);
+            FFT_Filter_IFT(prz, 1024, 256, 1.0);
 
             for (int j = 0; j < 256; ++j)
             {
                 for (int i = 0; i < 256; ++i)
                 {
-                    form1.img[j * 256 + i] = img[j * 1024 + i + 1024 / 2 - 256 / 2];
+                    form1.img[j * 256 + i] = prz[j * 1024 + i + 1024 / 2 - 256 / 2];
                 }
             }
             for (int i = 0; i < 256 * 256; i++) form1.imf[i] = form1.img[i];

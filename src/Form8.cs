@@ -596,17 +596,17 @@ namespace _06image
         private void FFTInit(int nx, float[] si, float[] co, ushort[] brv)
         {
             int l;
-            double arg1;
+            double ww;
 
-            arg1 = 2.0 * System.Math.PI / nx;
+            ww = 2.0 * System.Math.PI / nx;
             for (l = 0; l < nx / 4; ++l)
             {
-                si[l] = (float)System.Math.Sin(arg1 * l);
+                si[l] = (float)System.Math.Sin(ww * l);
                 co[l + nx / 4] = -si[l];
             }
             for (l = nx / 4; l < nx / 2; ++l)
             {
-                si[l] = (float)System.Math.Sin(arg1 * l);
+                si[l] = (float)System.Math.Sin(ww * l);
                 co[l - nx / 4] = si[l];
             }
 

@@ -313,7 +313,7 @@ namespace _06image
 
             int sx = 256;
             int sy = 256;
-            int dpetch = nx;
+            int dpitch = nx;
 
             //zero fill
             for (int i = 0; i < sx * sy; i++)
@@ -342,7 +342,7 @@ namespace _06image
                     iy = (iy + sy) % sy;
                     iy1 = (iy1 + sy) % sy;
 
-                    form1.img[y * dpetch + x] = ((float)(iy1r * ix1r * form1.imf[iy * sx + ix] + iy1r * ixr * form1.imf[iy * sx + ix1] + iyr * ix1r * form1.imf[iy1 * sx + ix] + iyr * ixr * form1.imf[iy1 * sx + ix1]));
+                    form1.img[y * dpitch + x] = ((float)(iy1r * ix1r * form1.imf[iy * sx + ix] + iy1r * ixr * form1.imf[iy * sx + ix1] + iyr * ix1r * form1.imf[iy1 * sx + ix] + iyr * ixr * form1.imf[iy1 * sx + ix1]));
 
                 }
             }

@@ -363,16 +363,16 @@ namespace _06image
             labelProgress.Text = "フィルタ処理"; labelProgress.Refresh();
             progressBar1.Value = 0;
 
-            float[] img = new float[1024 * 256];
-            zero_padding(img, 1024, 256, form1.img, 256, 256);
+            float[] prz = new float[1024 * 256];
+            zero_padding(prz, 1024, 256, form1.img, 256, 256);
 
-            FFT_Filter_IFT(img, 1024, 256, 1.0);
+            FFT_Filter_IFT(prz, 1024, 256, 1.0);
 
             for (int j = 0; j < 256; ++j)
             {
                 for (int i = 0; i < 256; ++i)
                 {
-                    form1.img[j * 256 + i] = img[j * 1024 + i + 1024 / 2 - 256 / 2];
+                    form1.img[j * 256 + i] = prz[j * 1024 + i + 1024 / 2 - 256 / 2];
                 }
             }
             for (int i = 0; i < 256 * 256; i++) form1.imf[i] = form1.img[i];
@@ -510,22 +510,22 @@ namespace _06image
                         ix2 = (ix2 + nx) % nx;
                         double y = ny / 2 - (i - nx / 2) * st - (ny / 2 - j) * ct - dy;
                         int iy = (int)Math.Floor(y), iy2 = iy + 1; double ly = y - iy, ly2 = 1 - ly;
-                        int ix3 = ix, ix2_ = ix, ix_ = ix2, ix2_2 = ix2;
+                        int jx = ix, kx = ix, jx2 = ix2, kx2 = ix2;
                         if (iy < 0 || iy >= ny)
                         {
                             iy = (iy + ny) % ny;
-                            ix3 = (nx - ix + nx) % nx;
-                            ix_ = (nx - ix2 + nx) % nx;
+                            jx = (nx - ix + nx) % nx;
+                            jx2 = (nx - ix2 + nx) % nx;
                         }
                         if (iy2 < 0 || iy2 >= ny)
                         {
                             iy2 = (iy2 + ny) % ny;
-                            ix2_ = (nx - ix + nx) % nx;
-                            ix2_2 = (nx - ix2 + nx) % nx;
+                            kx = (nx - ix + nx) % nx;
+                            kx2 = (nx - ix2 + nx) % nx;
                         }
                         form1.img[j * nx + i]
-                            = (float)(ly2 * lx2 * form1.imf[iy * nx + ix3] + ly2 * lx * form1.imf[iy * nx + ix_]
-                                + ly * lx2 * form1.imf[iy2 * nx + ix2_] + ly * lx * form1.imf[iy2 * nx + ix2_2]);
+                            = (float)(ly2 * lx2 * form1.imf[iy * nx + jx] + ly2 * lx * form1.imf[iy * nx + jx2]
+                                + ly * lx2 * form1.imf[iy2 * nx + kx] + ly * lx * form1.imf[iy2 * nx + kx2]);
                     }
                 }
             }
@@ -587,7 +587,7 @@ namespace _06image
         private void make_cij_xct()
         {
             int ia, ja, i, jp, id;
-            double pi, dx, y, x, si, co, d, u, r, h;
+            double ra, yy, y, x, si, co, d, u, r, h;
             double[] p = new double[3];
             int ch = 256, nx = 256; // 画像サイズ
 
@@ -603,18 +603,18 @@ namespace _06image
             for (i = 0; i < 256; ++i)
             {
                 progressBar1.Value = 100 * i / 256;
-                pi = pi2pi * Math.PI * i / 256;
-                si = Math.Sin(pi);
-                co = Math.Cos(pi);
+                ra = pi2pi * Math.PI * i / 256;
+                si = Math.Sin(ra);
+                co = Math.Cos(ra);
                 if (Math.Abs(si) > Math.Abs(co)) { u = Math.Abs(si); r = Math.Abs(co); }
                 else { u = Math.Abs(co); r = Math.Abs(si); }
                 for (ia = 0; ia < 256; ++ia)
                 {
-                    dx = 256 / 2 - ia;
+                    yy = 256 / 2 - ia;
                     for (ja = 0; ja < 256; ++ja)
                     {
                         jp = ja - 256 / 2;
-                        x = jp * co + dx * si; jp = (int)Math.Floor(x + 0.50);
+                        x = jp * co + yy * si; jp = (int)Math.Floor(x + 0.50);
                         if (jp + 256 / 2 >= 1 && jp + 256 / 2 <= 256 - 2)
                         {
                             h = x - jp;

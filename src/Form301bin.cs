@@ -69,7 +69,7 @@ namespace _06image
         /// Form301binの表示
         /// </summary>
 
-        private void Form10_Shown(object sender, System.EventArgs e)
+        private void Form301bin_Shown(object sender, System.EventArgs e)
         {
             form1.Text = "デモ - [二値化処理]";
             
@@ -907,7 +907,7 @@ namespace _06image
             this.MaximizeBox = false;
             this.Name = "Form301bin";
             this.Text = "二値化処理";
-            this.Shown += new System.EventHandler(this.Form10_Shown);
+            this.Shown += new System.EventHandler(this.Form301bin_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxThreshold)).EndInit();
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();

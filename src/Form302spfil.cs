@@ -80,7 +80,7 @@ namespace _06image {
             InitializeComponent();
         }
 
-        private void Form11_Shown(object sender, EventArgs e) {
+        private void Form302spfil_Shown(object sender, EventArgs e) {
             form1.Text = "デモ - [空間フィルタ]";
             if (form1.imf == null) { // 処理画像がなければ
                 toolStripSheppImage_Click(sender, e); // Sheppを表示
@@ -1270,7 +1270,7 @@ namespace _06image {
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Name = "Form302spfil";
             this.Text = "空間フィルタ";
-            this.Shown += new System.EventHandler(this.Form11_Shown);
+            this.Shown += new System.EventHandler(this.Form302spfil_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown3x3f01)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown3x3f02)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown3x3f03)).EndInit();

@@ -151,8 +151,8 @@ namespace _06image {
             fr = new double[nx * ny];
             org = null;
             org = new double[rx * ry];
-            ClassMakePhantom doptest = new ClassMakePhantom();
-            doptest.make_shepp(fr, nx, ny);
+            ClassMakePhantom cmp = new ClassMakePhantom();
+            cmp.make_shepp(fr, nx, ny);
             form1.imf = null;
             form1.imf = new double[nx * ny];
             form1.fileLen = nx * ny * 4;

@@ -490,11 +490,11 @@ namespace _06image
 			}
 			ave = sum/n;
 			for(int i=0;i<n;i++){
-				ad += (Math.Abs((double)form1.imf[i]-ave));
+				ad += (Math.Abs(form1.imf[i]-ave));
 			}
 			ad /= n;
 			for(int i=0;i<n;i++){
-				sd += (Math.Pow((double)form1.imf[i] - ave,2));
+				sd += (Math.Pow(form1.imf[i] - ave,2));
 			}
 			sd = Math.Sqrt(sd/n);
 			textBoxSN.Text = n.ToString();

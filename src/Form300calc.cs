@@ -439,8 +439,7 @@ namespace _06image
 			double cc = (double)numericUpDownCc.Value;
 			double bb = (double)numericUpDownCb.Value;
 			double dd = (double)numericUpDownCd.Value;
-			int ncalc = (int)comboBoxCalc.SelectedIndex;
-			switch (ncalc){
+			switch (comboBoxCalc.SelectedIndex){
 				case 0: //+
 					for(int i=0;i<nx*ny;i++){
 						f3[i] = aa*f1[i]+bb + (cc*f2[i]+dd);

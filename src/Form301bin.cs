@@ -532,11 +532,11 @@ namespace _06image
         {
             form1.imf[y0 * nx + x0] = n;
 
-            int m0, ym1;
+            int m0, sum;
 
             do
             {
-                ym1 = 0;
+                sum = 0;
                 for (int cy = 0; cy < ny; cy++)
                 {
                     for (int cx = 0; cx < nx; cx++)
@@ -546,13 +546,13 @@ namespace _06image
                             if ((m0 = add_point(cx, cy, 4, n)) > 0)
                             {
                                 form1.imf[cy * nx + cx] = n;
-                                ym1 += m0;
+                                sum += m0;
                             }
                         }
                     }
                 }
-                if (ym1 == 0) break;
-                ym1 = 0;
+                if (sum == 0) break;
+                sum = 0;
                 for (int cy = 0; cy < ny; cy++)
                 {
                     for (int cx = nx - 1; cx >= 0; cx--)
@@ -562,13 +562,13 @@ namespace _06image
                             if ((m0 = add_point(cx, cy, 4, n)) > 0)
                             {
                                 form1.imf[cy * nx + cx] = n;
-                                ym1 += m0;
+                                sum += m0;
                             }
                         }
                     }
                 }
-                if (ym1 == 0) break;
-                ym1 = 0;
+                if (sum == 0) break;
+                sum = 0;
                 for (int cy = ny - 1; cy >= 0; cy--)
                 {
                     for (int cx = nx - 1; cx >= 0; cx--)
@@ -578,13 +578,13 @@ namespace _06image
                             if ((m0 = add_point(cx, cy, 4, n)) > 0)
                             {
                                 form1.imf[cy * nx + cx] = n;
-                                ym1 += m0;
+                                sum += m0;
                             }
                         }
                     }
                 }
-                if (ym1 == 0) break;
-                ym1 = 0;
+                if (sum == 0) break;
+                sum = 0;
                 for (int cy = ny - 1; cy >= 0; cy--)
                 {
                     for (int cx = 0; cx < nx; cx++)
@@ -594,12 +594,12 @@ namespace _06image
                             if ((m0 = add_point(cx, cy, 4, n)) > 0)
                             {
                                 form1.imf[cy * nx + cx] = n;
-                                ym1 += m0;
+                                sum += m0;
                             }
                         }
                     }
                 }
-            }while (ym1 != 0) ;
+            }while (sum != 0) ;
         }
 
 

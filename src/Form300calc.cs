@@ -439,8 +439,7 @@ namespace _06image
 			double cc = (double)numericUpDownCc.Value;
 			double bb = (double)numericUpDownCb.Value;
 			double dd = (double)numericUpDownCd.Value;
-			int ncalc = (int)comboBoxCalc.SelectedIndex;
-			switch (ncalc){
+			switch (comboBoxCalc.SelectedIndex){
 				case 0: //+
 					for(int i=0;i<nx*ny;i++){
 						f3[i] = aa*f1[i]+bb + (cc*f2[i]+dd);
@@ -490,11 +489,11 @@ namespace _06image
 			}
 			ave = sum/n;
 			for(int i=0;i<n;i++){
-				ad += (Math.Abs((double)form1.imf[i]-ave));
+				ad += (Math.Abs(form1.imf[i]-ave));
 			}
 			ad /= n;
 			for(int i=0;i<n;i++){
-				sd += (Math.Pow((double)form1.imf[i] - ave,2));
+				sd += (Math.Pow(form1.imf[i] - ave,2));
 			}
 			sd = Math.Sqrt(sd/n);
 			textBoxSN.Text = n.ToString();

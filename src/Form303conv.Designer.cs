@@ -282,7 +282,7 @@ namespace _06image
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Name = "Form303conv";
             this.Text = "畳み込み演算";
-            this.Shown += new System.EventHandler(this.Form12_Shown);
+            this.Shown += new System.EventHandler(this.Form303conv_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownLSF)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxProfile)).EndInit();
             this.contextMenuStripProfile.ResumeLayout(false);

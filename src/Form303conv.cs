@@ -16,7 +16,7 @@ namespace _06image
         private int nx, ny, rx, ry, flag_sf ;
         private double max, min, fwhm;
 
-        private void Form12_Shown(object sender, EventArgs e)
+        private void Form303conv_Shown(object sender, EventArgs e)
         {
             form1.Text = "デモ - [畳み込み演算]";
             if (form1.imf == null)

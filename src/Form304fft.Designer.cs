@@ -310,7 +310,7 @@ namespace _06image
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Name = "Form304fft";
             this.Text = "フーリエ変換";
-            this.Shown += new System.EventHandler(this.Form13_Shown);
+            this.Shown += new System.EventHandler(this.Form304fft_Shown);
             this.groupBoxReal.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxReal)).EndInit();
             this.groupBoxImaginary.ResumeLayout(false);

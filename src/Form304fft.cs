@@ -25,8 +25,8 @@ namespace _06image
 			InitializeComponent();
 		}
 
-        //Form13_Shown（すべての初期化処理を記述）
-        private void Form13_Shown(object sender, EventArgs e)
+        //Form304fft_Shown（すべての初期化処理を記述）
+        private void Form304fft_Shown(object sender, EventArgs e)
         {
             //Form1のテキスト
             form1.Text = "デモ - [フーリエ変換]";

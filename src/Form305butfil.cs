@@ -47,7 +47,7 @@ namespace _06image
 
 
 
-		private void Form8_Shown(object sender, System.EventArgs e)
+		private void Form305butfil_Shown(object sender, System.EventArgs e)
 		{
 			this.form1.Text = "デモ - [バタワースフィルタ]";
 
@@ -976,7 +976,7 @@ namespace _06image
 			this.Name = "Form305butfil";
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
 			this.Text = "バタワースフィルタ";
-			this.Shown += new System.EventHandler(this.Form8_Shown);
+			this.Shown += new System.EventHandler(this.Form305butfil_Shown);
 			this.groupBoxReal.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.pictureBoxReal)).EndInit();
 			this.groupBoxImaginary.ResumeLayout(false);

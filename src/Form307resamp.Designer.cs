@@ -327,7 +327,7 @@ namespace _06image
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Name = "Form307resamp";
             this.Text = "リサンプリング";
-            this.Shown += new System.EventHandler(this.Form15_Shown);
+            this.Shown += new System.EventHandler(this.Form307resamp_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownPixel)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownImageSize)).EndInit();
             this.groupBox1.ResumeLayout(false);

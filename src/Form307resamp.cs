@@ -20,7 +20,7 @@ namespace _06image
             InitializeComponent();
         }
 
-        private void Form15_Shown(object sender, EventArgs e)
+        private void Form307resamp_Shown(object sender, EventArgs e)
         {
             form1.Text = "デモ - [リサンプリング]";
 

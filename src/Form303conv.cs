@@ -146,7 +146,7 @@ namespace _06image
                     lsf[nx / 2] = 0.5;
                     for (int i = 1; i < nx / 2; i++)
                     {
-                        lsf[i + nx / 2] = 1.0 - (double)i / (2.0 * (double)fwhm);
+                        lsf[i + nx / 2] = 1.0 - (double)i / (2.0 * fwhm);
                         if (lsf[i + nx / 2] < 0) lsf[i + nx / 2] = 0.0;
                     }
                     labelMsg.Text = "半三角";
@@ -155,7 +155,7 @@ namespace _06image
                     lsf[nx / 2] = 0.5;
                     for (int i = 1; i < nx / 2 + 1; i++)
                     {
-                        lsf[nx / 2 - i] = 1.0 - (double)i / (2.0 * (double)fwhm);
+                        lsf[nx / 2 - i] = 1.0 - (double)i / (2.0 * fwhm);
                         if (lsf[nx / 2 - i] < 0) lsf[nx / 2 - i] = 0.0;
                     }
                     labelMsg.Text = "逆三角";
@@ -225,7 +225,7 @@ namespace _06image
                     for (int i = 0; i < nx; i++)
                     {
                         s = (double)((j - ny / 2) * (j - ny / 2) + (i - nx / 2) * (i - nx / 2));
-                        psf[j * nx + i] = Math.Exp(-2.7725887 * s / ((double)fwhm * (double)fwhm));
+                        psf[j * nx + i] = Math.Exp(-2.7725887 * s / (fwhm * fwhm));
                     }
             }
 

@@ -570,9 +570,9 @@ namespace _06image
 			{
 				r = Math.Sqrt(((double)i - 64.0) / 128.0 * ((double)i - 64.0) / 128.0);
 				val = 1.0 / (1.0 + Math.Pow(r / cutOff, 2.0 * order));
-				int ny = (int)((pictureBoxButterworth.Height - 5) * (1.0 - val) + 2.5);
-				g.DrawLine(pen, i - 1, y, i, ny);
-				y = ny;
+				int y2 = (int)((pictureBoxButterworth.Height - 5) * (1.0 - val) + 2.5);
+				g.DrawLine(pen, i - 1, y, i, y2);
+				y = y2;
 			}
 
 			if (dnum == 3)

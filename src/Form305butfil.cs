@@ -47,7 +47,7 @@ namespace _06image
 
 
 
-		private void Form8_Shown(object sender, System.EventArgs e)
+		private void Form305butfil_Shown(object sender, System.EventArgs e)
 		{
 			this.form1.Text = "デモ - [バタワースフィルタ]";
 
@@ -570,9 +570,9 @@ namespace _06image
 			{
 				r = Math.Sqrt(((double)i - 64.0) / 128.0 * ((double)i - 64.0) / 128.0);
 				val = 1.0 / (1.0 + Math.Pow(r / cutOff, 2.0 * order));
-				int ny = (int)((pictureBoxButterworth.Height - 5) * (1.0 - val) + 2.5);
-				g.DrawLine(pen, i - 1, y, i, ny);
-				y = ny;
+				int y2 = (int)((pictureBoxButterworth.Height - 5) * (1.0 - val) + 2.5);
+				g.DrawLine(pen, i - 1, y, i, y2);
+				y = y2;
 			}
 
 			if (dnum == 3)
@@ -976,7 +976,7 @@ namespace _06image
 			this.Name = "Form305butfil";
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
 			this.Text = "バタワースフィルタ";
-			this.Shown += new System.EventHandler(this.Form8_Shown);
+			this.Shown += new System.EventHandler(this.Form305butfil_Shown);
 			this.groupBoxReal.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.pictureBoxReal)).EndInit();
 			this.groupBoxImaginary.ResumeLayout(false);

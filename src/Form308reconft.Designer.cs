@@ -364,7 +364,7 @@ namespace _06image
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Name = "Form308reconft";
             this.Text = "フーリエ変換法";
-            this.Shown += new System.EventHandler(this.Form16_Shown);
+            this.Shown += new System.EventHandler(this.Form308reconft_Shown);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownZeroPadding)).EndInit();

@@ -20,7 +20,7 @@ namespace _06image
 			InitializeComponent();
 		}
 
-		private void Form16_Shown(object sender, System.EventArgs e)
+		private void Form308reconft_Shown(object sender, System.EventArgs e)
 		{
 			form1.Text = "デモ - [フーリエ変換法]";
 

@@ -51,7 +51,7 @@ namespace _06image
 			InitializeComponent();
 		}
 
-		private void Form7_Shown(object sender, EventArgs e)
+		private void Form309reconfbp_Shown(object sender, EventArgs e)
 		{
 			form1.Text = "デモ - [FBP法]";
 
@@ -1035,7 +1035,7 @@ namespace _06image
 			this.MaximizeBox = false;
 			this.Name = "Form309reconfbp";
 			this.Text = "FBPデモ";
-			this.Shown += new System.EventHandler(this.Form7_Shown);
+			this.Shown += new System.EventHandler(this.Form309reconfbp_Shown);
 			this.groupBoxProjection.ResumeLayout(false);
 			this.groupBoxProjection.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownProjection)).EndInit();

@@ -41,7 +41,7 @@ namespace _06image
 			InitializeComponent();
 		}
 
-		private void Form7_Shown(object sender, System.EventArgs e)
+		private void Form311reconfan_Shown(object sender, System.EventArgs e)
 		{
 			form1.Text = "デモ - [ファンビーム]";
 			if (form1.imf == null) toolStripSheppImage_Click( sender, e );
@@ -1035,7 +1035,7 @@ namespace _06image
 			this.MaximizeBox = false;
 			this.Name = "Form311reconfan";
 			this.Text = "ファンビームデモ";
-			this.Shown += new System.EventHandler(this.Form7_Shown);
+			this.Shown += new System.EventHandler(this.Form311reconfan_Shown);
 			this.groupBoxProjection.ResumeLayout(false);
 			this.groupBoxProjection.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownSourceDistance)).EndInit();

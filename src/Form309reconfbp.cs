@@ -241,7 +241,7 @@ namespace _06image
 			}
 		}
 
-		private void buttonProjection2Pi_Click(object sender, EventArgs e)
+		private void buttonProjection_Click(object sender, EventArgs e)
 		{
 			nx = form1.nx;
 			ny = form1.ny;
@@ -747,7 +747,7 @@ namespace _06image
 			this.buttonProjection.TabIndex = 2;
 			this.buttonProjection.Text = "作成";
 			this.buttonProjection.UseVisualStyleBackColor = true;
-			this.buttonProjection.Click += new System.EventHandler(this.buttonProjection2Pi_Click);
+			this.buttonProjection.Click += new System.EventHandler(this.buttonProjection_Click);
 			// 
 			// buttonRampFiltering
 			// 

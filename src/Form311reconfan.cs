@@ -234,7 +234,7 @@ namespace _06image
 			cw = -1;
 		}
 
-		private void buttonProjection2Pi_Click(object sender, System.EventArgs e)
+		private void buttonProjection_Click(object sender, System.EventArgs e)
 		{
 			pa = (int)numericUpDownProjection.Value;
 			forward_projection_fan( sender, e );
@@ -778,7 +778,7 @@ namespace _06image
 			this.buttonProjection.TabIndex = 2;
 			this.buttonProjection.Text = "投影作成";
 			this.buttonProjection.UseVisualStyleBackColor = true;
-			this.buttonProjection.Click += new System.EventHandler(this.buttonProjection2Pi_Click);
+			this.buttonProjection.Click += new System.EventHandler(this.buttonProjection_Click);
 			// 
 			// buttonCorrectProjection
 			// 

@@ -504,7 +504,7 @@ namespace _06image
 				int ix0, ix1, ix2, ix3;
 				double x;
 				double d, w0, w1, w2, w3, v0, v1, v2, v3, angle;
-				int[] free = new int[4];
+				int[] iy = new int[4];
 				double[] work = new double[4];
 
 				for (int j=0;j<ny;j++)
@@ -531,17 +531,17 @@ namespace _06image
 						w2 = -d*(d+1)*(d-2)/2;
 						w3 = d*(d+1)*(d-1)/6;
 
-						free[1] = (int)Math.Floor(angle) + 1;
-						free[0] = free[1] - 1;
-						free[2] = free[1] + 1;
-						free[3] = free[1] + 2;
+						iy[1] = (int)Math.Floor(angle) + 1;
+						iy[0] = iy[1] - 1;
+						iy[2] = iy[1] + 1;
+						iy[3] = iy[1] + 2;
 						for (int k=0;k<4;k++)
-							work[k] = w0*pp[free[k]*px+ix0]
-									+ w1*pp[free[k]*px+ix1]
-									+ w2*pp[free[k]*px+ix2]
-									+ w3*pp[free[k]*px+ix3];
+							work[k] = w0*pp[iy[k]*px+ix0]
+									+ w1*pp[iy[k]*px+ix1]
+									+ w2*pp[iy[k]*px+ix2]
+									+ w3*pp[iy[k]*px+ix3];
 					
-						d = angle+1-free[1];
+						d = angle+1-iy[1];
 						v0 = -d*(d-1)*(d-2)/6;
 						v1 = (d+1)*(d-1)*(d-2)/2;
 						v2 = -d*(d+1)*(d-2)/2;

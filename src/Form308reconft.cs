@@ -559,7 +559,7 @@ namespace _06image
 				double iy;
 				double x;
 				double y;
-				double angle;
+				double r;
 
 				if (pi2pi==1)
 				{
@@ -587,7 +587,7 @@ namespace _06image
 					for (int i=0;i<nx;i++)
 					{
 						x = i-nx/2;
-						angle = Math.Sqrt(x*x+y*y)*px/nx+px/2;
+						r = Math.Sqrt(x*x+y*y)*px/nx+px/2;
 						iy = Math.Atan2(y, x)*pa/Math.PI;
 						for (int k=0;k<px;k++)
 						{
@@ -603,7 +603,7 @@ namespace _06image
 
 						for (int k=0;k<px;k++)
 						{
-							x = angle-k;
+							x = r-k;
 							if (x==0) prj[j*nx+i] += hospr[k];
 							else prj[j*nx+i] += hospr[k]*Math.Sin(Math.PI*x)/(Math.PI*x);
 						}

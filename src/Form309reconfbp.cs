@@ -332,8 +332,8 @@ namespace _06image
 			pz = px * zp;
 			zero_padding();
 
-			ClassFFT fourie1 = new ClassFFT();
-			fourie1.fft1d(1, prz, piz, pz, pa);
+			ClassFFT fft = new ClassFFT();
+			fft.fft1d(1, prz, piz, pz, pa);
 
 			form1.imf = null;
 			form1.imf = new double[px * pa];
@@ -410,8 +410,8 @@ namespace _06image
 				zero_padding();
 			}
 
-			ClassFFT fourie1 = new ClassFFT();
-			fourie1.fft1d(-1, prz, piz, pz, pa);
+			ClassFFT fft = new ClassFFT();
+			fft.fft1d(-1, prz, piz, pz, pa);
 
 			form1.imf = new double[px * pa];
 			form1.n0 = 0;

@@ -654,7 +654,7 @@ namespace _06image
 		{
 			double t, ct, st, ts, ds;
 			int id;
-			double temp, ss;
+			double ss;
 			int ms;
 
 			ms = pa / 128;
@@ -673,8 +673,7 @@ namespace _06image
 						if (id >= 0 && id <= pz - 2) {
 							ss = ts - id;
 							ds = 1 - ss;
-							temp = ss * prz[tk * pz + id + 1] + ds * prz[tk * pz + id];
-							fr[ky * nx + kx] += temp;
+							fr[ky * nx + kx] += ss * prz[tk * pz + id + 1] + ds * prz[tk * pz + id];
 						}
 						ts += ct;
 					}

@@ -626,8 +626,6 @@ namespace _06image
 		{
 			nx = ny = px;
 
-			Bitmap bitmap = new Bitmap(256, 256);
-
 			form1.n0 = 0;
 			form1.nx = nx;
 			form1.ny = ny;

@@ -529,7 +529,7 @@ namespace _06image
 		private void forward_projection(object sender, EventArgs e)
 		{
 			int kx;
-			double dt, df, th, f1, f2, sth, cth;
+			double t, y, th, f1, f2, sth, cth;
 			double[] dw = new double[3];
 
 			prj = new double[px * pa];
@@ -550,21 +550,21 @@ namespace _06image
 				}
 
 				for (int ky = 0; ky < ny; ky++) {
-					df = ny / 2 - ky;
+					y = ny / 2 - ky;
 					for (int kx1 = 0; kx1 < nx; kx1++) {
 						dw[0] = dw[1] = dw[2] = 0;
-						dt = (double)(kx1 - nx / 2) * cth + df * sth;
-						kx = (int)(Math.Floor(dt + 0.5));
+						t = (double)(kx1 - nx / 2) * cth + y * sth;
+						kx = (int)(Math.Floor(t + 0.5));
 
 						if (kx + px / 2 >= 1 && kx + px / 2 <= px - 2) {
 							double hf = kx - 0.5;
 							double ff;
-							if ((ff = hf - (dt - (f1 - f2) / 2)) > 0) dw[0] = f2 / (2 * f1) + ff / f1;
-							else if ((ff = hf - (dt - (f1 + f2) / 2)) > 0) dw[0] = ff * ff / (2 * f1 * f2);
+							if ((ff = hf - (t - (f1 - f2) / 2)) > 0) dw[0] = f2 / (2 * f1) + ff / f1;
+							else if ((ff = hf - (t - (f1 + f2) / 2)) > 0) dw[0] = ff * ff / (2 * f1 * f2);
 
 							hf = kx + 0.5;
-							if ((ff = dt + (f1 - f2) / 2 - hf) > 0) dw[2] = f2 / (2 * f1) + ff / f1;
-							else if ((ff = dt + (f1 + f2) / 2 - hf) > 0) dw[2] = ff * ff / (2 * f1 * f2);
+							if ((ff = t + (f1 - f2) / 2 - hf) > 0) dw[2] = f2 / (2 * f1) + ff / f1;
+							else if ((ff = t + (f1 + f2) / 2 - hf) > 0) dw[2] = ff * ff / (2 * f1 * f2);
 
 							dw[1] = 1 - dw[0] - dw[2];
 

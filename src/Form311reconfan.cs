@@ -367,8 +367,8 @@ namespace _06image
 				for ( int i=0 ; i<px ; i++ )
 				{
 					double xx1 = (double)(i-px/2);
-					double v = ((double)(xx1*c)+sd*s)/Math.Sqrt((double)(sd*sd)+xx1*xx1);
-					double w = ((double)(xx1*s)-sd*c)/Math.Sqrt((double)(sd*sd)+xx1*xx1);
+					double v = (xx1*c+sd*s)/Math.Sqrt((double)(sd*sd)+xx1*xx1);
+					double w = (xx1*s-sd*c)/Math.Sqrt((double)(sd*sd)+xx1*xx1);
 					double xs = -sd*s;
 					double ys = sd*c;
 
@@ -380,7 +380,7 @@ namespace _06image
 						for ( int m=0 ; m <= nx ; m++ )
 						{
 							x = m-nx/2-0.5;
-							y = (double)((w/v)*x+(v*ys-w*xs)/v);
+							y = (w/v)*x+(v*ys-w*xs)/v;
 							if ( -ny/2+0.5 <= y && y <= ny/2+0.5 )
 							{
 								sp[l] = Math.Sqrt((x-xs)*(x-xs)+(y-ys)*(y-ys));
@@ -395,7 +395,7 @@ namespace _06image
 						for ( int m=0 ; m <= ny ; m++ )
 						{
 							y = ny/2-m+0.5;
-							x = (double)((v/w)*y+(w*xs-v*ys)/w);
+							x = (v/w)*y+(w*xs-v*ys)/w;
 							if ( -nx/2-0.5 <= x && x <= nx/2-0.5 )
 							{
 								sp[l] = Math.Sqrt((x-xs)*(x-xs)+(y-ys)*(y-ys));
@@ -475,7 +475,7 @@ namespace _06image
 				{
 					x = i-px/2;
 					xk1 = x*sd/Math.Sqrt((double)(sd*sd)-x*x);
-					yk2 = piangle-Math.Atan2(x,Math.Sqrt((double)(sd*sd-x*x)));
+					yk2 = piangle-Math.Atan2(x,Math.Sqrt(sd*sd-x*x));
 					xk1 += px/2;
 					ki = (int)Math.Floor(xk1);
 					kj = ki+1;

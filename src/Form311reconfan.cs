@@ -602,7 +602,7 @@ namespace _06image
 				{
 					for ( int i=0 ; i<256 ; i++ )
 					{
-						int tmp = (int)((form1.imf[j*ny/256*nx+i*nx/256]-min)/(max-min)*255);;
+						int tmp = (int)((form1.imf[j*ny/256*nx+i*nx/256]-min)/(max-min)*255);
 						if ( tmp < 0 ) tmp = 0;
 						else if ( tmp > 255 ) tmp = 255;
 						bm.SetPixel( i, j, Color.FromArgb( tmp, tmp, tmp ) );
@@ -712,7 +712,7 @@ namespace _06image
 				{
 					for ( i=0 ; i<256 ; i++ )
 					{
-						int tmp = (int)((fr[j*ny/256*nx+i*nx/256]-min)/(max-min)*255);;
+						int tmp = (int)((fr[j*ny/256*nx+i*nx/256]-min)/(max-min)*255);
 						if ( tmp < 0 ) tmp = 0;
 						else if ( tmp > 255 ) tmp = 255;
 						bm.SetPixel( i, j, Color.FromArgb( tmp, tmp, tmp ) );

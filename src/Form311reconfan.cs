@@ -544,7 +544,7 @@ namespace _06image
 
 		void BackProjection( object sender, EventArgs ev )
 		{			
-			int px = nx*zp;
+			int pz = nx*zp;
 			pa = (int)numericUpDownProjection.Value;
 
 			int px0;
@@ -570,7 +570,7 @@ namespace _06image
 				sgx = Math.Cos(theta);
 				sgy = -Math.Sin(theta);
 
-				y = -sgx*nx/2-sgy*ny/2+px/2;
+				y = -sgx*nx/2-sgy*ny/2+pz/2;
 
 				for ( int j=0 ; j<ny ; j++ )
 				{
@@ -579,11 +579,11 @@ namespace _06image
 					for ( int i=0 ; i<nx ; i++ )
 					{
 						px0 = (int)x;
-						if ( 0 <= px0 && px0 <= px-2 )
+						if ( 0 <= px0 && px0 <= pz-2 )
 						{
 							xk2 = x-px0;
 							xk1 = 1-xk2;
-							form1.imf[j*nx+i] += xk2*fr[k*px+px0+1]+xk1*fr[k*px+px0];
+							form1.imf[j*nx+i] += xk2*fr[k*pz+px0+1]+xk1*fr[k*pz+px0];
 						}
 						x += sgx;
 					}

@@ -528,7 +528,7 @@ namespace _06image
 
 		private void forward_projection(object sender, EventArgs e)
 		{
-			int kx;
+			int pp;
 			double t, y, th, f1, f2, sth, cth;
 			double[] dw = new double[3];
 
@@ -551,26 +551,26 @@ namespace _06image
 
 				for (int ky = 0; ky < ny; ky++) {
 					y = ny / 2 - ky;
-					for (int kx1 = 0; kx1 < nx; kx1++) {
+					for (int kx = 0; kx < nx; kx++) {
 						dw[0] = dw[1] = dw[2] = 0;
-						t = (double)(kx1 - nx / 2) * cth + y * sth;
-						kx = (int)(Math.Floor(t + 0.5));
+						t = (double)(kx - nx / 2) * cth + y * sth;
+						pp = (int)(Math.Floor(t + 0.5));
 
-						if (kx + px / 2 >= 1 && kx + px / 2 <= px - 2) {
-							double hf = kx - 0.5;
+						if (pp + px / 2 >= 1 && pp + px / 2 <= px - 2) {
+							double hf = pp - 0.5;
 							double ff;
 							if ((ff = hf - (t - (f1 - f2) / 2)) > 0) dw[0] = f2 / (2 * f1) + ff / f1;
 							else if ((ff = hf - (t - (f1 + f2) / 2)) > 0) dw[0] = ff * ff / (2 * f1 * f2);
 
-							hf = kx + 0.5;
+							hf = pp + 0.5;
 							if ((ff = t + (f1 - f2) / 2 - hf) > 0) dw[2] = f2 / (2 * f1) + ff / f1;
 							else if ((ff = t + (f1 + f2) / 2 - hf) > 0) dw[2] = ff * ff / (2 * f1 * f2);
 
 							dw[1] = 1 - dw[0] - dw[2];
 
-							prj[i * px + kx + px / 2 - 1] += fr[ky * nx + kx1] * dw[0];
-							prj[i * px + kx + px / 2 - 0] += fr[ky * nx + kx1] * dw[1];
-							prj[i * px + kx + px / 2 + 1] += fr[ky * nx + kx1] * dw[2];
+							prj[i * px + pp + px / 2 - 1] += fr[ky * nx + kx] * dw[0];
+							prj[i * px + pp + px / 2 - 0] += fr[ky * nx + kx] * dw[1];
+							prj[i * px + pp + px / 2 + 1] += fr[ky * nx + kx] * dw[2];
 						}
 					}
 				}

@@ -20,7 +20,7 @@ namespace _06image
 			InitializeComponent();
 		}
 
-		private void Form16_Shown(object sender, System.EventArgs e)
+		private void Form308reconft_Shown(object sender, System.EventArgs e)
 		{
 			form1.Text = "デモ - [フーリエ変換法]";
 
@@ -504,7 +504,7 @@ namespace _06image
 				int ix0, ix1, ix2, ix3;
 				double x;
 				double d, w0, w1, w2, w3, v0, v1, v2, v3, angle;
-				int[] free = new int[4];
+				int[] iy = new int[4];
 				double[] work = new double[4];
 
 				for (int j=0;j<ny;j++)
@@ -531,17 +531,17 @@ namespace _06image
 						w2 = -d*(d+1)*(d-2)/2;
 						w3 = d*(d+1)*(d-1)/6;
 
-						free[1] = (int)Math.Floor(angle) + 1;
-						free[0] = free[1] - 1;
-						free[2] = free[1] + 1;
-						free[3] = free[1] + 2;
+						iy[1] = (int)Math.Floor(angle) + 1;
+						iy[0] = iy[1] - 1;
+						iy[2] = iy[1] + 1;
+						iy[3] = iy[1] + 2;
 						for (int k=0;k<4;k++)
-							work[k] = w0*pp[free[k]*px+ix0]
-									+ w1*pp[free[k]*px+ix1]
-									+ w2*pp[free[k]*px+ix2]
-									+ w3*pp[free[k]*px+ix3];
+							work[k] = w0*pp[iy[k]*px+ix0]
+									+ w1*pp[iy[k]*px+ix1]
+									+ w2*pp[iy[k]*px+ix2]
+									+ w3*pp[iy[k]*px+ix3];
 					
-						d = angle+1-free[1];
+						d = angle+1-iy[1];
 						v0 = -d*(d-1)*(d-2)/6;
 						v1 = (d+1)*(d-1)*(d-2)/2;
 						v2 = -d*(d+1)*(d-2)/2;
@@ -559,7 +559,7 @@ namespace _06image
 				double iy;
 				double x;
 				double y;
-				double angle;
+				double r;
 
 				if (pi2pi==1)
 				{
@@ -587,7 +587,7 @@ namespace _06image
 					for (int i=0;i<nx;i++)
 					{
 						x = i-nx/2;
-						angle = Math.Sqrt(x*x+y*y)*px/nx+px/2;
+						r = Math.Sqrt(x*x+y*y)*px/nx+px/2;
 						iy = Math.Atan2(y, x)*pa/Math.PI;
 						for (int k=0;k<px;k++)
 						{
@@ -603,7 +603,7 @@ namespace _06image
 
 						for (int k=0;k<px;k++)
 						{
-							x = angle-k;
+							x = r-k;
 							if (x==0) prj[j*nx+i] += hospr[k];
 							else prj[j*nx+i] += hospr[k]*Math.Sin(Math.PI*x)/(Math.PI*x);
 						}

@@ -51,7 +51,7 @@ namespace _06image
 			InitializeComponent();
 		}
 
-		private void Form7_Shown(object sender, EventArgs e)
+		private void Form309reconfbp_Shown(object sender, EventArgs e)
 		{
 			form1.Text = "デモ - [FBP法]";
 
@@ -241,7 +241,7 @@ namespace _06image
 			}
 		}
 
-		private void buttonProjection2Pi_Click(object sender, EventArgs e)
+		private void buttonProjection_Click(object sender, EventArgs e)
 		{
 			nx = form1.nx;
 			ny = form1.ny;
@@ -332,8 +332,8 @@ namespace _06image
 			pz = px * zp;
 			zero_padding();
 
-			ClassFFT fourie1 = new ClassFFT();
-			fourie1.fft1d(1, prz, piz, pz, pa);
+			ClassFFT fft = new ClassFFT();
+			fft.fft1d(1, prz, piz, pz, pa);
 
 			form1.imf = null;
 			form1.imf = new double[px * pa];
@@ -410,8 +410,8 @@ namespace _06image
 				zero_padding();
 			}
 
-			ClassFFT fourie1 = new ClassFFT();
-			fourie1.fft1d(-1, prz, piz, pz, pa);
+			ClassFFT fft = new ClassFFT();
+			fft.fft1d(-1, prz, piz, pz, pa);
 
 			form1.imf = new double[px * pa];
 			form1.n0 = 0;
@@ -528,8 +528,8 @@ namespace _06image
 
 		private void forward_projection(object sender, EventArgs e)
 		{
-			int kx;
-			double dt, df, th, f1, f2, sth, cth;
+			int pp;
+			double t, y, th, f1, f2, sth, cth;
 			double[] dw = new double[3];
 
 			prj = new double[px * pa];
@@ -550,27 +550,27 @@ namespace _06image
 				}
 
 				for (int ky = 0; ky < ny; ky++) {
-					df = ny / 2 - ky;
-					for (int kx1 = 0; kx1 < nx; kx1++) {
+					y = ny / 2 - ky;
+					for (int kx = 0; kx < nx; kx++) {
 						dw[0] = dw[1] = dw[2] = 0;
-						dt = (double)(kx1 - nx / 2) * cth + df * sth;
-						kx = (int)(Math.Floor(dt + 0.5));
+						t = (double)(kx - nx / 2) * cth + y * sth;
+						pp = (int)(Math.Floor(t + 0.5));
 
-						if (kx + px / 2 >= 1 && kx + px / 2 <= px - 2) {
-							double hf = kx - 0.5;
+						if (pp + px / 2 >= 1 && pp + px / 2 <= px - 2) {
+							double hf = pp - 0.5;
 							double ff;
-							if ((ff = hf - (dt - (f1 - f2) / 2)) > 0) dw[0] = f2 / (2 * f1) + ff / f1;
-							else if ((ff = hf - (dt - (f1 + f2) / 2)) > 0) dw[0] = ff * ff / (2 * f1 * f2);
+							if ((ff = hf - (t - (f1 - f2) / 2)) > 0) dw[0] = f2 / (2 * f1) + ff / f1;
+							else if ((ff = hf - (t - (f1 + f2) / 2)) > 0) dw[0] = ff * ff / (2 * f1 * f2);
 
-							hf = kx + 0.5;
-							if ((ff = dt + (f1 - f2) / 2 - hf) > 0) dw[2] = f2 / (2 * f1) + ff / f1;
-							else if ((ff = dt + (f1 + f2) / 2 - hf) > 0) dw[2] = ff * ff / (2 * f1 * f2);
+							hf = pp + 0.5;
+							if ((ff = t + (f1 - f2) / 2 - hf) > 0) dw[2] = f2 / (2 * f1) + ff / f1;
+							else if ((ff = t + (f1 + f2) / 2 - hf) > 0) dw[2] = ff * ff / (2 * f1 * f2);
 
 							dw[1] = 1 - dw[0] - dw[2];
 
-							prj[i * px + kx + px / 2 - 1] += fr[ky * nx + kx1] * dw[0];
-							prj[i * px + kx + px / 2 - 0] += fr[ky * nx + kx1] * dw[1];
-							prj[i * px + kx + px / 2 + 1] += fr[ky * nx + kx1] * dw[2];
+							prj[i * px + pp + px / 2 - 1] += fr[ky * nx + kx] * dw[0];
+							prj[i * px + pp + px / 2 - 0] += fr[ky * nx + kx] * dw[1];
+							prj[i * px + pp + px / 2 + 1] += fr[ky * nx + kx] * dw[2];
 						}
 					}
 				}
@@ -626,8 +626,6 @@ namespace _06image
 		{
 			nx = ny = px;
 
-			Bitmap bitmap = new Bitmap(256, 256);
-
 			form1.n0 = 0;
 			form1.nx = nx;
 			form1.ny = ny;
@@ -654,7 +652,7 @@ namespace _06image
 		{
 			double t, ct, st, ts, ds;
 			int id;
-			double temp, ss;
+			double ss;
 			int ms;
 
 			ms = pa / 128;
@@ -673,8 +671,7 @@ namespace _06image
 						if (id >= 0 && id <= pz - 2) {
 							ss = ts - id;
 							ds = 1 - ss;
-							temp = ss * prz[tk * pz + id + 1] + ds * prz[tk * pz + id];
-							fr[ky * nx + kx] += temp;
+							fr[ky * nx + kx] += ss * prz[tk * pz + id + 1] + ds * prz[tk * pz + id];
 						}
 						ts += ct;
 					}
@@ -747,7 +744,7 @@ namespace _06image
 			this.buttonProjection.TabIndex = 2;
 			this.buttonProjection.Text = "作成";
 			this.buttonProjection.UseVisualStyleBackColor = true;
-			this.buttonProjection.Click += new System.EventHandler(this.buttonProjection2Pi_Click);
+			this.buttonProjection.Click += new System.EventHandler(this.buttonProjection_Click);
 			// 
 			// buttonRampFiltering
 			// 
@@ -1035,7 +1032,7 @@ namespace _06image
 			this.MaximizeBox = false;
 			this.Name = "Form309reconfbp";
 			this.Text = "FBPデモ";
-			this.Shown += new System.EventHandler(this.Form7_Shown);
+			this.Shown += new System.EventHandler(this.Form309reconfbp_Shown);
 			this.groupBoxProjection.ResumeLayout(false);
 			this.groupBoxProjection.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownProjection)).EndInit();

@@ -41,7 +41,7 @@ namespace _06image
 			InitializeComponent();
 		}
 
-		private void Form7_Shown(object sender, System.EventArgs e)
+		private void Form311reconfan_Shown(object sender, System.EventArgs e)
 		{
 			form1.Text = "デモ - [ファンビーム]";
 			if (form1.imf == null) toolStripSheppImage_Click( sender, e );
@@ -234,7 +234,7 @@ namespace _06image
 			cw = -1;
 		}
 
-		private void buttonProjection2Pi_Click(object sender, System.EventArgs e)
+		private void buttonProjection_Click(object sender, System.EventArgs e)
 		{
 			pa = (int)numericUpDownProjection.Value;
 			forward_projection_fan( sender, e );
@@ -367,8 +367,8 @@ namespace _06image
 				for ( int i=0 ; i<px ; i++ )
 				{
 					double xx1 = (double)(i-px/2);
-					double v = ((double)(xx1*c)+sd*s)/Math.Sqrt((double)(sd*sd)+xx1*xx1);
-					double w = ((double)(xx1*s)-sd*c)/Math.Sqrt((double)(sd*sd)+xx1*xx1);
+					double v = (xx1*c+sd*s)/Math.Sqrt((double)(sd*sd)+xx1*xx1);
+					double w = (xx1*s-sd*c)/Math.Sqrt((double)(sd*sd)+xx1*xx1);
 					double xs = -sd*s;
 					double ys = sd*c;
 
@@ -380,7 +380,7 @@ namespace _06image
 						for ( int m=0 ; m <= nx ; m++ )
 						{
 							x = m-nx/2-0.5;
-							y = (double)((w/v)*x+(v*ys-w*xs)/v);
+							y = (w/v)*x+(v*ys-w*xs)/v;
 							if ( -ny/2+0.5 <= y && y <= ny/2+0.5 )
 							{
 								sp[l] = Math.Sqrt((x-xs)*(x-xs)+(y-ys)*(y-ys));
@@ -395,7 +395,7 @@ namespace _06image
 						for ( int m=0 ; m <= ny ; m++ )
 						{
 							y = ny/2-m+0.5;
-							x = (double)((v/w)*y+(w*xs-v*ys)/w);
+							x = (v/w)*y+(w*xs-v*ys)/w;
 							if ( -nx/2-0.5 <= x && x <= nx/2-0.5 )
 							{
 								sp[l] = Math.Sqrt((x-xs)*(x-xs)+(y-ys)*(y-ys));
@@ -475,7 +475,7 @@ namespace _06image
 				{
 					x = i-px/2;
 					xk1 = x*sd/Math.Sqrt((double)(sd*sd)-x*x);
-					yk2 = piangle-Math.Atan2(x,Math.Sqrt((double)(sd*sd-x*x)));
+					yk2 = piangle-Math.Atan2(x,Math.Sqrt(sd*sd-x*x));
 					xk1 += px/2;
 					ki = (int)Math.Floor(xk1);
 					kj = ki+1;
@@ -544,7 +544,7 @@ namespace _06image
 
 		void BackProjection( object sender, EventArgs ev )
 		{			
-			int px = nx*zp;
+			int pz = nx*zp;
 			pa = (int)numericUpDownProjection.Value;
 
 			int px0;
@@ -570,7 +570,7 @@ namespace _06image
 				sgx = Math.Cos(theta);
 				sgy = -Math.Sin(theta);
 
-				y = -sgx*nx/2-sgy*ny/2+px/2;
+				y = -sgx*nx/2-sgy*ny/2+pz/2;
 
 				for ( int j=0 ; j<ny ; j++ )
 				{
@@ -579,11 +579,11 @@ namespace _06image
 					for ( int i=0 ; i<nx ; i++ )
 					{
 						px0 = (int)x;
-						if ( 0 <= px0 && px0 <= px-2 )
+						if ( 0 <= px0 && px0 <= pz-2 )
 						{
 							xk2 = x-px0;
 							xk1 = 1-xk2;
-							form1.imf[j*nx+i] += xk2*fr[k*px+px0+1]+xk1*fr[k*px+px0];
+							form1.imf[j*nx+i] += xk2*fr[k*pz+px0+1]+xk1*fr[k*pz+px0];
 						}
 						x += sgx;
 					}
@@ -602,7 +602,7 @@ namespace _06image
 				{
 					for ( int i=0 ; i<256 ; i++ )
 					{
-						int tmp = (int)((form1.imf[j*ny/256*nx+i*nx/256]-min)/(max-min)*255);;
+						int tmp = (int)((form1.imf[j*ny/256*nx+i*nx/256]-min)/(max-min)*255);
 						if ( tmp < 0 ) tmp = 0;
 						else if ( tmp > 255 ) tmp = 255;
 						bm.SetPixel( i, j, Color.FromArgb( tmp, tmp, tmp ) );
@@ -712,7 +712,7 @@ namespace _06image
 				{
 					for ( i=0 ; i<256 ; i++ )
 					{
-						int tmp = (int)((fr[j*ny/256*nx+i*nx/256]-min)/(max-min)*255);;
+						int tmp = (int)((fr[j*ny/256*nx+i*nx/256]-min)/(max-min)*255);
 						if ( tmp < 0 ) tmp = 0;
 						else if ( tmp > 255 ) tmp = 255;
 						bm.SetPixel( i, j, Color.FromArgb( tmp, tmp, tmp ) );
@@ -778,7 +778,7 @@ namespace _06image
 			this.buttonProjection.TabIndex = 2;
 			this.buttonProjection.Text = "投影作成";
 			this.buttonProjection.UseVisualStyleBackColor = true;
-			this.buttonProjection.Click += new System.EventHandler(this.buttonProjection2Pi_Click);
+			this.buttonProjection.Click += new System.EventHandler(this.buttonProjection_Click);
 			// 
 			// buttonCorrectProjection
 			// 
@@ -1035,7 +1035,7 @@ namespace _06image
 			this.MaximizeBox = false;
 			this.Name = "Form311reconfan";
 			this.Text = "ファンビームデモ";
-			this.Shown += new System.EventHandler(this.Form7_Shown);
+			this.Shown += new System.EventHandler(this.Form311reconfan_Shown);
 			this.groupBoxProjection.ResumeLayout(false);
 			this.groupBoxProjection.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownSourceDistance)).EndInit();

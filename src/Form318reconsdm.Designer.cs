@@ -368,7 +368,7 @@ namespace _06image {
             this.MaximizeBox = false;
             this.Name = "Form318reconsdm";
             this.Text = "SIRTデモ（加算型）";
-            this.Shown += new System.EventHandler(this.Form314reconasirt_Shown);
+            this.Shown += new System.EventHandler(this.Form318reconsdm_Shown);
             this.groupBoxInitialImage.ResumeLayout(false);
             this.groupBoxIteration.ResumeLayout(false);
             this.groupBoxIteration.PerformLayout();

@@ -15,7 +15,7 @@ namespace _06image {
         public Form318reconsdm() {
             InitializeComponent();
         }
-        private void Form314reconasirt_Shown(object sender, EventArgs e) {
+        private void Form318reconsdm_Shown(object sender, EventArgs e) {
             form1.Text = "デモ - [最急降下法法]";
             if (form1.imf == null) toolStripSheppImage_Click(sender, e);
             else {

@@ -373,7 +373,7 @@ namespace _06image
             this.MaximizeBox = false;
             this.Name = "Form319reconcgm";
             this.Text = "SIRTデモ（加算型）";
-            this.Shown += new System.EventHandler(this.Form314reconasirt_Shown);
+            this.Shown += new System.EventHandler(this.Form319reconcgm_Shown);
             this.groupBoxInitialImage.ResumeLayout(false);
             this.groupBoxIteration.ResumeLayout(false);
             this.groupBoxIteration.PerformLayout();

@@ -30,7 +30,7 @@ namespace _06image
         /// <summary>
         /// 初期化
         /// </summary>
-        private void Form314reconasirt_Shown(object sender, System.EventArgs e)
+        private void Form319reconcgm_Shown(object sender, System.EventArgs e)
         {
             this.form1.Text = "デモ - [共役勾配法]";
             //-----------------------------------

@@ -115,7 +115,7 @@ namespace _06image
             this.buttonAdd.TabIndex = 5;
             this.buttonAdd.Text = "仮定画像との和";
             this.buttonAdd.UseVisualStyleBackColor = true;
-            this.buttonAdd.Click += new System.EventHandler(this.buttonTimes_Click);
+            this.buttonAdd.Click += new System.EventHandler(this.buttonAdd_Click);
             // 
             // buttonAlphaBeta
             // 
@@ -125,7 +125,7 @@ namespace _06image
             this.buttonAlphaBeta.TabIndex = 4;
             this.buttonAlphaBeta.Text = "係数αの計算";
             this.buttonAlphaBeta.UseVisualStyleBackColor = true;
-            this.buttonAlphaBeta.Click += new System.EventHandler(this.buttonBackproj_Click);
+            this.buttonAlphaBeta.Click += new System.EventHandler(this.buttonAlphaBeta_Click);
             // 
             // labelIteration
             // 
@@ -144,7 +144,7 @@ namespace _06image
             this.buttonCorrect.TabIndex = 2;
             this.buttonCorrect.Text = "修正ベクトル，β";
             this.buttonCorrect.UseVisualStyleBackColor = true;
-            this.buttonCorrect.Click += new System.EventHandler(this.buttonRatio_Click);
+            this.buttonCorrect.Click += new System.EventHandler(this.buttonCorrect_Click);
             // 
             // buttonGradient
             // 
@@ -154,7 +154,7 @@ namespace _06image
             this.buttonGradient.TabIndex = 1;
             this.buttonGradient.Text = "勾配ベクトル";
             this.buttonGradient.UseVisualStyleBackColor = true;
-            this.buttonGradient.Click += new System.EventHandler(this.buttonProjection_Click);
+            this.buttonGradient.Click += new System.EventHandler(this.buttonGradient_Click);
             // 
             // buttonAuto
             // 

@@ -240,7 +240,7 @@ namespace _06image
         /// <summary>
         /// １回繰り返し
         /// </summary>
-        private void buttonProjection_Click(object sender, System.EventArgs e)
+        private void buttonGradient_Click(object sender, System.EventArgs e)
         {
             if (ni == 0)
             {
@@ -261,7 +261,7 @@ namespace _06image
         /// <summary>
         /// １回繰り返し
         /// </summary>
-        private void buttonRatio_Click(object sender, System.EventArgs e)
+        private void buttonCorrect_Click(object sender, System.EventArgs e)
         {
             if (ni == 0)
             {
@@ -288,7 +288,7 @@ namespace _06image
         /// <summary>
         /// １回繰り返し
         /// </summary>
-        private void buttonBackproj_Click(object sender, System.EventArgs e)
+        private void buttonAlphaBeta_Click(object sender, System.EventArgs e)
         {
             double bunshi = 0.0, bunbo = 0.0;
             f0_projection(rt1, dk0);
@@ -304,7 +304,7 @@ namespace _06image
         /// <summary>
         /// １回繰り返し
         /// </summary>
-        private void buttonTimes_Click(object sender, System.EventArgs e)
+        private void buttonAdd_Click(object sender, System.EventArgs e)
         {
             for (int i = 0; i < nx * ny; i++) im0[i] = im0[i] + alpha * dk0[i];
             this.draw_image(sender, e, im0, nx, ny);

@@ -51,7 +51,7 @@ namespace _06image {
             InitializeComponent();
         }
 
-        private void Form310reconmlem_Shown(object sender, EventArgs e) {
+        private void Form320reconmlemL12TV_Shown(object sender, EventArgs e) {
             form1.Text = "デモ - [ML-EM法]";
             if (form1.imf == null) {
                 toolStripSheppImage_Click(sender, e);
@@ -1022,7 +1022,7 @@ namespace _06image {
             this.MaximizeBox = false;
             this.Name = "Form320reconmlemL12TV";
             this.Text = "ML-EMデモ";
-            this.Shown += new EventHandler(this.Form310reconmlem_Shown);
+            this.Shown += new EventHandler(this.Form320reconmlemL12TV_Shown);
             this.groupBoxInitialImage.ResumeLayout(false);
             this.groupBoxInitialImage.PerformLayout();
             this.groupBoxIteration.ResumeLayout(false);

@@ -146,7 +146,7 @@ namespace _06image {
             Bitmap bitmap = new Bitmap(Properties.Resources.lena_std);
             for (int j = 0; j < ny; j++) {
                 for (int i = 0; i < nx; i++) {
-                    fre[j * nx + i] = (double)bitmap.GetPixel(i, j).R;
+                    fre[j * nx + i] = bitmap.GetPixel(i, j).R;
                 }
             }
             for (int j = 0; j < nx * ny; j++) {
@@ -605,7 +605,7 @@ namespace _06image {
                 form1.fileLen = px * (ia + 1) * 4;
                 form1.imf = new double[px * (ia + 1)];
                 for (int i = 0; i < (ia + 1) * px; i++) {
-                    form1.imf[i] = (double)prj[i];
+                    form1.imf[i] = prj[i];
                 }
                 form1.menuItemEReset_Click(sender, e);
             }

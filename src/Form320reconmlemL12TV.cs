@@ -497,7 +497,7 @@ namespace _06image {
         }
         private void make_cij() {
             int ix;
-            double xc, y0, dx, dy, d0, d1, d2, cs, ss, absc, abss;
+            double xc, y0, dx, d0, d2, cs, ss, absc, abss;
             double[] cwt = new double[3];
             for (int ia = 0; ia < pa; ia++) {
                 double thtrd = (pi2pi * Math.PI * ia) / pa;
@@ -550,7 +550,7 @@ namespace _06image {
         }
         private void forward_projection(object sender, EventArgs e) {
             int ix;
-            double xc, y0, dx, d0, d1, d2, cs, ss, absc, abss;
+            double xc, y0, dx, d0, d2, cs, ss, absc, abss;
             double[] cwt = new double[3];
             prj = null;
             prj = new double[px * pa];

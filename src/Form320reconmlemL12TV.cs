@@ -51,7 +51,7 @@ namespace _06image {
             InitializeComponent();
         }
 
-        private void Form310reconmlem_Shown(object sender, EventArgs e) {
+        private void Form320reconmlemL12TV_Shown(object sender, EventArgs e) {
             form1.Text = "デモ - [ML-EM法]";
             if (form1.imf == null) {
                 toolStripSheppImage_Click(sender, e);
@@ -146,7 +146,7 @@ namespace _06image {
             Bitmap bitmap = new Bitmap(Properties.Resources.lena_std);
             for (int j = 0; j < ny; j++) {
                 for (int i = 0; i < nx; i++) {
-                    fre[j * nx + i] = (double)bitmap.GetPixel(i, j).R;
+                    fre[j * nx + i] = bitmap.GetPixel(i, j).R;
                 }
             }
             for (int j = 0; j < nx * ny; j++) {
@@ -497,7 +497,7 @@ namespace _06image {
         }
         private void make_cij() {
             int ix;
-            double xc, y0, dx, dy, d0, d1, d2, cs, ss, absc, abss;
+            double xc, y0, dx, d0, d2, cs, ss, absc, abss;
             double[] cwt = new double[3];
             for (int ia = 0; ia < pa; ia++) {
                 double thtrd = (pi2pi * Math.PI * ia) / pa;
@@ -550,7 +550,7 @@ namespace _06image {
         }
         private void forward_projection(object sender, EventArgs e) {
             int ix;
-            double xc, y0, dx, d0, d1, d2, cs, ss, absc, abss;
+            double xc, y0, dx, d0, d2, cs, ss, absc, abss;
             double[] cwt = new double[3];
             prj = null;
             prj = new double[px * pa];
@@ -605,7 +605,7 @@ namespace _06image {
                 form1.fileLen = px * (ia + 1) * 4;
                 form1.imf = new double[px * (ia + 1)];
                 for (int i = 0; i < (ia + 1) * px; i++) {
-                    form1.imf[i] = (double)prj[i];
+                    form1.imf[i] = prj[i];
                 }
                 form1.menuItemEReset_Click(sender, e);
             }
@@ -1022,7 +1022,7 @@ namespace _06image {
             this.MaximizeBox = false;
             this.Name = "Form320reconmlemL12TV";
             this.Text = "ML-EMデモ";
-            this.Shown += new EventHandler(this.Form310reconmlem_Shown);
+            this.Shown += new EventHandler(this.Form320reconmlemL12TV_Shown);
             this.groupBoxInitialImage.ResumeLayout(false);
             this.groupBoxInitialImage.PerformLayout();
             this.groupBoxIteration.ResumeLayout(false);

@@ -392,7 +392,7 @@ namespace _06image
         private void forward_projection(Object sender, EventArgs e)
         {
             int jj;
-            double l, a, vv, vv1, vv2, dd, d1, d2, ssi, ccs;
+            double l, a, vv, vv1, vv2, dd, d1, ssi, ccs;
             double[] ww = new double[3];
             prj = null;
             prj = new double[px * pa];

@@ -274,16 +274,14 @@ namespace _06image
                     numericUpDownWeight.Value = (decimal)(wt);
                 }
             }
-            double x = 1.0;
-            double y = wt;
-            int z = 0;
-            while ((int)y == 0)
+            double inc = 1.0;
+            double val = wt;
+            while ((int)val == 0)
             {
-                y *= 10;
-                x *= 0.1;
-                z++;
+                val *= 10;
+                inc *= 0.1;
             }
-            aa = x;
+            aa = inc;
             numericUpDownWeight.Increment = (decimal)aa;
         }
 

@@ -374,9 +374,9 @@ namespace _06image
             double[] c = new double[3];    //重み
             for (int k = 0; k < pa; k++)
             {
-                double thu = pi2pi * Math.PI * k / pa;
-                sinA = Math.Sin(thu);
-                cosA = Math.Cos(thu);
+                double th = pi2pi * Math.PI * k / pa;
+                sinA = Math.Sin(th);
+                cosA = Math.Cos(th);
                 if (Math.Abs(sinA) > Math.Abs(cosA)){
                     ey = Math.Abs(sinA);
                     d = Math.Abs(cosA);
@@ -442,9 +442,9 @@ namespace _06image
 
             for (int k = 0; k < pa; k++)
             {
-                double thu = pi2pi * Math.PI * k / pa;
-                sinA = Math.Sin(thu);
-                cosA = Math.Cos(thu);
+                double th = pi2pi * Math.PI * k / pa;
+                sinA = Math.Sin(th);
+                cosA = Math.Cos(th);
                 if (Math.Abs(sinA) > Math.Abs(cosA)){
                     ey = Math.Abs(sinA);
                     d = Math.Abs(cosA);

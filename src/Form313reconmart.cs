@@ -403,7 +403,7 @@ namespace _06image
         private void forward_projection(object sender, EventArgs e)
         {
             int x;
-            double xx, m, i, dk, c, s, gc, gs;
+            double xx, m, h, dk, c, s, gc, gs;
             double[] w = new double[3];
 
             prj = null;
@@ -442,24 +442,24 @@ namespace _06image
 
                         if (x + px / 2 >= 1 && x + px / 2 <= px - 2)
                         {
-                            i = x - 0.5;
+                            h = x - 0.5;
 
-                            if ((dk = i - (xx - (gc - gs) / 2)) > 0)
+                            if ((dk = h - (xx - (gc - gs) / 2)) > 0)
                             {
                                 w[0] = gs / (2 * gc) + dk / gc;
                             }
                             else
-                                if ((dk = i - (xx - (gc + gs) / 2)) > 0)
+                                if ((dk = h - (xx - (gc + gs) / 2)) > 0)
                                 {
                                     w[0] = dk * dk / (2 * gc * gs);
                                 }
-                            i = x + 0.5;
-                            if ((dk = xx + (gc - gs) / 2 - i) > 0)
+                            h = x + 0.5;
+                            if ((dk = xx + (gc - gs) / 2 - h) > 0)
                             {
                                 w[2] = gs / (2 * gc) + dk / gc;
                             }
                             else
-                                if ((dk = xx + (gc + gs) / 2 - i) > 0)
+                                if ((dk = xx + (gc + gs) / 2 - h) > 0)
                                 {
                                     w[2] = dk * dk / (2 * gc * gs);
                                 }

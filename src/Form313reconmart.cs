@@ -568,26 +568,26 @@ namespace _06image
             s = Math.Sin(th);
             c = Math.Cos(th);
             xx = -c * nx / 2 + s * ny / 2 + px / 2;
-            for (int k = 0; k < ny; k++)
+            for (int iy = 0; iy < ny; iy++)
             {
                 double h = xx;
-                for (int j1 = 0; j1 < nx; j1++)
+                for (int ix = 0; ix < nx; ix++)
                 {
                     x = (int)h;
                     if (x < 0)
                     {
-                        im1[k * nx + j1] += rt1[i * px + 0];
+                        im1[iy * nx + ix] += rt1[i * px + 0];
                     }
                     else
                         if (x > px - 2)
                         {
-                            im1[k * nx + j1] += rt1[i * px + px - 1];
+                            im1[iy * nx + ix] += rt1[i * px + px - 1];
                         }
                         else
                         {
                             dx = h - x;
                             dy = 1 - dx;
-                            im1[k * nx + j1] += dx * rt1[i * px + (x + 1)] + dy * rt1[i * px + x];
+                            im1[iy * nx + ix] += dx * rt1[i * px + (x + 1)] + dy * rt1[i * px + x];
                         }
                     h += c;
                 }

@@ -557,7 +557,7 @@ namespace _06image
         private void f1_backproj1()
         {
             int x, i, j;
-            double xx, s, c, dx, dy;
+            double xx, s, c, w1, w2;
 
             for (j = 0; j < nx * ny; j++)
             {
@@ -585,9 +585,9 @@ namespace _06image
                         }
                         else
                         {
-                            dx = h - x;
-                            dy = 1 - dx;
-                            im1[iy * nx + ix] += dx * rt1[i * px + (x + 1)] + dy * rt1[i * px + x];
+                            w1 = h - x;
+                            w2 = 1 - w1;
+                            im1[iy * nx + ix] += w1 * rt1[i * px + (x + 1)] + w2 * rt1[i * px + x];
                         }
                     h += c;
                 }

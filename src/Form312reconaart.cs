@@ -274,16 +274,14 @@ namespace _06image
                     numericUpDownWeight.Value = (decimal)(wt);
                 }
             }
-            double x = 1.0;
-            double y = wt;
-            int z = 0;
-            while ((int)y == 0)
+            double inc = 1.0;
+            double val = wt;
+            while ((int)val == 0)
             {
-                y *= 10;
-                x *= 0.1;
-                z++;
+                val *= 10;
+                inc *= 0.1;
             }
-            aa = x;
+            aa = inc;
             numericUpDownWeight.Increment = (decimal)aa;
         }
 
@@ -392,7 +390,7 @@ namespace _06image
         private void forward_projection(Object sender, EventArgs e)
         {
             int jj;
-            double l, a, vv, vv1, vv2, dd, d1, d2, ssi, ccs;
+            double l, a, vv, vv1, vv2, dd, d1, ssi, ccs;
             double[] ww = new double[3];
             prj = null;
             prj = new double[px * pa];

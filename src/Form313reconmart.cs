@@ -403,7 +403,7 @@ namespace _06image
         private void forward_projection(object sender, EventArgs e)
         {
             int x;
-            double xx, m, i, dk, c, s, gc, gs;
+            double xx, m, h, dk, c, s, gc, gs;
             double[] w = new double[3];
 
             prj = null;
@@ -442,24 +442,24 @@ namespace _06image
 
                         if (x + px / 2 >= 1 && x + px / 2 <= px - 2)
                         {
-                            i = x - 0.5;
+                            h = x - 0.5;
 
-                            if ((dk = i - (xx - (gc - gs) / 2)) > 0)
+                            if ((dk = h - (xx - (gc - gs) / 2)) > 0)
                             {
                                 w[0] = gs / (2 * gc) + dk / gc;
                             }
                             else
-                                if ((dk = i - (xx - (gc + gs) / 2)) > 0)
+                                if ((dk = h - (xx - (gc + gs) / 2)) > 0)
                                 {
                                     w[0] = dk * dk / (2 * gc * gs);
                                 }
-                            i = x + 0.5;
-                            if ((dk = xx + (gc - gs) / 2 - i) > 0)
+                            h = x + 0.5;
+                            if ((dk = xx + (gc - gs) / 2 - h) > 0)
                             {
                                 w[2] = gs / (2 * gc) + dk / gc;
                             }
                             else
-                                if ((dk = xx + (gc + gs) / 2 - i) > 0)
+                                if ((dk = xx + (gc + gs) / 2 - h) > 0)
                                 {
                                     w[2] = dk * dk / (2 * gc * gs);
                                 }
@@ -557,7 +557,7 @@ namespace _06image
         private void f1_backproj1()
         {
             int x, i, j;
-            double xx, s, c, dx, dy;
+            double xx, s, c, w1, w2;
 
             for (j = 0; j < nx * ny; j++)
             {
@@ -568,26 +568,26 @@ namespace _06image
             s = Math.Sin(th);
             c = Math.Cos(th);
             xx = -c * nx / 2 + s * ny / 2 + px / 2;
-            for (int k = 0; k < ny; k++)
+            for (int iy = 0; iy < ny; iy++)
             {
                 double h = xx;
-                for (int j1 = 0; j1 < nx; j1++)
+                for (int ix = 0; ix < nx; ix++)
                 {
                     x = (int)h;
                     if (x < 0)
                     {
-                        im1[k * nx + j1] += rt1[i * px + 0];
+                        im1[iy * nx + ix] += rt1[i * px + 0];
                     }
                     else
                         if (x > px - 2)
                         {
-                            im1[k * nx + j1] += rt1[i * px + px - 1];
+                            im1[iy * nx + ix] += rt1[i * px + px - 1];
                         }
                         else
                         {
-                            dx = h - x;
-                            dy = 1 - dx;
-                            im1[k * nx + j1] += dx * rt1[i * px + (x + 1)] + dy * rt1[i * px + x];
+                            w1 = h - x;
+                            w2 = 1 - w1;
+                            im1[iy * nx + ix] += w1 * rt1[i * px + (x + 1)] + w2 * rt1[i * px + x];
                         }
                     h += c;
                 }

@@ -104,25 +104,25 @@ namespace _06image
 
         private void buttonOKGauss_Click(object sender, EventArgs e)
         {
-            double num;
-            double num3;
-            int num2;
+            double amp;
+            double db;
+            int i;
             if (!this.checkBoxGUniform.Checked)
             {
-                num3 = decimal.ToDouble(this.numericUpDownGauss.Value);
-                num = this.aave * Math.Pow(10.0, -num3 / 20.0);
-                num2 = 0;
-                while (num2 < (this.nx * this.ny))
+                db = decimal.ToDouble(this.numericUpDownGauss.Value);
+                amp = this.aave * Math.Pow(10.0, -db / 20.0);
+                i = 0;
+                while (i < (this.nx * this.ny))
                 {
-                    this.form1.imf[num2] += num * this.gasdev();
-                    num2++;
+                    this.form1.imf[i] += amp * this.gasdev();
+                    i++;
                 }
             }
             else
             {
-                for (num2 = 0; num2 < (this.nx * this.ny); num2++)
+                for (i = 0; i < (this.nx * this.ny); i++)
                 {
-                    this.form1.imf[num2] += ((this.umax - this.umin) * this.ran1()) + this.umin;
+                    this.form1.imf[i] += ((this.umax - this.umin) * this.ran1()) + this.umin;
                 }
             }
             this.Close();
@@ -905,9 +905,9 @@ namespace _06image
         {
             if (!this.checkBoxGUMiniMax.Checked)
             {
-                double num2 = decimal.ToDouble(this.numericUpDownGauss.Value);
-                double num = this.aave * Math.Pow(10.0, -num2 / 20.0);
-                this.umax = num * Math.Sqrt(3.0);
+                double db = decimal.ToDouble(this.numericUpDownGauss.Value);
+                double amp = this.aave * Math.Pow(10.0, -db / 20.0);
+                this.umax = amp * Math.Sqrt(3.0);
                 this.umin = -this.umax;
                 this.numericUpDownGUMax.Value = (decimal)this.umax;
                 this.numericUpDownGUMin.Value = (decimal)this.umin;
@@ -918,18 +918,18 @@ namespace _06image
         {
             this.umax = decimal.ToDouble(this.numericUpDownGUMax.Value);
             this.numericUpDownGUMin.Maximum = this.numericUpDownGUMax.Value;
-            double num2 = (this.umax - this.umin) / (2.0 * Math.Sqrt(3.0));
-            double num = (num2 == 0.0) ? 0.0 : (20.0 * Math.Log10(this.aave / num2));
-            this.numericUpDownGauss.Value = (decimal)num;
+            double amp = (this.umax - this.umin) / (2.0 * Math.Sqrt(3.0));
+            double db = (amp == 0.0) ? 0.0 : (20.0 * Math.Log10(this.aave / amp));
+            this.numericUpDownGauss.Value = (decimal)db;
         }
 
         private void numericUpDownGUMin_ValueChanged(object sender, EventArgs e)
         {
             this.umin = decimal.ToDouble(this.numericUpDownGUMin.Value);
             this.numericUpDownGUMax.Minimum = this.numericUpDownGUMin.Value;
-            double num2 = (this.umax - this.umin) / (2.0 * Math.Sqrt(3.0));
-            double num = (num2 == 0.0) ? 0.0 : (20.0 * Math.Log10(this.aave / num2));
-            this.numericUpDownGauss.Value = (decimal)num;
+            double amp = (this.umax - this.umin) / (2.0 * Math.Sqrt(3.0));
+            double db = (amp == 0.0) ? 0.0 : (20.0 * Math.Log10(this.aave / amp));
+            this.numericUpDownGauss.Value = (decimal)db;
         }
 
         private void numericUpDownNPNum_ValueChanged(object sender, EventArgs e)

@@ -131,10 +131,10 @@ namespace _06image
 
         private void buttonOKPoissonE_Click(object sender, EventArgs e)
         {
-            double num2 = 1.0;
+            double scale = 1.0;
             if (this.checkBoxPoissonE.Checked)
             {
-                num2 = decimal.ToDouble(this.numericUpDownPoissonE.Value) / this.sum;
+                scale = decimal.ToDouble(this.numericUpDownPoissonE.Value) / this.sum;
             }
             for (int i = 0; i < (this.nx * this.ny); i++)
             {
@@ -142,7 +142,7 @@ namespace _06image
                 {
                     this.form1.imf[i] = 0.0;
                 }
-                this.form1.imf[i] = this.poidev(this.form1.imf[i] * num2);
+                this.form1.imf[i] = this.poidev(this.form1.imf[i] * scale);
             }
             this.Close();
             base.Dispose();
@@ -150,23 +150,23 @@ namespace _06image
 
         private void buttonOKPoissonT_Click(object sender, EventArgs e)
         {
-            double num;
-            double num4;
-            double num3 = 1.0;
-            double num2 = decimal.ToDouble(this.numericUpDownPoissonT.Value);
+            double xm;
+            double cnt;
+            double scale = 1.0;
+            double i0 = decimal.ToDouble(this.numericUpDownPoissonT.Value);
             if (this.checkBoxPoissonT.Checked)
             {
-                num3 = decimal.ToDouble(this.numericUpDownPoissonTMax.Value) / this.max;
+                scale = decimal.ToDouble(this.numericUpDownPoissonTMax.Value) / this.max;
             }
             for (int i = 0; i < (this.nx * this.ny); i++)
             {
-                num = num2 * Math.Exp(-this.form1.imf[i] * num3);
-                num4 = this.poidev(num);
-                if (num4 < 1.0)
+                xm = i0 * Math.Exp(-this.form1.imf[i] * scale);
+                cnt = this.poidev(xm);
+                if (cnt < 1.0)
                 {
-                    num4 = 1.0;
+                    cnt = 1.0;
                 }
-                this.form1.imf[i] = Math.Log(num2 / num4);
+                this.form1.imf[i] = Math.Log(i0 / cnt);
             }
             this.Close();
             base.Dispose();

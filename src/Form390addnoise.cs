@@ -174,13 +174,13 @@ namespace _06image
 
         private void buttonOKSaltPepper_Click(object sender, EventArgs e)
         {
-            int num5;
-            double num = this.smax - this.smin;
+            int px;
+            double range = this.smax - this.smin;
             for (int i = 0; i < ((int)this.numericUpDownSaltPepper.Value); i++)
             {
-                num5 = (int)(this.nx * this.ran1());
-                int num4 = (int)(this.ny * this.ran1());
-                this.form1.imf[(num4 * this.nx) + num5] = (num * this.ran1()) + this.smin;
+                px = (int)(this.nx * this.ran1());
+                int py = (int)(this.ny * this.ran1());
+                this.form1.imf[(py * this.nx) + px] = (range * this.ran1()) + this.smin;
             }
             this.Close();
             base.Dispose();

@@ -265,39 +265,39 @@ namespace _06image
 
         private double gammln(double xx)
         {
-            double num = xx;
-            double num3 = num;
-            double num2 = num + 5.5;
-            num2 -= (num + 0.5) * Math.Log(num2);
-            double d = 1.000000000190015;
+            double x = xx;
+            double y = x;
+            double tmp = x + 5.5;
+            tmp -= (x + 0.5) * Math.Log(tmp);
+            double ser = 1.000000000190015;
             for (int i = 0; i <= 5; i++)
             {
-                d += new double[] { 
+                ser += new double[] { 
                     76.180091729471460, -86.505320329416780, 24.014098240830910, -1.2317395724501550, 0.0012086509738661790, -5.3952393849530008E-06
-                 }[i] / (num3 = num3 + 1.0);
+                 }[i] / (y = y + 1.0);
             }
-            return (-num2 + Math.Log((2.5066282746310007 * d) / num));
+            return (-tmp + Math.Log((2.5066282746310007 * ser) / x));
         }
 
         private double gasdev()
         {
-            double num;
+            double fac;
             if (this.iset == 0)
             {
-                double num2;
-                double num3;
-                double num4;
+                double rsq;
+                double v1;
+                double v2;
                 do
                 {
-                    num3 = (2.0 * this.ran1()) - 1.0;
-                    num4 = (2.0 * this.ran1()) - 1.0;
-                    num2 = (num3 * num3) + (num4 * num4);
+                    v1 = (2.0 * this.ran1()) - 1.0;
+                    v2 = (2.0 * this.ran1()) - 1.0;
+                    rsq = (v1 * v1) + (v2 * v2);
                 }
-                while ((num2 >= 1.0) || (num2 == 0.0));
-                num = Math.Sqrt((-2.0 * Math.Log(num2)) / num2);
-                this.gset = num3 * num;
+                while ((rsq >= 1.0) || (rsq == 0.0));
+                fac = Math.Sqrt((-2.0 * Math.Log(rsq)) / rsq);
+                this.gset = v1 * fac;
                 this.iset = 1;
-                return (num4 * num);
+                return (v2 * fac);
             }
             this.iset = 0;
             return this.gset;

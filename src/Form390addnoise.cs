@@ -952,7 +952,7 @@ namespace _06image
 
         private double poidev(double xm)
         {
-            double num;
+            double em;
             if (xm < 12.0)
             {
                 if (xm != this.oldm)
@@ -960,14 +960,14 @@ namespace _06image
                     this.oldm = xm;
                     this.g = Math.Exp(-xm);
                 }
-                num = -1.0;
-                double num3 = 1.0;
+                em = -1.0;
+                double t = 1.0;
                 do
                 {
-                    num += 1.0;
-                    num3 *= this.ran1();
+                    em += 1.0;
+                    t *= this.ran1();
                 }
-                while (num3 > this.g);
+                while (t > this.g);
             }
             else
             {
@@ -980,20 +980,20 @@ namespace _06image
                 }
                 while (true)
                 {
-                    double num5 = Math.Tan(3.1415926535897931 * this.ran1());
-                    num = (this.sq * num5) + xm;
-                    if (num >= 0.0)
+                    double y = Math.Tan(3.1415926535897931 * this.ran1());
+                    em = (this.sq * y) + xm;
+                    if (em >= 0.0)
                     {
-                        num = Math.Floor(num);
-                        double d = (0.9 * (1.0 + (num5 * num5))) * Math.Exp(((num * this.alxm) - this.gammln(num + 1.0)) - this.g);
-                        if (this.ran1() <= d)
+                        em = Math.Floor(em);
+                        double t = (0.9 * (1.0 + (y * y))) * Math.Exp(((em * this.alxm) - this.gammln(em + 1.0)) - this.g);
+                        if (this.ran1() <= t)
                         {
                             break;
                         }
                     }
                 }
             }
-            return num;
+            return em;
         }
 
         private double ran1()
@@ -1010,8 +1010,8 @@ namespace _06image
                 }
                 for (int i = this.NTAB + 7; i >= 0; i--)
                 {
-                    int num2 = this.idum / this.IQ;
-                    this.idum = (this.IA * (this.idum - (num2 * this.IQ))) - (this.IR * num2);
+                    int kk = this.idum / this.IQ;
+                    this.idum = (this.IA * (this.idum - (kk * this.IQ))) - (this.IR * kk);
                     if (this.idum < 0)
                     {
                         this.idum += this.IM;
@@ -1023,8 +1023,8 @@ namespace _06image
                 }
                 this.iy = this.iv[0];
             }
-            int num3 = this.idum / this.IQ;
-            this.idum = (this.IA * (this.idum - (num3 * this.IQ))) - (this.IR * num3);
+            int k = this.idum / this.IQ;
+            this.idum = (this.IA * (this.idum - (k * this.IQ))) - (this.IR * k);
             if (this.idum < 0)
             {
                 this.idum += this.IM;
@@ -1032,8 +1032,8 @@ namespace _06image
             int index = this.iy / this.NDIV;
             this.iy = this.iv[index];
             this.iv[index] = this.idum;
-            double num5 = this.AM * this.iy;
-            return ((num5 > this.RNMX) ? this.RNMX : num5);
+            double temp = this.AM * this.iy;
+            return ((temp > this.RNMX) ? this.RNMX : temp);
         }
 
         private void set_noisepattern()

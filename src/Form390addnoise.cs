@@ -980,7 +980,7 @@ namespace _06image
                 }
                 while (true)
                 {
-                    double y = Math.Tan(3.1415926535897931 * this.ran1());
+                    double y = Math.Tan(Math.PI * this.ran1());
                     em = (this.sq * y) + xm;
                     if (em >= 0.0)
                     {

@@ -322,8 +322,8 @@ namespace _06image
                 this.sum += this.form1.imf[i];
                 this.asum += Math.Abs(this.form1.imf[i]);
             }
-            this.ave = this.sum / ((double)(this.nx * this.ny));
-            this.aave = this.asum / ((double)(this.nx * this.ny));
+            this.ave = this.sum / (this.nx * this.ny);
+            this.aave = this.asum / (this.nx * this.ny);
             this.umax = this.smax = this.max;
             this.umin = this.smin = this.min;
             this.checkBoxNPat.Checked = this.form1.noise_fixed;

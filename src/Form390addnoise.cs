@@ -57,7 +57,7 @@ namespace _06image
         private double smin;
         private double umax;
         private double umin;
-        private TabControl tabControlOKPoissonE;
+        private TabControl tabControlNoise;
         private TabPage tabPageGauss;
         private Button buttonOKGauss;
         private Button buttonCancelGauss;
@@ -336,7 +336,7 @@ namespace _06image
             this.textBoxPoissonT.Text = this.max.ToString();
             this.numericUpDownPoissonTMax.Value = (decimal)this.max;
             this.textBoxPoissonE.Text = this.sum.ToString();
-            this.tabControlOKPoissonE.SelectTab(this.tabPageGauss);
+            this.tabControlNoise.SelectTab(this.tabPageGauss);
         }
 
         private void InitializeComponent()
@@ -360,7 +360,7 @@ namespace _06image
             this.label2 = new Label();
             this.numericUpDownGauss = new NumericUpDown();
             this.label1 = new Label();
-            this.tabControlOKPoissonE = new TabControl();
+            this.tabControlNoise = new TabControl();
             this.tabPageSetting = new TabPage();
             this.groupBox5 = new GroupBox();
             this.numericUpDownNPNum = new NumericUpDown();
@@ -398,7 +398,7 @@ namespace _06image
             this.numericUpDownPoissonE.BeginInit();
             this.numericUpDownSaltPepper.BeginInit();
             this.numericUpDownGauss.BeginInit();
-            this.tabControlOKPoissonE.SuspendLayout();
+            this.tabControlNoise.SuspendLayout();
             this.tabPageSetting.SuspendLayout();
             this.groupBox5.SuspendLayout();
             this.numericUpDownNPNum.BeginInit();
@@ -571,16 +571,16 @@ namespace _06image
             this.label1.Size = new Size(0x3b, 12);
             this.label1.TabIndex = 5;
             this.label1.Text = "雑音強度：";
-            this.tabControlOKPoissonE.Controls.Add(this.tabPageSetting);
-            this.tabControlOKPoissonE.Controls.Add(this.tabPageGauss);
-            this.tabControlOKPoissonE.Controls.Add(this.tabPageSaltPepper);
-            this.tabControlOKPoissonE.Controls.Add(this.tabPagePoissonT);
-            this.tabControlOKPoissonE.Controls.Add(this.tabPagePoissonE);
-            this.tabControlOKPoissonE.Location = new Point(0, 0);
-            this.tabControlOKPoissonE.Name = "tabControlOKPoissonE";
-            this.tabControlOKPoissonE.SelectedIndex = 0;
-            this.tabControlOKPoissonE.Size = new Size(0x145, 0xe1);
-            this.tabControlOKPoissonE.TabIndex = 12;
+            this.tabControlNoise.Controls.Add(this.tabPageSetting);
+            this.tabControlNoise.Controls.Add(this.tabPageGauss);
+            this.tabControlNoise.Controls.Add(this.tabPageSaltPepper);
+            this.tabControlNoise.Controls.Add(this.tabPagePoissonT);
+            this.tabControlNoise.Controls.Add(this.tabPagePoissonE);
+            this.tabControlNoise.Location = new Point(0, 0);
+            this.tabControlNoise.Name = "tabControlNoise";
+            this.tabControlNoise.SelectedIndex = 0;
+            this.tabControlNoise.Size = new Size(0x145, 0xe1);
+            this.tabControlNoise.TabIndex = 12;
             this.tabPageSetting.Controls.Add(this.groupBox5);
             this.tabPageSetting.Location = new Point(4, 0x16);
             this.tabPageSetting.Name = "tabPageSetting";
@@ -867,7 +867,7 @@ namespace _06image
             base.AutoScaleDimensions = new SizeF(6F, 12F);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new Size(0x144, 0xe3);
-            base.Controls.Add(this.tabControlOKPoissonE);
+            base.Controls.Add(this.tabControlNoise);
             base.FormBorderStyle = FormBorderStyle.FixedSingle;
             base.Name = "Form390addnoise";
             this.Text = "ノイズの追加";
@@ -877,7 +877,7 @@ namespace _06image
             this.numericUpDownPoissonE.EndInit();
             this.numericUpDownSaltPepper.EndInit();
             this.numericUpDownGauss.EndInit();
-            this.tabControlOKPoissonE.ResumeLayout(false);
+            this.tabControlNoise.ResumeLayout(false);
             this.tabPageSetting.ResumeLayout(false);
             this.groupBox5.ResumeLayout(false);
             this.groupBox5.PerformLayout();

@@ -30,7 +30,7 @@ namespace _06image
 		//クリップボードに貼り付け
 		//Copy to clipboard
 		//-------------------------------
-		private void contextMenuStrip1_Click(object sender, System.EventArgs e)
+		private void toolStripMenuCopy_Click(object sender, System.EventArgs e)
 		{
 			Clipboard.SetDataObject(pictureBoxOriginalSize.Image);
 		}//copyClipboardPicture
@@ -144,7 +144,7 @@ namespace _06image
             this.ToolStripMenuYPro});
 			this.contextMenuStrip1.Name = "contextMenuStrip1";
 			this.contextMenuStrip1.Size = new System.Drawing.Size(229, 70);
-			this.toolStripMenuCopy.Click += new System.EventHandler(this.contextMenuStrip1_Click);
+			this.toolStripMenuCopy.Click += new System.EventHandler(this.toolStripMenuCopy_Click);
 			// 
 			// toolStripMenuCopy
 			// 

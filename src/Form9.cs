@@ -65,7 +65,7 @@ namespace _06image {
 																								this.ToolStripMenuYPro});
 			this.contextMenuStrip1.Name = "contextMenuStrip1";
 			this.contextMenuStrip1.Size = new System.Drawing.Size(229, 70);
-			this.toolStripMenuCopy.Click += new System.EventHandler(this.contextMenuStrip1_Click);
+			this.toolStripMenuCopy.Click += new System.EventHandler(this.toolStripMenuCopy_Click);
 			// 
 			// toolStripMenuCopy
 			// 
@@ -141,7 +141,7 @@ namespace _06image {
 		//------------
 		//画像コピー
 		//------------
-		private void contextMenuStrip1_Click(object sender, System.EventArgs e) {
+		private void toolStripMenuCopy_Click(object sender, System.EventArgs e) {
 			Clipboard.SetDataObject(pictureBoxOriginalSize.Image);
 		}
 		//------------

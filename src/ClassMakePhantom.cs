@@ -92,18 +92,18 @@ namespace _06image
 				yy = ny / 2 - iy - y0;
 				for (ix = 0; ix < nx; ix++){
 					xx = ix - nx / 2 - x0;
-					double d1 = 0.0;
+					double sum = 0.0;
 					for (ii = 0; ii < nz; ii++){
 						rr = yy + (double)(nz - 2 * ii - 1) / (double)(2 * nz);
 						for (jj = 0; jj < nz; jj++){
-							double d2 = xx + (double)(2 * jj + 1 - nz) / (double)(2 * nz);
-							xxd = d2 * cth - rr * sth;
-							yyd = d2 * sth + rr * cth;
+							double xs = xx + (double)(2 * jj + 1 - nz) / (double)(2 * nz);
+							xxd = xs * cth - rr * sth;
+							yyd = xs * sth + rr * cth;
 							if ((xxd * xxd / (a * a) + yyd * yyd / (b * b)) <= 1.0)
-								d1 += de;
+								sum += de;
 						}
 					}
-					fr[iy * nx + ix] += (float)(d1 / (nz * nz));
+					fr[iy * nx + ix] += (float)(sum / (nz * nz));
 				}
 			}
 		}
@@ -126,18 +126,18 @@ namespace _06image
 				yy = ny / 2 - iy - y0;
 				for (ix = 0; ix < nx; ix++){
 					xx = ix - nx / 2 - x0;
-					double d1 = 0.0;
+					double sum = 0.0;
 					for (ii = 0; ii < nz; ii++){
 						rr = yy + (double)(nz - 2 * ii - 1) / (double)(2 * nz);
 						for (jj = 0; jj < nz; jj++){
-							double d2 = xx + (double)(2 * jj + 1 - nz) / (double)(2 * nz);
-							xxd = d2 * cth - rr * sth;
-							yyd = d2 * sth + rr * cth;
+							double xs = xx + (double)(2 * jj + 1 - nz) / (double)(2 * nz);
+							xxd = xs * cth - rr * sth;
+							yyd = xs * sth + rr * cth;
 							if ((xxd * xxd / (a * a) + yyd * yyd / (b * b)) <= 1.0)
-								d1 += de;
+								sum += de;
 						}
 					}
-					fr[iy * nx + ix] += d1 / (nz * nz);
+					fr[iy * nx + ix] += sum / (nz * nz);
 				}
 			}
 		}

@@ -92,7 +92,7 @@ namespace _06image {
 			int x1, y1;
 
 			this.Text = form1.labelFname.Text + " - 鳥瞰図";
-			float mid = (float)(max + min)/2;
+			float mid = (max + min)/2;
 			string val1 = max.ToString();
 			string val2 = min.ToString();
 			string val3 = mid.ToString();

@@ -57,7 +57,7 @@ namespace _06image
         private double smin;
         private double umax;
         private double umin;
-        private TabControl tabControlOKPoissonE;
+        private TabControl tabControlNoise;
         private TabPage tabPageGauss;
         private Button buttonOKGauss;
         private Button buttonCancelGauss;
@@ -104,25 +104,25 @@ namespace _06image
 
         private void buttonOKGauss_Click(object sender, EventArgs e)
         {
-            double num;
-            double num3;
-            int num2;
+            double amp;
+            double db;
+            int i;
             if (!this.checkBoxGUniform.Checked)
             {
-                num3 = decimal.ToDouble(this.numericUpDownGauss.Value);
-                num = this.aave * Math.Pow(10.0, -num3 / 20.0);
-                num2 = 0;
-                while (num2 < (this.nx * this.ny))
+                db = decimal.ToDouble(this.numericUpDownGauss.Value);
+                amp = this.aave * Math.Pow(10.0, -db / 20.0);
+                i = 0;
+                while (i < (this.nx * this.ny))
                 {
-                    this.form1.imf[num2] += num * this.gasdev();
-                    num2++;
+                    this.form1.imf[i] += amp * this.gasdev();
+                    i++;
                 }
             }
             else
             {
-                for (num2 = 0; num2 < (this.nx * this.ny); num2++)
+                for (i = 0; i < (this.nx * this.ny); i++)
                 {
-                    this.form1.imf[num2] += ((this.umax - this.umin) * this.ran1()) + this.umin;
+                    this.form1.imf[i] += ((this.umax - this.umin) * this.ran1()) + this.umin;
                 }
             }
             this.Close();
@@ -131,10 +131,10 @@ namespace _06image
 
         private void buttonOKPoissonE_Click(object sender, EventArgs e)
         {
-            double num2 = 1.0;
+            double scale = 1.0;
             if (this.checkBoxPoissonE.Checked)
             {
-                num2 = decimal.ToDouble(this.numericUpDownPoissonE.Value) / this.sum;
+                scale = decimal.ToDouble(this.numericUpDownPoissonE.Value) / this.sum;
             }
             for (int i = 0; i < (this.nx * this.ny); i++)
             {
@@ -142,7 +142,7 @@ namespace _06image
                 {
                     this.form1.imf[i] = 0.0;
                 }
-                this.form1.imf[i] = this.poidev(this.form1.imf[i] * num2);
+                this.form1.imf[i] = this.poidev(this.form1.imf[i] * scale);
             }
             this.Close();
             base.Dispose();
@@ -150,23 +150,23 @@ namespace _06image
 
         private void buttonOKPoissonT_Click(object sender, EventArgs e)
         {
-            double num;
-            double num4;
-            double num3 = 1.0;
-            double num2 = decimal.ToDouble(this.numericUpDownPoissonT.Value);
+            double xm;
+            double cnt;
+            double scale = 1.0;
+            double i0 = decimal.ToDouble(this.numericUpDownPoissonT.Value);
             if (this.checkBoxPoissonT.Checked)
             {
-                num3 = decimal.ToDouble(this.numericUpDownPoissonTMax.Value) / this.max;
+                scale = decimal.ToDouble(this.numericUpDownPoissonTMax.Value) / this.max;
             }
             for (int i = 0; i < (this.nx * this.ny); i++)
             {
-                num = num2 * Math.Exp(-this.form1.imf[i] * num3);
-                num4 = this.poidev(num);
-                if (num4 < 1.0)
+                xm = i0 * Math.Exp(-this.form1.imf[i] * scale);
+                cnt = this.poidev(xm);
+                if (cnt < 1.0)
                 {
-                    num4 = 1.0;
+                    cnt = 1.0;
                 }
-                this.form1.imf[i] = Math.Log(num2 / num4);
+                this.form1.imf[i] = Math.Log(i0 / cnt);
             }
             this.Close();
             base.Dispose();
@@ -174,13 +174,13 @@ namespace _06image
 
         private void buttonOKSaltPepper_Click(object sender, EventArgs e)
         {
-            int num5;
-            double num = this.smax - this.smin;
+            int px;
+            double range = this.smax - this.smin;
             for (int i = 0; i < ((int)this.numericUpDownSaltPepper.Value); i++)
             {
-                num5 = (int)(this.nx * this.ran1());
-                int num4 = (int)(this.ny * this.ran1());
-                this.form1.imf[(num4 * this.nx) + num5] = (num * this.ran1()) + this.smin;
+                px = (int)(this.nx * this.ran1());
+                int py = (int)(this.ny * this.ran1());
+                this.form1.imf[(py * this.nx) + px] = (range * this.ran1()) + this.smin;
             }
             this.Close();
             base.Dispose();
@@ -265,39 +265,39 @@ namespace _06image
 
         private double gammln(double xx)
         {
-            double num = xx;
-            double num3 = num;
-            double num2 = num + 5.5;
-            num2 -= (num + 0.5) * Math.Log(num2);
-            double d = 1.000000000190015;
+            double x = xx;
+            double y = x;
+            double tmp = x + 5.5;
+            tmp -= (x + 0.5) * Math.Log(tmp);
+            double ser = 1.000000000190015;
             for (int i = 0; i <= 5; i++)
             {
-                d += new double[] { 
+                ser += new double[] { 
                     76.180091729471460, -86.505320329416780, 24.014098240830910, -1.2317395724501550, 0.0012086509738661790, -5.3952393849530008E-06
-                 }[i] / (num3 = num3 + 1.0);
+                 }[i] / (y = y + 1.0);
             }
-            return (-num2 + Math.Log((2.5066282746310007 * d) / num));
+            return (-tmp + Math.Log((2.5066282746310007 * ser) / x));
         }
 
         private double gasdev()
         {
-            double num;
+            double fac;
             if (this.iset == 0)
             {
-                double num2;
-                double num3;
-                double num4;
+                double rsq;
+                double v1;
+                double v2;
                 do
                 {
-                    num3 = (2.0 * this.ran1()) - 1.0;
-                    num4 = (2.0 * this.ran1()) - 1.0;
-                    num2 = (num3 * num3) + (num4 * num4);
+                    v1 = (2.0 * this.ran1()) - 1.0;
+                    v2 = (2.0 * this.ran1()) - 1.0;
+                    rsq = (v1 * v1) + (v2 * v2);
                 }
-                while ((num2 >= 1.0) || (num2 == 0.0));
-                num = Math.Sqrt((-2.0 * Math.Log(num2)) / num2);
-                this.gset = num3 * num;
+                while ((rsq >= 1.0) || (rsq == 0.0));
+                fac = Math.Sqrt((-2.0 * Math.Log(rsq)) / rsq);
+                this.gset = v1 * fac;
                 this.iset = 1;
-                return (num4 * num);
+                return (v2 * fac);
             }
             this.iset = 0;
             return this.gset;
@@ -322,8 +322,8 @@ namespace _06image
                 this.sum += this.form1.imf[i];
                 this.asum += Math.Abs(this.form1.imf[i]);
             }
-            this.ave = this.sum / ((double)(this.nx * this.ny));
-            this.aave = this.asum / ((double)(this.nx * this.ny));
+            this.ave = this.sum / (this.nx * this.ny);
+            this.aave = this.asum / (this.nx * this.ny);
             this.umax = this.smax = this.max;
             this.umin = this.smin = this.min;
             this.checkBoxNPat.Checked = this.form1.noise_fixed;
@@ -336,7 +336,7 @@ namespace _06image
             this.textBoxPoissonT.Text = this.max.ToString();
             this.numericUpDownPoissonTMax.Value = (decimal)this.max;
             this.textBoxPoissonE.Text = this.sum.ToString();
-            this.tabControlOKPoissonE.SelectTab(this.tabPageGauss);
+            this.tabControlNoise.SelectTab(this.tabPageGauss);
         }
 
         private void InitializeComponent()
@@ -360,7 +360,7 @@ namespace _06image
             this.label2 = new Label();
             this.numericUpDownGauss = new NumericUpDown();
             this.label1 = new Label();
-            this.tabControlOKPoissonE = new TabControl();
+            this.tabControlNoise = new TabControl();
             this.tabPageSetting = new TabPage();
             this.groupBox5 = new GroupBox();
             this.numericUpDownNPNum = new NumericUpDown();
@@ -398,7 +398,7 @@ namespace _06image
             this.numericUpDownPoissonE.BeginInit();
             this.numericUpDownSaltPepper.BeginInit();
             this.numericUpDownGauss.BeginInit();
-            this.tabControlOKPoissonE.SuspendLayout();
+            this.tabControlNoise.SuspendLayout();
             this.tabPageSetting.SuspendLayout();
             this.groupBox5.SuspendLayout();
             this.numericUpDownNPNum.BeginInit();
@@ -571,16 +571,16 @@ namespace _06image
             this.label1.Size = new Size(0x3b, 12);
             this.label1.TabIndex = 5;
             this.label1.Text = "雑音強度：";
-            this.tabControlOKPoissonE.Controls.Add(this.tabPageSetting);
-            this.tabControlOKPoissonE.Controls.Add(this.tabPageGauss);
-            this.tabControlOKPoissonE.Controls.Add(this.tabPageSaltPepper);
-            this.tabControlOKPoissonE.Controls.Add(this.tabPagePoissonT);
-            this.tabControlOKPoissonE.Controls.Add(this.tabPagePoissonE);
-            this.tabControlOKPoissonE.Location = new Point(0, 0);
-            this.tabControlOKPoissonE.Name = "tabControlOKPoissonE";
-            this.tabControlOKPoissonE.SelectedIndex = 0;
-            this.tabControlOKPoissonE.Size = new Size(0x145, 0xe1);
-            this.tabControlOKPoissonE.TabIndex = 12;
+            this.tabControlNoise.Controls.Add(this.tabPageSetting);
+            this.tabControlNoise.Controls.Add(this.tabPageGauss);
+            this.tabControlNoise.Controls.Add(this.tabPageSaltPepper);
+            this.tabControlNoise.Controls.Add(this.tabPagePoissonT);
+            this.tabControlNoise.Controls.Add(this.tabPagePoissonE);
+            this.tabControlNoise.Location = new Point(0, 0);
+            this.tabControlNoise.Name = "tabControlNoise";
+            this.tabControlNoise.SelectedIndex = 0;
+            this.tabControlNoise.Size = new Size(0x145, 0xe1);
+            this.tabControlNoise.TabIndex = 12;
             this.tabPageSetting.Controls.Add(this.groupBox5);
             this.tabPageSetting.Location = new Point(4, 0x16);
             this.tabPageSetting.Name = "tabPageSetting";
@@ -867,7 +867,7 @@ namespace _06image
             base.AutoScaleDimensions = new SizeF(6F, 12F);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new Size(0x144, 0xe3);
-            base.Controls.Add(this.tabControlOKPoissonE);
+            base.Controls.Add(this.tabControlNoise);
             base.FormBorderStyle = FormBorderStyle.FixedSingle;
             base.Name = "Form390addnoise";
             this.Text = "ノイズの追加";
@@ -877,7 +877,7 @@ namespace _06image
             this.numericUpDownPoissonE.EndInit();
             this.numericUpDownSaltPepper.EndInit();
             this.numericUpDownGauss.EndInit();
-            this.tabControlOKPoissonE.ResumeLayout(false);
+            this.tabControlNoise.ResumeLayout(false);
             this.tabPageSetting.ResumeLayout(false);
             this.groupBox5.ResumeLayout(false);
             this.groupBox5.PerformLayout();
@@ -905,9 +905,9 @@ namespace _06image
         {
             if (!this.checkBoxGUMiniMax.Checked)
             {
-                double num2 = decimal.ToDouble(this.numericUpDownGauss.Value);
-                double num = this.aave * Math.Pow(10.0, -num2 / 20.0);
-                this.umax = num * Math.Sqrt(3.0);
+                double db = decimal.ToDouble(this.numericUpDownGauss.Value);
+                double amp = this.aave * Math.Pow(10.0, -db / 20.0);
+                this.umax = amp * Math.Sqrt(3.0);
                 this.umin = -this.umax;
                 this.numericUpDownGUMax.Value = (decimal)this.umax;
                 this.numericUpDownGUMin.Value = (decimal)this.umin;
@@ -918,18 +918,18 @@ namespace _06image
         {
             this.umax = decimal.ToDouble(this.numericUpDownGUMax.Value);
             this.numericUpDownGUMin.Maximum = this.numericUpDownGUMax.Value;
-            double num2 = (this.umax - this.umin) / (2.0 * Math.Sqrt(3.0));
-            double num = (num2 == 0.0) ? 0.0 : (20.0 * Math.Log10(this.aave / num2));
-            this.numericUpDownGauss.Value = (decimal)num;
+            double amp = (this.umax - this.umin) / (2.0 * Math.Sqrt(3.0));
+            double db = (amp == 0.0) ? 0.0 : (20.0 * Math.Log10(this.aave / amp));
+            this.numericUpDownGauss.Value = (decimal)db;
         }
 
         private void numericUpDownGUMin_ValueChanged(object sender, EventArgs e)
         {
             this.umin = decimal.ToDouble(this.numericUpDownGUMin.Value);
             this.numericUpDownGUMax.Minimum = this.numericUpDownGUMin.Value;
-            double num2 = (this.umax - this.umin) / (2.0 * Math.Sqrt(3.0));
-            double num = (num2 == 0.0) ? 0.0 : (20.0 * Math.Log10(this.aave / num2));
-            this.numericUpDownGauss.Value = (decimal)num;
+            double amp = (this.umax - this.umin) / (2.0 * Math.Sqrt(3.0));
+            double db = (amp == 0.0) ? 0.0 : (20.0 * Math.Log10(this.aave / amp));
+            this.numericUpDownGauss.Value = (decimal)db;
         }
 
         private void numericUpDownNPNum_ValueChanged(object sender, EventArgs e)
@@ -952,7 +952,7 @@ namespace _06image
 
         private double poidev(double xm)
         {
-            double num;
+            double em;
             if (xm < 12.0)
             {
                 if (xm != this.oldm)
@@ -960,14 +960,14 @@ namespace _06image
                     this.oldm = xm;
                     this.g = Math.Exp(-xm);
                 }
-                num = -1.0;
-                double num3 = 1.0;
+                em = -1.0;
+                double t = 1.0;
                 do
                 {
-                    num += 1.0;
-                    num3 *= this.ran1();
+                    em += 1.0;
+                    t *= this.ran1();
                 }
-                while (num3 > this.g);
+                while (t > this.g);
             }
             else
             {
@@ -980,20 +980,20 @@ namespace _06image
                 }
                 while (true)
                 {
-                    double num5 = Math.Tan(3.1415926535897931 * this.ran1());
-                    num = (this.sq * num5) + xm;
-                    if (num >= 0.0)
+                    double y = Math.Tan(Math.PI * this.ran1());
+                    em = (this.sq * y) + xm;
+                    if (em >= 0.0)
                     {
-                        num = Math.Floor(num);
-                        double d = (0.9 * (1.0 + (num5 * num5))) * Math.Exp(((num * this.alxm) - this.gammln(num + 1.0)) - this.g);
-                        if (this.ran1() <= d)
+                        em = Math.Floor(em);
+                        double t = (0.9 * (1.0 + (y * y))) * Math.Exp(((em * this.alxm) - this.gammln(em + 1.0)) - this.g);
+                        if (this.ran1() <= t)
                         {
                             break;
                         }
                     }
                 }
             }
-            return num;
+            return em;
         }
 
         private double ran1()
@@ -1010,8 +1010,8 @@ namespace _06image
                 }
                 for (int i = this.NTAB + 7; i >= 0; i--)
                 {
-                    int num2 = this.idum / this.IQ;
-                    this.idum = (this.IA * (this.idum - (num2 * this.IQ))) - (this.IR * num2);
+                    int kk = this.idum / this.IQ;
+                    this.idum = (this.IA * (this.idum - (kk * this.IQ))) - (this.IR * kk);
                     if (this.idum < 0)
                     {
                         this.idum += this.IM;
@@ -1023,8 +1023,8 @@ namespace _06image
                 }
                 this.iy = this.iv[0];
             }
-            int num3 = this.idum / this.IQ;
-            this.idum = (this.IA * (this.idum - (num3 * this.IQ))) - (this.IR * num3);
+            int k = this.idum / this.IQ;
+            this.idum = (this.IA * (this.idum - (k * this.IQ))) - (this.IR * k);
             if (this.idum < 0)
             {
                 this.idum += this.IM;
@@ -1032,8 +1032,8 @@ namespace _06image
             int index = this.iy / this.NDIV;
             this.iy = this.iv[index];
             this.iv[index] = this.idum;
-            double num5 = this.AM * this.iy;
-            return ((num5 > this.RNMX) ? this.RNMX : num5);
+            double temp = this.AM * this.iy;
+            return ((temp > this.RNMX) ? this.RNMX : temp);
         }
 
         private void set_noisepattern()

@@ -60,7 +60,7 @@ namespace _06image
 			InitializeComponent();
 		}
 
-		private void Form313reconmart_Shown(object sender, System.EventArgs e)
+		private void Form316reconosem_Shown(object sender, System.EventArgs e)
 		{
             form1.Text = "デモ - [OS-EM法]";
 			ss = (int)numericUpDownSubset.Value;
@@ -1056,7 +1056,7 @@ namespace _06image
             this.MaximizeBox = false;
             this.Name = "Form316reconosem";
             this.Text = "OS-EMデモ";
-            this.Shown += new System.EventHandler(this.Form313reconmart_Shown);
+            this.Shown += new System.EventHandler(this.Form316reconosem_Shown);
             this.groupBoxInitialImage.ResumeLayout(false);
             this.groupBoxIteration.ResumeLayout(false);
             this.groupBoxIteration.PerformLayout();

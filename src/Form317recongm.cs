@@ -73,7 +73,7 @@ namespace _06image
         }
 
         /// <summary>フォームの表示イベントで起動時の設定を行う</summary>
-        private void Form314reconasirt_Shown(object sender, EventArgs e)       // Form Shown Event
+        private void Form317recongm_Shown(object sender, EventArgs e)       // Form Shown Event
         {
             form1.Text = "デモ - [勾配法]";                                 // Form1 のタイトル変更 勾配法
 
@@ -1096,7 +1096,7 @@ namespace _06image
             this.MaximizeBox = false;
             this.Name = "Form317recongm";
             this.Text = "SIRTデモ（加算型）";
-            this.Shown += new System.EventHandler(this.Form314reconasirt_Shown);
+            this.Shown += new System.EventHandler(this.Form317recongm_Shown);
             this.groupBoxInitialImage.ResumeLayout(false);
             this.groupBoxIteration.ResumeLayout(false);
             this.groupBoxIteration.PerformLayout();

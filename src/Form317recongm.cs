@@ -301,10 +301,10 @@ namespace _06image
             wt = (double)numericUpDownWeight.Value;		    // 係数 α を取得
 
             // 増減ボタンを押して最小値に達しても増減は続けられるように処理を追加
-            if (wt <= (double)1e-5)                         // 入力値が設定最小値以下になった場合に再度設定
+            if (wt <= 1e-5)                                 // 入力値が設定最小値以下になった場合に再度設定
             {
                 wt = aa * 0.9;           // ビット誤差対策
-                if (wt > (double)1e-5)
+                if (wt > 1e-5)
                 {
                     numericUpDownWeight.Value = ((decimal)wt);
                 }
@@ -507,7 +507,7 @@ namespace _06image
 
             for (int angle = 0; angle < pa; angle++)    // すべての角度に対して
             {
-                pa1 = (double)pi2pi * Math.PI * (double)angle / (double)(pa);
+                pa1 = pi2pi * Math.PI * angle / pa;
                 q1 = Math.Sin(pa1);
                 q2 = Math.Cos(pa1);
                 if (Math.Abs(q1) > Math.Abs(q2))
@@ -531,7 +531,7 @@ namespace _06image
                         xx = (int)Math.Floor(x + 0.5);
                         if (xx + px / 2 >= 1 && xx + px / 2 <= px - 2)     // 投影角度によっては視野からはみ出てしまうので
                         {
-                            v2 = (double)(xx) - 0.5;                            // 左境界
+                            v2 = xx - 0.5;                                      // 左境界
                             v1 = v2 - (x - (s - c) / 2.0);
                             if (v1 > 0)
                             {
@@ -539,13 +539,13 @@ namespace _06image
                             }
                             else
                             {
-                                v1 = (double)(xx) - 0.5 - (x - (s + c) / 2.0);
+                                v1 = xx - 0.5 - (x - (s + c) / 2.0);
                                 if (v1 > 0)
                                 {
                                     q[0] = v1 * v1 / (2.0 * s * c);             // 一画素に掛かる値を求めておく
                                 }
                             }
-                            v2 = (double)(xx) + 0.5;                            // 右境界
+                            v2 = xx + 0.5;                                      // 右境界
                             v1 = x + (s - c) / 2.0 - v2;
                             if (v1 > 0)
                             {
@@ -597,7 +597,7 @@ namespace _06image
 
             for (int angle = 0; angle < pa; angle++)    // すべての角度に対して
             {
-                double pa1 = (double)pi2pi * Math.PI * (double)angle / (double)(pa);
+                double pa1 = pi2pi * Math.PI * angle / pa;
                 double q1 = Math.Sin(pa1);
                 double q2 = Math.Cos(pa1);
                 if (Math.Abs(q1) > Math.Abs(q2))
@@ -621,7 +621,7 @@ namespace _06image
                         xx = (int)Math.Floor(x + 0.5);
                         if (xx + px / 2 >= 1 && xx + px / 2 <= px - 2)     // 投影角度によっては視野からはみ出てしまうので
                         {
-                            v2 = (double)(xx) - 0.5;                            // 左境界
+                            v2 = xx - 0.5;                                      // 左境界
                             v1 = v2 - (x - (s - c) / 2.0);
                             if (v1 > 0)
                             {
@@ -629,13 +629,13 @@ namespace _06image
                             }
                             else
                             {
-                                v1 = (double)(xx) - 0.5 - (x - (s + c) / 2.0);
+                                v1 = xx - 0.5 - (x - (s + c) / 2.0);
                                 if (v1 > 0)
                                 {
                                     q[0] = v1 * v1 / (2.0 * s * c);             // 一画素に掛かる値を求めておく
                                 }
                             }
-                            v2 = (double)(xx) + 0.5;                            // 右境界
+                            v2 = xx + 0.5;                                      // 右境界
                             v1 = x + (s - c) / 2.0 - v2;
                             if (v1 > 0)
                             {
@@ -674,10 +674,10 @@ namespace _06image
 
             for (int angle = 0; angle < pa; angle++)            // 角度ループ
             {
-                double pa1 = (double)pi2pi * (double)angle * Math.PI / (double)(pa);
+                double pa1 = pi2pi * angle * Math.PI / pa;
                 cs = Math.Cos(pa1);                             // 座標回転
                 sn = -Math.Sin(pa1);
-                x0 = -cs * (double)nx / (double)2 - sn * (double)ny / (double)2 + px / 2;
+                x0 = -cs * nx / 2 - sn * ny / 2 + px / 2;
 
                 y0 = x0;                                        // 原点のデータ位置
                 for (int y1 = 0; y1 < ny; y1++)                 // 画像のループ
@@ -688,7 +688,7 @@ namespace _06image
                         xx = (int)x0;                           // 第1位置指標
                         if (xx >= 0 && xx <= px - 2)
                         {
-                            dif = x0 - (double)xx;              // 第２位置指標
+                            dif = x0 - xx;                      // 第２位置指標
                             sdf = 1.0 - dif;
                             im[y1 * nx + x1] += dif * pr[angle * px + xx + 1] + sdf * pr[angle * px + xx];
                         }
@@ -700,7 +700,7 @@ namespace _06image
 
             for (int i = 0; i < nx * ny; i++)                   // 投影角度平均
             {
-                im[i] /= (double)pa;
+                im[i] /= pa;
             }
         }
         #endregion

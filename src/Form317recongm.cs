@@ -495,7 +495,7 @@ namespace _06image
         private void forward_projection(object sender, EventArgs e)
         {
             int xx;
-            double x, y, s, c, v1, v2, pa1, q1, q2;
+            double x, y, s, c, v1, v2, th, q1, q2;
             double[] q = new double[3];
 
             prj = null;                                 // データが残らないように現在の配列 prj を解除
@@ -507,9 +507,9 @@ namespace _06image
 
             for (int angle = 0; angle < pa; angle++)    // すべての角度に対して
             {
-                pa1 = pi2pi * Math.PI * angle / pa;
-                q1 = Math.Sin(pa1);
-                q2 = Math.Cos(pa1);
+                th = pi2pi * Math.PI * angle / pa;
+                q1 = Math.Sin(th);
+                q2 = Math.Cos(th);
                 if (Math.Abs(q1) > Math.Abs(q2))
                 {
                     s = Math.Abs(q1);
@@ -597,9 +597,9 @@ namespace _06image
 
             for (int angle = 0; angle < pa; angle++)    // すべての角度に対して
             {
-                double pa1 = pi2pi * Math.PI * angle / pa;
-                double q1 = Math.Sin(pa1);
-                double q2 = Math.Cos(pa1);
+                double th = pi2pi * Math.PI * angle / pa;
+                double q1 = Math.Sin(th);
+                double q2 = Math.Cos(th);
                 if (Math.Abs(q1) > Math.Abs(q2))
                 {
                     s = Math.Abs(q1);
@@ -674,9 +674,9 @@ namespace _06image
 
             for (int angle = 0; angle < pa; angle++)            // 角度ループ
             {
-                double pa1 = pi2pi * angle * Math.PI / pa;
-                cs = Math.Cos(pa1);                             // 座標回転
-                sn = -Math.Sin(pa1);
+                double th = pi2pi * angle * Math.PI / pa;
+                cs = Math.Cos(th);                              // 座標回転
+                sn = -Math.Sin(th);
                 x0 = -cs * nx / 2 - sn * ny / 2 + px / 2;
 
                 y0 = x0;                                        // 原点のデータ位置

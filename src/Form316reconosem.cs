@@ -474,7 +474,7 @@ namespace _06image
 		private void make_cij()
 		{
 			int k;
-			double x1, up, l, um, um1, up1;
+			double y, up, x, um, um1, up1;
 			double[] s1 = new double[3];
 			double alpha;
 
@@ -496,30 +496,30 @@ namespace _06image
 
 			for (int j = 0; j < ny; j++)
 			{                                                                                      
-				x1 = ny / 2 - j;
+				y = ny / 2 - j;
 				for (int i = 0; i < nx; i++)
 				{
 					s1[0] = 0.0; s1[1] = 0.0; s1[2] = 0.0;
-                    l = (i - nx / 2) * um + x1 * up;
-					k = (int)Math.Floor(l + 0.5);
+                    x = (i - nx / 2) * um + y * up;
+					k = (int)Math.Floor(x + 0.5);
 
 					if (k + px / 2 >= 1 && k + px / 2 <= px - 2)
 					{
 						double h = k - 0.5, g;
-						if ((g = h - (l - (up1 - um1) / 2.0)) > 0)
+						if ((g = h - (x - (up1 - um1) / 2.0)) > 0)
 						{
                             s1[0] = um1 / (2.0 * up1) + g / up1;
                         }
-						else if ((g = h - (l - (up1 + um1) / 2.0)) > 0.0)
+						else if ((g = h - (x - (up1 + um1) / 2.0)) > 0.0)
 						{
                             s1[0] = g * g / (2.0 * up1 * um1); 
                         }
 						h = k + 0.5;
-						if ((g = l + (up1 - um1) / 2.0 - h) > 0)
+						if ((g = x + (up1 - um1) / 2.0 - h) > 0)
 						{
                             s1[2] = um1 / (2.0 * up1) + g / up1;
                         }
-						else if ((g = l + (up1 + um1) / 2.0 - h) > 0)
+						else if ((g = x + (up1 + um1) / 2.0 - h) > 0)
 						{
                             s1[2] = g * g / (2.0 * up1 * um1);
 						}
@@ -542,7 +542,7 @@ namespace _06image
 		private void forward_projection(Object sender, System.EventArgs e)
 		{
 			int k;
-			double x1, up, um, up1, um1;
+			double y, up, um, up1, um1;
 			double[] s1 = new double[3];
 			double alpha;
 
@@ -570,33 +570,33 @@ namespace _06image
 
 				for (int j = 0; j < ny; j++)
 				{
-					x1 = ny / 2 - j;
+					y = ny / 2 - j;
 					for (int i = 0; i < nx; i++)
 					{
 						s1[0] = 0.0;
 						s1[1] = 0.0;
 						s1[2] = 0.0;
 
-						double l1 = (i - nx / 2) * up + x1 * um;
-						k = (int)Math.Floor(l1 + 0.5);
+						double x = (i - nx / 2) * up + y * um;
+						k = (int)Math.Floor(x + 0.5);
 
 						if (k + px / 2 >= 1 && k + px / 2 <= px - 2)
 						{
 							double h = k - 0.5, g;
-							if ((g = h - (l1 - (um1 - up1) / 2.0)) > 0)
+							if ((g = h - (x - (um1 - up1) / 2.0)) > 0)
 							{
 								s1[0] = up1 / (2.0 * um1) + g / um1;
 							}
-							else if ((g = h - (l1 - (um1 + up1) / 2.0)) > 0.0)
+							else if ((g = h - (x - (um1 + up1) / 2.0)) > 0.0)
 							{
 								s1[0] = g * g / (2.0 * um1 * up1);
 							}
 							h = k + 0.5;
-							if ((g = l1 + (um1 - up1) / 2.0 - h) > 0)
+							if ((g = x + (um1 - up1) / 2.0 - h) > 0)
 							{
 								s1[2] = up1 / (2.0 * um1) + g / um1;
 							}
-							else if ((g = l1 + (um1 + up1) / 2.0 - h) > 0)
+							else if ((g = x + (um1 + up1) / 2.0 - h) > 0)
 							{
 								s1[2] = g * g / (2.0 * um1 * up1);
 							}

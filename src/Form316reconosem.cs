@@ -285,15 +285,15 @@ namespace _06image
 		{
 			for (int j = 0; j < ny; j++)
 			{
-				for (int k = 0; k < nx; k++)
+				for (int i = 0; i < nx; i++)
 				{
-					if ((k - nx / 2) * (k - nx / 2) + (j - ny / 2) * (j - ny / 2) < nx*ny/4)
+					if ((i - nx / 2) * (i - nx / 2) + (j - ny / 2) * (j - ny / 2) < nx*ny/4)
 					{
-						im0[j * nx + k] = 1.0;
+						im0[j * nx + i] = 1.0;
 					}
 					else
 					{
-						im0[j * nx + k] = 0.0;
+						im0[j * nx + i] = 0.0;
 					}
 				}
 			}

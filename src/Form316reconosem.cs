@@ -181,7 +181,7 @@ namespace _06image
 			{
 				for (int i = 0; i < nx; i++)
 				{
-					fre[j * nx + i] = (double)bitmap.GetPixel(i, j).R;
+					fre[j * nx + i] = bitmap.GetPixel(i, j).R;
 				}
 			}
 			for (int i = 0; i < nx * ny; i++)

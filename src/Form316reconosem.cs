@@ -431,7 +431,7 @@ namespace _06image
 		private void define_subset_sequence()
 		{
 			sub = new int [ss];
-			int m = 0, iii = 0; ;
+			int m = 0, iii = 0;
 			sub[iii] = 0; iii++;
 			int k = ss, l = 1;
 			while (k > 1)

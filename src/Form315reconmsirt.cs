@@ -422,31 +422,31 @@ namespace _06image
         //------------------------------------------------------
         private void f1_backproj()
         {
-            int ix;
-            double sx, ey;
-            double x, y, w8_0, w8_1;
+            int ilx;
+            double x0, x;
+            double c, s, w8_0, w8_1;
 
             for (int i = 0; i < nx * ny; i++) im1[i] = 0;
             for (int ia = 0; ia < pa; ia++)
             {
-                x = System.Math.Cos(pi2pi * ia * Math.PI / pa);
-                y = -System.Math.Sin(pi2pi * ia * Math.PI / pa);
-                sx = -x * nx / 2 - y * ny / 2 + px / 2;
+                c = System.Math.Cos(pi2pi * ia * Math.PI / pa);
+                s = -System.Math.Sin(pi2pi * ia * Math.PI / pa);
+                x0 = -c * nx / 2 - s * ny / 2 + px / 2;
                 for (int iy = 0; iy < ny; iy++)
                 {
-                    ey = sx;
-                    for (int ix0 = 0; ix0 < nx; ix0++)
+                    x = x0;
+                    for (int ix = 0; ix < nx; ix++)
                     {
-                        ix = (int)ey;
-                        if (ix >= 0 && ix <= px - 2)
+                        ilx = (int)x;
+                        if (ilx >= 0 && ilx <= px - 2)
                         {
-                            w8_0 = ey - ix;
+                            w8_0 = x - ilx;
                             w8_1 = 1 - w8_0;
-                            im1[iy * nx + ix0] += (w8_0 * rt1[ia * px + ix + 1] + w8_1 * rt1[ia * px + ix]);
+                            im1[iy * nx + ix] += (w8_0 * rt1[ia * px + ilx + 1] + w8_1 * rt1[ia * px + ilx]);
                         }
-                        ey += x;
+                        x += c;
                     }
-                    sx += y;
+                    x0 += s;
                 }
             }
             for (int i = 0; i < nx * ny; i++) im1[i] /= (pa);

@@ -121,7 +121,7 @@ namespace _06image
             form1.imf = new double[nx * ny];
             form1.fileLen = nx * ny * 4;
 
-            Bitmap bitmap0 = new Bitmap((Bitmap)_06image.Properties.Resources.lena_std);
+            Bitmap bitmap0 = new Bitmap(_06image.Properties.Resources.lena_std);
             for (int j = 0; j < ny; j++)
                 for (int i = 0; i < nx; i++)
                     fre[j * nx + i] = bitmap0.GetPixel(i, j).R;

@@ -542,7 +542,7 @@ namespace _06image
 		private void forward_projection(Object sender, System.EventArgs e)
 		{
 			int k;
-			double y, up, um, up1, um1;
+			double y, um, up, um1, up1;
 			double[] s1 = new double[3];
 			double alpha;
 
@@ -555,17 +555,17 @@ namespace _06image
 			for (int l = 0; l < pa; l++)
 			{
 				alpha = pi2pi * Math.PI * l / pa;
-				um = Math.Sin(alpha);
-				up = Math.Cos(alpha);
-				if (Math.Abs(um) > Math.Abs(up))
+				up = Math.Sin(alpha);
+				um = Math.Cos(alpha);
+				if (Math.Abs(up) > Math.Abs(um))
 				{
-					um1 = Math.Abs(um);
 					up1 = Math.Abs(up);
+					um1 = Math.Abs(um);
 				}
 				else
 				{
-					um1 = Math.Abs(up);
 					up1 = Math.Abs(um);
+					um1 = Math.Abs(up);
 				}
 
 				for (int j = 0; j < ny; j++)
@@ -577,28 +577,28 @@ namespace _06image
 						s1[1] = 0.0;
 						s1[2] = 0.0;
 
-						double x = (i - nx / 2) * up + y * um;
+						double x = (i - nx / 2) * um + y * up;
 						k = (int)Math.Floor(x + 0.5);
 
 						if (k + px / 2 >= 1 && k + px / 2 <= px - 2)
 						{
 							double h = k - 0.5, g;
-							if ((g = h - (x - (um1 - up1) / 2.0)) > 0)
+							if ((g = h - (x - (up1 - um1) / 2.0)) > 0)
 							{
-								s1[0] = up1 / (2.0 * um1) + g / um1;
+								s1[0] = um1 / (2.0 * up1) + g / up1;
 							}
-							else if ((g = h - (x - (um1 + up1) / 2.0)) > 0.0)
+							else if ((g = h - (x - (up1 + um1) / 2.0)) > 0.0)
 							{
-								s1[0] = g * g / (2.0 * um1 * up1);
+								s1[0] = g * g / (2.0 * up1 * um1);
 							}
 							h = k + 0.5;
-							if ((g = x + (um1 - up1) / 2.0 - h) > 0)
+							if ((g = x + (up1 - um1) / 2.0 - h) > 0)
 							{
-								s1[2] = up1 / (2.0 * um1) + g / um1;
+								s1[2] = um1 / (2.0 * up1) + g / up1;
 							}
-							else if ((g = x + (um1 + up1) / 2.0 - h) > 0)
+							else if ((g = x + (up1 + um1) / 2.0 - h) > 0)
 							{
-								s1[2] = g * g / (2.0 * um1 * up1);
+								s1[2] = g * g / (2.0 * up1 * um1);
 							}
 							s1[1] = 1.0 - s1[0] - s1[2];
 

@@ -60,7 +60,7 @@ namespace _06image
 			InitializeComponent();
 		}
 
-		private void Form313reconmart_Shown(object sender, System.EventArgs e)
+		private void Form316reconosem_Shown(object sender, System.EventArgs e)
 		{
             form1.Text = "デモ - [OS-EM法]";
 			ss = (int)numericUpDownSubset.Value;
@@ -181,7 +181,7 @@ namespace _06image
 			{
 				for (int i = 0; i < nx; i++)
 				{
-					fre[j * nx + i] = (double)bitmap.GetPixel(i, j).R;
+					fre[j * nx + i] = bitmap.GetPixel(i, j).R;
 				}
 			}
 			for (int i = 0; i < nx * ny; i++)
@@ -285,15 +285,15 @@ namespace _06image
 		{
 			for (int j = 0; j < ny; j++)
 			{
-				for (int k = 0; k < nx; k++)
+				for (int i = 0; i < nx; i++)
 				{
-					if ((k - nx / 2) * (k - nx / 2) + (j - ny / 2) * (j - ny / 2) < nx*ny/4)
+					if ((i - nx / 2) * (i - nx / 2) + (j - ny / 2) * (j - ny / 2) < nx*ny/4)
 					{
-						im0[j * nx + k] = 1.0;
+						im0[j * nx + i] = 1.0;
 					}
 					else
 					{
-						im0[j * nx + k] = 0.0;
+						im0[j * nx + i] = 0.0;
 					}
 				}
 			}
@@ -431,7 +431,7 @@ namespace _06image
 		private void define_subset_sequence()
 		{
 			sub = new int [ss];
-			int m = 0, iii = 0; ;
+			int m = 0, iii = 0;
 			sub[iii] = 0; iii++;
 			int k = ss, l = 1;
 			while (k > 1)
@@ -474,7 +474,7 @@ namespace _06image
 		private void make_cij()
 		{
 			int k;
-			double x1, up, l, um, um1, up1;
+			double y, up, x, um, um1, up1;
 			double[] s1 = new double[3];
 			double alpha;
 
@@ -496,30 +496,30 @@ namespace _06image
 
 			for (int j = 0; j < ny; j++)
 			{                                                                                      
-				x1 = ny / 2 - j;
+				y = ny / 2 - j;
 				for (int i = 0; i < nx; i++)
 				{
 					s1[0] = 0.0; s1[1] = 0.0; s1[2] = 0.0;
-                    l = (i - nx / 2) * um + x1 * up;
-					k = (int)Math.Floor(l + 0.5);
+                    x = (i - nx / 2) * um + y * up;
+					k = (int)Math.Floor(x + 0.5);
 
 					if (k + px / 2 >= 1 && k + px / 2 <= px - 2)
 					{
 						double h = k - 0.5, g;
-						if ((g = h - (l - (up1 - um1) / 2.0)) > 0)
+						if ((g = h - (x - (up1 - um1) / 2.0)) > 0)
 						{
                             s1[0] = um1 / (2.0 * up1) + g / up1;
                         }
-						else if ((g = h - (l - (up1 + um1) / 2.0)) > 0.0)
+						else if ((g = h - (x - (up1 + um1) / 2.0)) > 0.0)
 						{
                             s1[0] = g * g / (2.0 * up1 * um1); 
                         }
 						h = k + 0.5;
-						if ((g = l + (up1 - um1) / 2.0 - h) > 0)
+						if ((g = x + (up1 - um1) / 2.0 - h) > 0)
 						{
                             s1[2] = um1 / (2.0 * up1) + g / up1;
                         }
-						else if ((g = l + (up1 + um1) / 2.0 - h) > 0)
+						else if ((g = x + (up1 + um1) / 2.0 - h) > 0)
 						{
                             s1[2] = g * g / (2.0 * up1 * um1);
 						}
@@ -542,7 +542,7 @@ namespace _06image
 		private void forward_projection(Object sender, System.EventArgs e)
 		{
 			int k;
-			double x1, up, um, up1, um1;
+			double y, um, up, um1, up1;
 			double[] s1 = new double[3];
 			double alpha;
 
@@ -555,50 +555,50 @@ namespace _06image
 			for (int l = 0; l < pa; l++)
 			{
 				alpha = pi2pi * Math.PI * l / pa;
-				um = Math.Sin(alpha);
-				up = Math.Cos(alpha);
-				if (Math.Abs(um) > Math.Abs(up))
+				up = Math.Sin(alpha);
+				um = Math.Cos(alpha);
+				if (Math.Abs(up) > Math.Abs(um))
 				{
-					um1 = Math.Abs(um);
 					up1 = Math.Abs(up);
+					um1 = Math.Abs(um);
 				}
 				else
 				{
-					um1 = Math.Abs(up);
 					up1 = Math.Abs(um);
+					um1 = Math.Abs(up);
 				}
 
 				for (int j = 0; j < ny; j++)
 				{
-					x1 = ny / 2 - j;
+					y = ny / 2 - j;
 					for (int i = 0; i < nx; i++)
 					{
 						s1[0] = 0.0;
 						s1[1] = 0.0;
 						s1[2] = 0.0;
 
-						double l1 = (i - nx / 2) * up + x1 * um;
-						k = (int)Math.Floor(l1 + 0.5);
+						double x = (i - nx / 2) * um + y * up;
+						k = (int)Math.Floor(x + 0.5);
 
 						if (k + px / 2 >= 1 && k + px / 2 <= px - 2)
 						{
 							double h = k - 0.5, g;
-							if ((g = h - (l1 - (um1 - up1) / 2.0)) > 0)
+							if ((g = h - (x - (up1 - um1) / 2.0)) > 0)
 							{
-								s1[0] = up1 / (2.0 * um1) + g / um1;
+								s1[0] = um1 / (2.0 * up1) + g / up1;
 							}
-							else if ((g = h - (l1 - (um1 + up1) / 2.0)) > 0.0)
+							else if ((g = h - (x - (up1 + um1) / 2.0)) > 0.0)
 							{
-								s1[0] = g * g / (2.0 * um1 * up1);
+								s1[0] = g * g / (2.0 * up1 * um1);
 							}
 							h = k + 0.5;
-							if ((g = l1 + (um1 - up1) / 2.0 - h) > 0)
+							if ((g = x + (up1 - um1) / 2.0 - h) > 0)
 							{
-								s1[2] = up1 / (2.0 * um1) + g / um1;
+								s1[2] = um1 / (2.0 * up1) + g / up1;
 							}
-							else if ((g = l1 + (um1 + up1) / 2.0 - h) > 0)
+							else if ((g = x + (up1 + um1) / 2.0 - h) > 0)
 							{
-								s1[2] = g * g / (2.0 * um1 * up1);
+								s1[2] = g * g / (2.0 * up1 * um1);
 							}
 							s1[1] = 1.0 - s1[0] - s1[2];
 
@@ -1056,7 +1056,7 @@ namespace _06image
             this.MaximizeBox = false;
             this.Name = "Form316reconosem";
             this.Text = "OS-EMデモ";
-            this.Shown += new System.EventHandler(this.Form313reconmart_Shown);
+            this.Shown += new System.EventHandler(this.Form316reconosem_Shown);
             this.groupBoxInitialImage.ResumeLayout(false);
             this.groupBoxIteration.ResumeLayout(false);
             this.groupBoxIteration.PerformLayout();

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace _06image.Tests
 {
-    // issue 6: デモ画面の小さな誤り
+    // デモ画面の小さな誤り
     public class SlipTests : UI
     {
         static void SetValue(Form demo, string name, int value)

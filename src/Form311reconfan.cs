@@ -217,6 +217,7 @@ namespace _06image
 		private void numericUpDownProjection_ValueChanged(object sender, System.EventArgs e)
 		{
 			pa = (int)numericUpDownProjection.Value;
+			if ( prj.Length != px*pa ) prj = new double[px*pa];
 		}
 
 		private void numericUpDownSourceDistance_ValueChanged(object sender, System.EventArgs e)

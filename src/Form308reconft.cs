@@ -200,6 +200,7 @@ namespace _06image
 		private void numericUpDownProjection_ValueChanged(object sender, System.EventArgs e)
 		{
 			pa = (int)numericUpDownProjection.Value;
+			if (prj.Length!=px*pa) prj = new double[px*pa];
 		}
 
 		private void buttonProjection_Click(object sender, System.EventArgs e)
@@ -271,7 +272,7 @@ namespace _06image
 
 		private void buttonOthgonal_Click(object sender, System.EventArgs e)
 		{
-			if (fi==null) return;
+			if (fi==null || fr.Length!=px*pa*zp) return;
 
 			nx = ny = px;
 			othogonal(fr, px*zp, pa);

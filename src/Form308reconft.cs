@@ -521,7 +521,7 @@ namespace _06image
 						}
 
 						ix1 = (int)x;
-						if (ix1<1 || ix1>px-1) continue;
+						if (ix1<1 || ix1>px-3) continue;
 						ix0 = ix1 - 1;
 						ix2 = ix1 + 1;
 						ix3 = ix1 + 2;

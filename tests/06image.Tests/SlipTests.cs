@@ -125,6 +125,59 @@ namespace _06image.Tests
             Assert.True(form1.imf.Max() > 0, "all zero");
         }
 
+        // 16×16 の円板の画像を表示して、Demo メニューの項目 item からデモを開き、投影数を 16 にする
+        Form Demo(string item)
+        {
+            SetImage(16, (x, y) => Disks(x, y, 16));
+            ((ToolStripMenuItem)Field(form1, item)).PerformClick();
+            Pump();
+            Form demo = Application.OpenForms.Cast<Form>().Single(f => f != form1);
+            SetValue(demo, "numericUpDownProjection", 16);
+            return demo;
+        }
+
+        // before を押した後で投影数を 32 に増やし、投影を作り直さずに after を押す
+        [Theory]
+        [InlineData("menuItemDFan", "buttonProjection", "buttonCorrectProjection buttonFiltering buttonWBP")]
+        [InlineData("menuItemDFan", "buttonProjection", "buttonFanPara buttonFBP")]
+        [InlineData("menuItemDFourierMethod", "buttonProjection", "button1DFFT buttonOthgonal button2DIFT")]
+        [InlineData("menuItemDFourierMethod", "buttonProjection button1DFFT", "buttonOthgonal")]
+        public void StepsAfterRaisingTheCount(string item, string before, string after)
+        {
+            Form demo = Demo(item);
+            foreach (string step in before.Split(' ')) Click(demo, step);
+            SetValue(demo, "numericUpDownProjection", 32);
+            foreach (string step in after.Split(' ')) Click(demo, step);
+        }
+
+        [Fact]
+        public void FourierMethodOrthogonalTwice()
+        {
+            Form demo = Demo("menuItemDFourierMethod");
+            foreach (string step in new[] { "buttonProjection", "button1DFFT", "buttonOthgonal" }) Click(demo, step);
+            ((RadioButton)Field(demo, "radioButtonNearest")).Checked = true;
+            Click(demo, "buttonOthgonal");
+        }
+
+        // 各行が ±1 の交互の並び：1次元フーリエ変換では各行の先頭（ナイキスト周波数）だけが値を持つ。
+        // 3次補間の直交変換で、上半分の画素はどれも行の先頭を使わない
+        [Fact]
+        public void FourierMethodCubicStaysInTheRow()
+        {
+            SetImage(16, (x, y) => x % 2 == 0 ? 1 : -1);
+            Form308reconft demo = Open<Form308reconft>(form1.menuItemDFourierMethod);
+            SetValue(demo, "numericUpDownProjection", 16);
+            Click(demo, "toolStripGetImage");                    // 表示画像を 16 投影として取る
+            SetValue(demo, "numericUpDownZeroPadding", 1);
+            SetValue(demo, "numericUpDownZeroPadding", 1);       // 4 → 2 → 1：ゼロ詰めなし
+            ((RadioButton)Field(demo, "radioButtonPoly")).Checked = true;
+            Click(demo, "button1DFFT");
+            Assert.True(Math.Abs(form1.imf[0]) > 1 && Math.Abs(form1.imf[1]) < 1e-9, "row " + string.Join(" ", form1.imf.Take(16)));
+            Click(demo, "buttonOthgonal");
+            double[] upper = form1.imf.Take(8 * 16).ToArray();
+            Assert.True(upper.All(v => Math.Abs(v) < 1e-9), "max " + upper.Max(v => Math.Abs(v)));
+        }
+
         [Fact]
         public void ButterworthNamesTheInverseTransform()
         {

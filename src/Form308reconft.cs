@@ -150,8 +150,11 @@ namespace _06image
 			form1.imf = null;
 			form1.imf = new double[nx*ny];
 			form1.fileLen = nx*ny*4;
-			System.Drawing.Bitmap bit = new System.Drawing.Bitmap(Properties.Resources.lena_std);
+			System.Drawing.Bitmap lena = Properties.Resources.lena_std;
+			System.Drawing.Bitmap bit = new System.Drawing.Bitmap(lena);
 			for (int j=0;j<ny;j++) for (int i=0;i<nx;i++) fr[j*nx+i] = bit.GetPixel(i,j).R;
+			bit.Dispose();
+			lena.Dispose();
 			for (int i=0;i<nx*ny;i++) form1.imf[i] =  org[i] = prj[i] = fr[i];
 
 			form1.menuItemFUpdate.Enabled = false;
@@ -174,6 +177,7 @@ namespace _06image
 			form390 = new Form390addnoise();
 			form390.form1 = form1;
 			form390.ShowDialog();
+			form390.Dispose();
 
 			px = nx = form1.nx;
 			pa = ny = form1.ny;

@@ -171,12 +171,15 @@ namespace _06image
 			form1.imf = new double[nx * ny];
 			form1.fileLen = nx * ny * 4;
 
-			Bitmap bitmap = new Bitmap(_06image.Properties.Resources.lena_std);
+			Bitmap lena = _06image.Properties.Resources.lena_std;
+			Bitmap bitmap = new Bitmap(lena);
 			for (int ky = 0; ky < ny; ky++) {
 				for (int kx = 0; kx < nx; kx++) {
 					fr[ky * nx + kx] = (double)(bitmap.GetPixel(kx, ky)).R;
 				}
 			}
+			bitmap.Dispose();
+			lena.Dispose();
 
 			for (int i = 0; i < nx * ny; i++) {
 				form1.imf[i] = org[i] = prj[i] = fr[i];
@@ -206,6 +209,7 @@ namespace _06image
 			form390 = new Form390addnoise();
 			form390.form1 = form1;
 			form390.ShowDialog();
+			form390.Dispose();
 
 			px = nx = form1.nx;
 			pa = ny = form1.ny;

@@ -166,7 +166,8 @@ namespace _06image
 			form1.imf = new double[nx*ny];
 			form1.fileLen = nx*ny*4;
 
-			Bitmap bm = new Bitmap(_06image.Properties.Resources.lena_std);
+			Bitmap lena = _06image.Properties.Resources.lena_std;
+			Bitmap bm = new Bitmap(lena);
 			for ( int j=0 ; j<ny ; j++ )
 			{
 				for ( int i=0 ; i<nx ; i++ )
@@ -174,6 +175,8 @@ namespace _06image
 					fr[j*nx+i] = (double)bm.GetPixel( i, j ).R;
 				}
 			}
+			bm.Dispose();
+			lena.Dispose();
 			for ( int i=0; i<nx*ny ; i++ )
 			{
 				form1.imf[i] = org[i] = prj[i] = fr[i];
@@ -197,6 +200,7 @@ namespace _06image
 			form390 = new Form390addnoise();
 			form390.form1 = form1;
 			form390.ShowDialog();
+			form390.Dispose();
 			px = nx = form1.nx;
 			pa = ny = form1.ny;
 			fr =  null;

@@ -138,7 +138,8 @@ namespace _06image
             form1.imf = new double[nx * ny];
             form1.fileLen = nx * ny * 4;
 
-            Bitmap img = new System.Drawing.Bitmap(Properties.Resources.lena_std);
+            Bitmap lena = Properties.Resources.lena_std;
+            Bitmap img = new System.Drawing.Bitmap(lena);
             for (int i = 0; i < ny; i++)
             {
                 for (int j = 0; j < nx; j++)
@@ -146,6 +147,8 @@ namespace _06image
                     fre[(i) * nx + (j)] = img.GetPixel(j, i).R;
                 }
             }
+            img.Dispose();
+            lena.Dispose();
 
             for (int i = 0; i < nx * ny; i++) form1.imf[i] = org[i] = prj[i] = fre[i];
             for (int i = 0; i < nx * ny; i++)
@@ -177,6 +180,7 @@ namespace _06image
             form390 = new Form390addnoise();
             form390.form1 = form1;
             form390.ShowDialog();
+            form390.Dispose();
 
             px = nx = form1.nx;
             pa = ny = form1.ny;

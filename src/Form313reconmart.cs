@@ -161,7 +161,8 @@ namespace _06image
             form1.imf = new double[nx * ny];
             form1.fileLen = nx * ny * 4;
             
-            Bitmap bmp = new Bitmap(_06image.Properties.Resources.lena_std);
+            Bitmap lena = _06image.Properties.Resources.lena_std;
+            Bitmap bmp = new Bitmap(lena);
             for (int j = 0; j < ny; j++)
             {
                 for (int i = 0; i < nx; i++)
@@ -169,6 +170,8 @@ namespace _06image
                     fre[j * nx + i] = bmp.GetPixel(i, j).R;
                 }
             }
+            bmp.Dispose();
+            lena.Dispose();
             for (int i = 0; i < nx*ny; i++)
             {
                 form1.imf[i] = org[i] = prj[i] = fre[i];
@@ -195,6 +198,7 @@ namespace _06image
             form390 = new Form390addnoise();
             form390.form1 = form1;
             form390.ShowDialog();
+            form390.Dispose();
             px = nx = form1.nx;
             pa = ny = form1.ny;
             reset_array();

@@ -134,13 +134,16 @@ namespace _06image
             form1.imf = new double[nx * ny];
             form1.fileLen = nx * ny * 4;
 
-            Bitmap bm = new Bitmap(Properties.Resources.lena_std);
+            Bitmap lena = Properties.Resources.lena_std;
+            Bitmap bm = new Bitmap(lena);
             for (int i = 0; i < ny; i++)
             {
                 for (int j = 0; j < nx; j++){
                     fre[i * nx + j] = bm.GetPixel(j, i).R;
                 }
             }
+            bm.Dispose();
+            lena.Dispose();
 
             for (int i = 0; i < nx * ny; i++)
                 form1.imf[i] = org[i] = prj[i] = fre[i];
@@ -169,6 +172,7 @@ namespace _06image
             form390 = new Form390addnoise();
             form390.form1 = form1;
             form390.ShowDialog();
+            form390.Dispose();
 
             px = nx = form1.nx;
             pa = ny = form1.ny;

@@ -121,10 +121,13 @@ namespace _06image
             form1.imf = new double[nx * ny];
             form1.fileLen = nx * ny * 4;
 
-            Bitmap bitmap0 = new Bitmap(_06image.Properties.Resources.lena_std);
+            Bitmap lena = _06image.Properties.Resources.lena_std;
+            Bitmap bitmap0 = new Bitmap(lena);
             for (int j = 0; j < ny; j++)
                 for (int i = 0; i < nx; i++)
                     fre[j * nx + i] = bitmap0.GetPixel(i, j).R;
+            bitmap0.Dispose();
+            lena.Dispose();
             for (int i = 0; i < nx * ny; i++)
                 form1.imf[i] = org[i] = prj[i] = fre[i];
             for (int i = 0; i < nx * ny; i++)
@@ -147,6 +150,7 @@ namespace _06image
             form390 = new Form390addnoise();
             form390.form1 = form1;
             form390.ShowDialog();
+            form390.Dispose();
             px = nx = form1.nx;
             pa = ny = form1.ny;
             this.reset_array();

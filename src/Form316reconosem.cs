@@ -176,7 +176,8 @@ namespace _06image
 			reset_array();
 			form1.imf = new double[nx * ny];
 			form1.fileLen = nx * ny * 4;
-			Bitmap bitmap = new Bitmap(_06image.Properties.Resources.lena_std);
+			Bitmap lena = _06image.Properties.Resources.lena_std;
+			Bitmap bitmap = new Bitmap(lena);
 			for (int j = 0; j < ny; j++)
 			{
 				for (int i = 0; i < nx; i++)
@@ -184,6 +185,8 @@ namespace _06image
 					fre[j * nx + i] = bitmap.GetPixel(i, j).R;
 				}
 			}
+			bitmap.Dispose();
+			lena.Dispose();
 			for (int i = 0; i < nx * ny; i++)
 			{
 				form1.imf[i] = org[i] = prj[i] = fre[i];
@@ -211,6 +214,7 @@ namespace _06image
 			form390 = new Form390addnoise();
 			form390.form1 = this.form1;
 			form390.ShowDialog();
+			form390.Dispose();
 			px = nx = form1.nx;
 			pa = ny = form1.ny;
 			reset_array();

@@ -192,13 +192,16 @@ namespace _06image
             form1.imf = new double[nx * ny];                // フォームの配列の準備
             form1.fileLen = nx * ny * 4;                    // ファイル長
 
-            Bitmap image1 = new Bitmap(Properties.Resources.lena_std);  // レナ画像
+            Bitmap lena = Properties.Resources.lena_std;                // レナ画像
+            Bitmap image1 = new Bitmap(lena);
             for (int y = 0; y < ny; y++)
 
                 for (int x = 0; x < nx; x++)
                 {
                     fre[y * nx + x] = image1.GetPixel(x, y).R;
                 }
+            image1.Dispose();                               // 画素を読み終えたら解放
+            lena.Dispose();
 
             for (int i = 0; i < nx * ny; i++)               // form1.imf に代入
             {
@@ -229,6 +232,7 @@ namespace _06image
             form390 = new Form390addnoise();                // Form390addnoise のインスタンス生成
             form390.form1 = form1;                          // 親のアドレスを進呈
             form390.ShowDialog();                           // 開く
+            form390.Dispose();                              // 閉じたら解放
 
             px = nx = form1.nx;                             // メインフォームのパラメータを設定
             pa = ny = form1.ny;

@@ -82,12 +82,15 @@ namespace _06image {
             reset_array();
             form1.imf = new double[nx * ny];
             form1.fileLen = nx * ny * 4;
-            System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(Properties.Resources.lena_std);
+            System.Drawing.Bitmap lena = Properties.Resources.lena_std;
+            System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(lena);
             for (int j = 0; j < ny; j++) {
                 for (int i = 0; i < nx; i++) {
                     fre[j * nx + i] = bmp.GetPixel(i, j).R;
                 }
             }
+            bmp.Dispose();
+            lena.Dispose();
             for (int i = 0; i < nx * ny; i++) form1.imf[i] = org[i] = prj[i] = fre[i];
             for (int i = 0; i < nx * ny; i++) im0[i] = 1;
             form1.menuItemFUpdate.Enabled = false;
@@ -106,6 +109,7 @@ namespace _06image {
             form390 = new Form390addnoise();
             form390.form1 = this.form1;
             form390.ShowDialog();
+            form390.Dispose();
             px = nx = form1.nx;
             pa = ny = form1.ny;
             reset_array();

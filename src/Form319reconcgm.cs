@@ -146,7 +146,8 @@ namespace _06image
 
             this.form1.imf = new double[nx * ny];
             this.form1.fileLen = nx * ny * 4;
-            System.Drawing.Bitmap BMP0 = new System.Drawing.Bitmap(_06image.Properties.Resources.lena_std);
+            System.Drawing.Bitmap lena = _06image.Properties.Resources.lena_std;
+            System.Drawing.Bitmap BMP0 = new System.Drawing.Bitmap(lena);
             for (int i = 0; i < ny; i++)
             {
                 for (int j = 0; j < nx; j++)
@@ -154,6 +155,8 @@ namespace _06image
                     fre[i * nx + j] = BMP0.GetPixel(j, i).R;
                 }
             }
+            BMP0.Dispose();
+            lena.Dispose();
             for (int i = 0; i < nx * ny; i++)
             {
                 this.form1.imf[i] = org[i] = prj[i] = fre[i];
@@ -181,6 +184,7 @@ namespace _06image
             form390 = new Form390addnoise();
             form390.form1 = this.form1;
             form390.ShowDialog();
+            form390.Dispose();
 
             px = nx = this.form1.nx;
             pa = ny = this.form1.ny;

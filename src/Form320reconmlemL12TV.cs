@@ -143,12 +143,15 @@ namespace _06image {
             reset_array();
             form1.imf = new double[nx * ny];
             form1.fileLen = nx * ny * 4;
-            Bitmap bitmap = new Bitmap(Properties.Resources.lena_std);
+            Bitmap lena = Properties.Resources.lena_std;
+            Bitmap bitmap = new Bitmap(lena);
             for (int j = 0; j < ny; j++) {
                 for (int i = 0; i < nx; i++) {
                     fre[j * nx + i] = bitmap.GetPixel(i, j).R;
                 }
             }
+            bitmap.Dispose();
+            lena.Dispose();
             for (int j = 0; j < nx * ny; j++) {
                 form1.imf[j] = org[j] = prj[j] = fre[j];
                 im0[j] = 1.0;
@@ -174,6 +177,7 @@ namespace _06image {
             form390 = new Form390addnoise();
             form390.form1 = form1;
             form390.ShowDialog();
+            form390.Dispose();
             px = nx = form1.nx; pa = ny = form1.ny; // 投影数=縦数
             reset_array();
             for (int j = 0; j < nx * ny; j++) {

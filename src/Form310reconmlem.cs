@@ -295,6 +295,7 @@ namespace _06image
             backgroundWorker1.WorkerSupportsCancellation = true;
             if (!backgroundWorker1.IsBusy){
                 buttonAuto.Enabled = false;
+                foreach (Control c in Controls) c.Enabled = false; //実行中は作業中の配列を変える操作をさせない
                 backgroundWorker1.RunWorkerAsync();
             }
         }
@@ -323,19 +324,21 @@ namespace _06image
                     im0[i] *= im1[i] / pa;
 
                 ni++;
-                worker.ReportProgress(ni);
+                worker.ReportProgress(ni, im0.Clone());
             }
         }
 
         private void backgroundWorker1_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
-            draw_image(sender, e, im0, nx, ny);
+            draw_image(sender, e, (double[])e.UserState, nx, ny);
             draw_iteration_number();
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             buttonAuto.Enabled = true;
+            foreach (Control c in Controls) c.Enabled = true;
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "エラー");
         }
         
         //メソッド-------------------

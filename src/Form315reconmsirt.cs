@@ -250,6 +250,7 @@ namespace _06image
             if (!backgroundWorker1.IsBusy)
             {
                 buttonAuto.Enabled = false;
+                foreach (Control c in Controls) c.Enabled = false;
                 backgroundWorker1.RunWorkerAsync();
             }
         }
@@ -269,19 +270,21 @@ namespace _06image
                 for (int i = 0; i < nx * ny; i++)
                     im0[i] *= im1[i];
                 ni++;
-                worker.ReportProgress(ni);
+                worker.ReportProgress(ni, im0.Clone());
             }
         }
 
         private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            draw_image(sender, e, im0, nx, ny);
+            draw_image(sender, e, (double[])e.UserState, nx, ny);
             draw_iteration_number();
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             buttonAuto.Enabled = true;
+            foreach (Control c in Controls) c.Enabled = true;
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "エラー");
         }
 
         private void reset_array()

@@ -403,6 +403,7 @@ namespace _06image
             if (!backgroundWorker1.IsBusy)                              // バックグラウンド処理実行中でない場合
             {
                 buttonAuto.Enabled = false;                             // ボタンディセーブル
+                foreach (Control c in Controls) c.Enabled = false;      // 作業中の配列を変える操作もディセーブル
                 backgroundWorker1.RunWorkerAsync();                     // 別スレッドでバックグラウンド処理を開始します
             }
         }
@@ -438,14 +439,14 @@ namespace _06image
                 }
                 ni++;                                                   // インクリメント
 
-                worker.ReportProgress(ni);                              // イベント発生で描画などさせる
+                worker.ReportProgress(ni, im0.Clone());                 // イベント発生で描画などさせる（この回の仮定画像の写しを渡す）
             }
         }
 
         /// <summary>backgroundWorker1_ProgressChanged は bgw1.ReportProgress() によりメインスレッドで実行される</summary>
         private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            draw_image(sender, e, im0, nx, ny);                             // 仮定画像を表示
+            draw_image(sender, e, (double[])e.UserState, nx, ny);           // 仮定画像を表示
             draw_iteration_number();                                        // 繰り返し回数表示
         }
 
@@ -453,6 +454,8 @@ namespace _06image
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             buttonAuto.Enabled = true;                                      // [実行]ボタンイネーブル
+            foreach (Control c in Controls) c.Enabled = true;               // 他の操作もイネーブル
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "エラー"); // 別スレッドで起きたエラーを知らせる
         }
 
         #region 10 ： SIRT で使用する配列の確保

@@ -183,6 +183,7 @@ namespace _06image {
             backgroundWorker1.WorkerSupportsCancellation = true;
             if (!backgroundWorker1.IsBusy) {
                 buttonAuto.Enabled = false;
+                foreach (Control c in Controls) c.Enabled = false;
                 backgroundWorker1.RunWorkerAsync();
             }
         }
@@ -209,16 +210,18 @@ namespace _06image {
                 alpha = s / t;
                 for (int i = 0; i < nx * ny; i++) im0[i] += alpha * im1[i];
                 ni++;
-                worker.ReportProgress(ni);
+                worker.ReportProgress(ni, im0.Clone());
             }
         }
         private void backgroundWorker1_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e) {
-            draw_image(sender, e, im0, nx, ny);
+            draw_image(sender, e, (double[])e.UserState, nx, ny);
             draw_iteration_number();
             label3.Text = "係数 α：" + (alpha).ToString("F5");
         }
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e) {
             buttonAuto.Enabled = true;
+            foreach (Control c in Controls) c.Enabled = true;
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "エラー");
         }
 
         private void reset_array() {

@@ -326,6 +326,8 @@ namespace _06image
             {
                 // 自動ボタンの使用停止
                 buttonAuto.Enabled = false;
+                // 実行中は作業中の配列を変える操作も停止
+                foreach (Control c in Controls) c.Enabled = false;
                 // 子スレッドに処理をさせる
                 backgroundWorker1.RunWorkerAsync();
             }
@@ -384,7 +386,7 @@ namespace _06image
                 ni++;
 
                 // ここで進捗具合を報告する
-                bw.ReportProgress(ni);
+                bw.ReportProgress(ni, im0.Clone());
             }
         }
         /// <summary>
@@ -392,7 +394,7 @@ namespace _06image
         /// </summary>
         private void backgroundWorker1_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
-            draw_image(sender, e, im0, nx, ny);
+            draw_image(sender, e, (double[])e.UserState, nx, ny);
             draw_iteration_number();
             label3.Text = "α：" + alpha.ToString("F5") + ", β：" + beta.ToString("F5");
         }
@@ -403,6 +405,9 @@ namespace _06image
         {
             // 自動ボタンの使用を再開
             buttonAuto.Enabled = true;
+            foreach (Control c in Controls) c.Enabled = true;
+            // 子スレッドで起きたエラーを知らせる
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "エラー");
         }
         /// <summary>配列の初期化と空メモリの確保</summary>
         private void reset_array()

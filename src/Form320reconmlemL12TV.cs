@@ -412,6 +412,7 @@ namespace _06image {
             // 非同期動作が走っていなければ起動する
             if (!backgroundWorker1.IsBusy) {
                 buttonAuto.Enabled = false;
+                foreach (Control c in Controls) c.Enabled = false; // 実行中は作業中の配列を変える操作をさせない
                 backgroundWorker1.RunWorkerAsync();
             }
         }
@@ -458,19 +459,21 @@ namespace _06image {
                 ni++;
 
                 // 進捗状況を報告する
-                worker.ReportProgress(ni);
+                worker.ReportProgress(ni, im0.Clone());
             }
         }
 
         private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e) {
             // 進捗状況を受け取って適切に表示する
-            draw_image(sender, e, im0, nx, ny);
+            draw_image(sender, e, (double[])e.UserState, nx, ny);
             draw_iteration_number();
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             // 処理が完了していればUIを操作可能に戻す
             buttonAuto.Enabled = true;
+            foreach (Control c in Controls) c.Enabled = true;
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "エラー");
         }
 
 

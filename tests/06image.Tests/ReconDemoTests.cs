@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -230,6 +231,29 @@ namespace _06image.Tests
             AddGaussNoise(demo);
             Run(demo, 1);
             Assert.True(form1.imf.Max() > 0, "all zero");
+        }
+
+        // 自動実行の間は、作業中の配列を変える投影数・画像・一段ずつのボタンが使えず、終われば戻る
+        [Theory]
+        [InlineData("menuItemDMLEM", "buttonProjection")]
+        [InlineData("menuItemDMsirt", "buttonProjection")]
+        [InlineData("menuItemDGM", "buttonProjection")]
+        [InlineData("menuItemDSDM", "buttonPrimary")]
+        [InlineData("menuItemDCGM", "buttonGradient")]
+        [InlineData("menuItemDMLEML12TV", "buttonProjection")]
+        public void AutoRunHoldsTheControls(string item, string step)
+        {
+            Form demo = Demo(item);
+            Click(demo, "buttonMakeProjection");
+            Set(demo, "numericUpDownIteration", 100);
+            Button auto = (Button)Field(demo, "buttonAuto");
+            BackgroundWorker worker = (BackgroundWorker)Field(demo, "backgroundWorker1");
+            Control[] held = new[] { step, "toolStrip1", "numericUpDownProjection" }.Select(name => (Control)Field(demo, name)).ToArray();
+            auto.PerformClick();
+            Assert.True(worker.IsBusy);
+            Assert.All(held, c => Assert.False(c.Enabled, c.Name));
+            Pump(() => auto.Enabled && !worker.IsBusy, 120000);
+            Assert.All(held, c => Assert.True(c.Enabled, c.Name));
         }
     }
 }

@@ -134,13 +134,16 @@ namespace _06image
             form1.imf = new double[nx * ny];
             form1.fileLen = nx * ny * 4;
 
-            Bitmap bm = new Bitmap(Properties.Resources.lena_std);
+            Bitmap lena = Properties.Resources.lena_std;
+            Bitmap bm = new Bitmap(lena);
             for (int i = 0; i < ny; i++)
             {
                 for (int j = 0; j < nx; j++){
                     fre[i * nx + j] = bm.GetPixel(j, i).R;
                 }
             }
+            bm.Dispose();
+            lena.Dispose();
 
             for (int i = 0; i < nx * ny; i++)
                 form1.imf[i] = org[i] = prj[i] = fre[i];
@@ -169,6 +172,7 @@ namespace _06image
             form390 = new Form390addnoise();
             form390.form1 = form1;
             form390.ShowDialog();
+            form390.Dispose();
 
             px = nx = form1.nx;
             pa = ny = form1.ny;
@@ -291,6 +295,7 @@ namespace _06image
             backgroundWorker1.WorkerSupportsCancellation = true;
             if (!backgroundWorker1.IsBusy){
                 buttonAuto.Enabled = false;
+                foreach (Control c in Controls) c.Enabled = false; //実行中は作業中の配列を変える操作をさせない
                 backgroundWorker1.RunWorkerAsync();
             }
         }
@@ -319,19 +324,21 @@ namespace _06image
                     im0[i] *= im1[i] / pa;
 
                 ni++;
-                worker.ReportProgress(ni);
+                worker.ReportProgress(ni, im0.Clone());
             }
         }
 
         private void backgroundWorker1_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
-            draw_image(sender, e, im0, nx, ny);
+            draw_image(sender, e, (double[])e.UserState, nx, ny);
             draw_iteration_number();
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             buttonAuto.Enabled = true;
+            foreach (Control c in Controls) c.Enabled = true;
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "エラー");
         }
         
         //メソッド-------------------

@@ -121,10 +121,13 @@ namespace _06image
             form1.imf = new double[nx * ny];
             form1.fileLen = nx * ny * 4;
 
-            Bitmap bitmap0 = new Bitmap(_06image.Properties.Resources.lena_std);
+            Bitmap lena = _06image.Properties.Resources.lena_std;
+            Bitmap bitmap0 = new Bitmap(lena);
             for (int j = 0; j < ny; j++)
                 for (int i = 0; i < nx; i++)
                     fre[j * nx + i] = bitmap0.GetPixel(i, j).R;
+            bitmap0.Dispose();
+            lena.Dispose();
             for (int i = 0; i < nx * ny; i++)
                 form1.imf[i] = org[i] = prj[i] = fre[i];
             for (int i = 0; i < nx * ny; i++)
@@ -147,6 +150,7 @@ namespace _06image
             form390 = new Form390addnoise();
             form390.form1 = form1;
             form390.ShowDialog();
+            form390.Dispose();
             px = nx = form1.nx;
             pa = ny = form1.ny;
             this.reset_array();
@@ -246,6 +250,7 @@ namespace _06image
             if (!backgroundWorker1.IsBusy)
             {
                 buttonAuto.Enabled = false;
+                foreach (Control c in Controls) c.Enabled = false;
                 backgroundWorker1.RunWorkerAsync();
             }
         }
@@ -265,19 +270,21 @@ namespace _06image
                 for (int i = 0; i < nx * ny; i++)
                     im0[i] *= im1[i];
                 ni++;
-                worker.ReportProgress(ni);
+                worker.ReportProgress(ni, im0.Clone());
             }
         }
 
         private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            draw_image(sender, e, im0, nx, ny);
+            draw_image(sender, e, (double[])e.UserState, nx, ny);
             draw_iteration_number();
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             buttonAuto.Enabled = true;
+            foreach (Control c in Controls) c.Enabled = true;
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "エラー");
         }
 
         private void reset_array()

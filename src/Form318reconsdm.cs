@@ -82,12 +82,15 @@ namespace _06image {
             reset_array();
             form1.imf = new double[nx * ny];
             form1.fileLen = nx * ny * 4;
-            System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(Properties.Resources.lena_std);
+            System.Drawing.Bitmap lena = Properties.Resources.lena_std;
+            System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(lena);
             for (int j = 0; j < ny; j++) {
                 for (int i = 0; i < nx; i++) {
                     fre[j * nx + i] = bmp.GetPixel(i, j).R;
                 }
             }
+            bmp.Dispose();
+            lena.Dispose();
             for (int i = 0; i < nx * ny; i++) form1.imf[i] = org[i] = prj[i] = fre[i];
             for (int i = 0; i < nx * ny; i++) im0[i] = 1;
             form1.menuItemFUpdate.Enabled = false;
@@ -106,6 +109,7 @@ namespace _06image {
             form390 = new Form390addnoise();
             form390.form1 = this.form1;
             form390.ShowDialog();
+            form390.Dispose();
             px = nx = form1.nx;
             pa = ny = form1.ny;
             reset_array();
@@ -179,6 +183,7 @@ namespace _06image {
             backgroundWorker1.WorkerSupportsCancellation = true;
             if (!backgroundWorker1.IsBusy) {
                 buttonAuto.Enabled = false;
+                foreach (Control c in Controls) c.Enabled = false;
                 backgroundWorker1.RunWorkerAsync();
             }
         }
@@ -205,16 +210,18 @@ namespace _06image {
                 alpha = s / t;
                 for (int i = 0; i < nx * ny; i++) im0[i] += alpha * im1[i];
                 ni++;
-                worker.ReportProgress(ni);
+                worker.ReportProgress(ni, im0.Clone());
             }
         }
         private void backgroundWorker1_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e) {
-            draw_image(sender, e, im0, nx, ny);
+            draw_image(sender, e, (double[])e.UserState, nx, ny);
             draw_iteration_number();
             label3.Text = "係数 α：" + (alpha).ToString("F5");
         }
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e) {
             buttonAuto.Enabled = true;
+            foreach (Control c in Controls) c.Enabled = true;
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "エラー");
         }
 
         private void reset_array() {

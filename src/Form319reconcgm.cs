@@ -146,7 +146,8 @@ namespace _06image
 
             this.form1.imf = new double[nx * ny];
             this.form1.fileLen = nx * ny * 4;
-            System.Drawing.Bitmap BMP0 = new System.Drawing.Bitmap(_06image.Properties.Resources.lena_std);
+            System.Drawing.Bitmap lena = _06image.Properties.Resources.lena_std;
+            System.Drawing.Bitmap BMP0 = new System.Drawing.Bitmap(lena);
             for (int i = 0; i < ny; i++)
             {
                 for (int j = 0; j < nx; j++)
@@ -154,6 +155,8 @@ namespace _06image
                     fre[i * nx + j] = BMP0.GetPixel(j, i).R;
                 }
             }
+            BMP0.Dispose();
+            lena.Dispose();
             for (int i = 0; i < nx * ny; i++)
             {
                 this.form1.imf[i] = org[i] = prj[i] = fre[i];
@@ -181,6 +184,7 @@ namespace _06image
             form390 = new Form390addnoise();
             form390.form1 = this.form1;
             form390.ShowDialog();
+            form390.Dispose();
 
             px = nx = this.form1.nx;
             pa = ny = this.form1.ny;
@@ -322,6 +326,8 @@ namespace _06image
             {
                 // 自動ボタンの使用停止
                 buttonAuto.Enabled = false;
+                // 実行中は作業中の配列を変える操作も停止
+                foreach (Control c in Controls) c.Enabled = false;
                 // 子スレッドに処理をさせる
                 backgroundWorker1.RunWorkerAsync();
             }
@@ -380,7 +386,7 @@ namespace _06image
                 ni++;
 
                 // ここで進捗具合を報告する
-                bw.ReportProgress(ni);
+                bw.ReportProgress(ni, im0.Clone());
             }
         }
         /// <summary>
@@ -388,7 +394,7 @@ namespace _06image
         /// </summary>
         private void backgroundWorker1_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
-            draw_image(sender, e, im0, nx, ny);
+            draw_image(sender, e, (double[])e.UserState, nx, ny);
             draw_iteration_number();
             label3.Text = "α：" + alpha.ToString("F5") + ", β：" + beta.ToString("F5");
         }
@@ -399,6 +405,9 @@ namespace _06image
         {
             // 自動ボタンの使用を再開
             buttonAuto.Enabled = true;
+            foreach (Control c in Controls) c.Enabled = true;
+            // 子スレッドで起きたエラーを知らせる
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "エラー");
         }
         /// <summary>配列の初期化と空メモリの確保</summary>
         private void reset_array()

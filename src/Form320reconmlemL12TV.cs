@@ -143,12 +143,15 @@ namespace _06image {
             reset_array();
             form1.imf = new double[nx * ny];
             form1.fileLen = nx * ny * 4;
-            Bitmap bitmap = new Bitmap(Properties.Resources.lena_std);
+            Bitmap lena = Properties.Resources.lena_std;
+            Bitmap bitmap = new Bitmap(lena);
             for (int j = 0; j < ny; j++) {
                 for (int i = 0; i < nx; i++) {
                     fre[j * nx + i] = bitmap.GetPixel(i, j).R;
                 }
             }
+            bitmap.Dispose();
+            lena.Dispose();
             for (int j = 0; j < nx * ny; j++) {
                 form1.imf[j] = org[j] = prj[j] = fre[j];
                 im0[j] = 1.0;
@@ -174,6 +177,7 @@ namespace _06image {
             form390 = new Form390addnoise();
             form390.form1 = form1;
             form390.ShowDialog();
+            form390.Dispose();
             px = nx = form1.nx; pa = ny = form1.ny; // 投影数=縦数
             reset_array();
             for (int j = 0; j < nx * ny; j++) {
@@ -408,6 +412,7 @@ namespace _06image {
             // 非同期動作が走っていなければ起動する
             if (!backgroundWorker1.IsBusy) {
                 buttonAuto.Enabled = false;
+                foreach (Control c in Controls) c.Enabled = false; // 実行中は作業中の配列を変える操作をさせない
                 backgroundWorker1.RunWorkerAsync();
             }
         }
@@ -454,19 +459,21 @@ namespace _06image {
                 ni++;
 
                 // 進捗状況を報告する
-                worker.ReportProgress(ni);
+                worker.ReportProgress(ni, im0.Clone());
             }
         }
 
         private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e) {
             // 進捗状況を受け取って適切に表示する
-            draw_image(sender, e, im0, nx, ny);
+            draw_image(sender, e, (double[])e.UserState, nx, ny);
             draw_iteration_number();
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             // 処理が完了していればUIを操作可能に戻す
             buttonAuto.Enabled = true;
+            foreach (Control c in Controls) c.Enabled = true;
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "エラー");
         }
 
 

@@ -33,6 +33,7 @@ namespace _06image
         //------------------------------
         public void display()
         {
+            if (pictureBoxDsp.Image != null) pictureBoxDsp.Image.Dispose();
             pictureBoxDsp.Image = grayImage(256, 256);
             pictureBoxDsp.Refresh();
             if (menuItemVOriginalSize.Checked)
@@ -95,9 +96,18 @@ namespace _06image
 
         void openFile(string name)
         {
+            string oldName = filename;
+            int oldLen = fileLen, oldN0 = n0, oldNx = nx, oldNy = ny;
             filename = name;
             fileLen = (int)new FileInfo(filename).Length;
             autoSize();
+            if (nx == 0 || ny == 0)
+            {
+                //画像にならないファイルは開かず、元の設定に戻す
+                MessageBox.Show("画像の幅と高さが0以下になっています．", "数値エラー");
+                filename = oldName; fileLen = oldLen; n0 = oldN0; nx = oldNx; ny = oldNy;
+                return;
+            }
             menuItemFUpdataAll_Click(null, null);
             menuItemFUpdate.Enabled = toolStripButtonUpdate.Enabled = true;
             menuItemFUpdataAll.Enabled = toolStripButtonUpdateAll.Enabled = true;
@@ -174,6 +184,7 @@ namespace _06image
             Form101size form101 = new Form101size();
             form101.form1 = this;
             form101.ShowDialog();
+            form101.Dispose();
             if (menuItemFUpdate.Enabled && before != settings())
             {
                 menuItemFUpdataAll_Click(sender, e);

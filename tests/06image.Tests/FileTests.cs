@@ -12,9 +12,9 @@ namespace _06image.Tests
         readonly string path = Path.GetTempFileName();
 
         // ファイル → 開く と同じ処理（ファイルダイアログの後）
-        void OpenFile()
+        void OpenFile(string name = null)
         {
-            typeof(Form1).GetMethod("openFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form1, new object[] { path });
+            typeof(Form1).GetMethod("openFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form1, new object[] { name ?? path });
         }
 
         static void WriteFloats(string path, Func<int, float> value, int n)
@@ -32,6 +32,36 @@ namespace _06image.Tests
             Assert.Equal("[ 32x32 float ]", form1.labelSize.Text);
             Assert.True(form1.menuItemFUpdate.Enabled && form1.toolStripButtonUpdateAll.Enabled && form1.menuItemFEndian.Enabled);
             Assert.Equal(6, form1.max);
+        }
+
+        // 一要素に満たないファイルは「数値エラー」で断り、開いていた画像と大きさはそのまま
+        [Theory]
+        [InlineData(0)]
+        [InlineData(3)]
+        public void RefusesAFileShorterThanOneElement(int length)
+        {
+            WriteFloats(path, i => i, 8 * 8);
+            OpenFile();
+            double[] shown = form1.imf;
+            string shortFile = Path.GetTempFileName();
+            File.WriteAllBytes(shortFile, new byte[length]);
+            string message = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "数値エラー");
+                if (box == null) return;
+                timer.Dispose();
+                message = box.Text;
+                box.Close();
+            };
+            timer.Start();
+            OpenFile(shortFile);
+            Assert.Equal("数値エラー", message);
+            Assert.Same(shown, form1.imf);
+            Assert.Equal(new[] { 0, 8, 8, 8 * 8 * 4 }, new[] { form1.n0, form1.nx, form1.ny, form1.fileLen });
+            form1.toolStripButtonUpdate.PerformClick();
+            Assert.Equal(shown, form1.imf);
         }
 
         [Fact]

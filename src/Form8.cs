@@ -90,6 +90,7 @@ namespace _06image
             for (int a = 0; a < 256 * 256; a++)
             {
                 fr[a] = form1.img[a];
+                fi[a] = 0.0f;
             }
 
             fft2d(1);

@@ -132,6 +132,26 @@ namespace _06image.Tests
             Assert.Equal(new double[128 * 128], form1.imf);
         }
 
+        // Form8（旧い FFT デモ、メニューからは開かない）：表示した実部の FFT は、初めての FFT と同じ
+        [Fact]
+        public void OldFftDemoTransformsTheShownImageAfterAnEarlierFft()
+        {
+            form1.imf = new double[256 * 256];
+            form1.img = new float[256 * 256];
+            Form8 demo = new Form8 { form1 = form1 };
+            demo.Show();
+            Click(demo, "buttonShepp256");
+            Click(demo, "buttonFFT");
+            float[] real = (float[])form1.img.Clone();
+            Click(demo, "buttonFFT");
+            double[] again = (double[])form1.imf.Clone();
+            Form8 fresh = new Form8 { form1 = form1 };
+            fresh.Show();
+            real.CopyTo(form1.img, 0);
+            Click(fresh, "buttonFFT");
+            Assert.Equal(form1.imf, again);
+        }
+
         [Fact]
         public void ButterworthLowPass()
         {

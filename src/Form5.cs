@@ -122,12 +122,12 @@ namespace _06image {
 			for(x = 0; x < 252; x = x + 4){
 				for(y = 0; y < 256; y++){
 					x1 = y + (256 - x) / 4;
-					y1 = (int)(100*(max - img[x*256 + y])/(max-min) + (x)/2 - 0.5) + y0-225;
+					y1 = (int)(100*(max - img[x*256 + y])/(max > min ? max-min : 1) + (x)/2 - 0.5) + y0-225;
 					points[y] = new Point(x1 + 80, y1);
 					}
 				for(y = 0; y < 256; y++){
 					x1 = (256 - y) - 1 + (256 - x - 4)/4;
-					y1 = (int)(100*(max - img[(x + 4)*256 + (256 - y) - 1])/(max-min) + (x + 4)/2 - 0.5) + y0-225;
+					y1 = (int)(100*(max - img[(x + 4)*256 + (256 - y) - 1])/(max > min ? max-min : 1) + (x + 4)/2 - 0.5) + y0-225;
 					points[y + 256] = new Point(x1 + 80, y1);
 				}
 				points[512] = points[0];
@@ -144,6 +144,9 @@ namespace _06image {
 			g.DrawString(val2, font, brush, 80-6 - g.MeasureString(val2, font, 80-6).Width, y0-6);//Min値
 			g.DrawString(form1.labelFname.Text,font, brush, 210 - g.MeasureString(form1.labelFname.Text,font, 300).Width/2, 255);			//Filename
 
+			pen.Dispose();
+			brush.Dispose();
+			font.Dispose();
 			g.Dispose();
 			pictureBoxBev.Invalidate();
 		}

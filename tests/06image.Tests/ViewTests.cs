@@ -56,5 +56,19 @@ namespace _06image.Tests
             Assert.False(form1.menuItemVBev.Checked);
             Assert.False(form1.toolStripButtonBev.Checked);
         }
+
+        [Fact]
+        public void BirdsEyeOfAUniformImageIsAFlatPlane()
+        {
+            form1.nx = form1.ny = 256;
+            form1.imf = Enumerable.Repeat(5.0, 256 * 256).ToArray();
+            form1.menuItemEReset_Click(null, null);
+            form1.toolStripButtonBev.PerformClick();
+            Pump();
+            Bitmap bm = (Bitmap)Application.OpenForms.OfType<Form5>().Single().pictureBoxBev.Image;
+            // 面の輪郭（黒）が 4 画素おきに描かれ、奥行きの分（縦 127 画素）にだけ並ぶ
+            int[] rows = Enumerable.Range(0, 240).Where(y => Enumerable.Range(81, 300).Any(x => bm.GetPixel(x, y).R == 0)).ToArray();
+            Assert.True(rows.Length > 60 && rows.Max() - rows.Min() < 127, rows.Length + " rows");
+        }
     }
 }

@@ -148,6 +148,7 @@ namespace _06image {
 		//マウス移動
 		//------------
 		private void pictureBoxOriginalSize_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e) {
+			if(e.X < 0 || e.Y < 0 || e.X >= form1.imgsize || e.Y >= form1.imgsize) return;	//画像の外（押したままのドラッグ）では読まない
 			px = e.X; py = e.Y;
 			toolStripStatusPoint.Text = "(" + px + "," + py + ")";
 			toolStripStatusValue.Text = "Val : " + form1.imf[py * form1.imgsize + px];

@@ -70,5 +70,21 @@ namespace _06image.Tests
             int[] rows = Enumerable.Range(0, 240).Where(y => Enumerable.Range(81, 300).Any(x => bm.GetPixel(x, y).R == 0)).ToArray();
             Assert.True(rows.Length > 60 && rows.Max() - rows.Min() < 127, rows.Length + " rows");
         }
+
+        // 画像の外まで押したまま動かしても、値は最後の画像内の点のまま（Form9 は旧い原寸表示）
+        [Theory]
+        [InlineData(-3, 10)]
+        [InlineData(10, 300)]
+        public void OldOriginalSizeViewKeepsTheLastPointWhenDraggedOutside(int x, int y)
+        {
+            SetImage(256, 256);
+            form1.imgsize = 256;
+            Form9 view = new Form9 { form1 = form1 };
+            view.Show();
+            MethodInfo move = typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic);
+            move.Invoke(view.pictureBoxOriginalSize, new object[] { new MouseEventArgs(MouseButtons.None, 0, 10, 20, 0) });
+            move.Invoke(view.pictureBoxOriginalSize, new object[] { new MouseEventArgs(MouseButtons.Left, 0, x, y, 0) });
+            Assert.Equal("Val : 30", ((ToolStripStatusLabel)Field(view, "toolStripStatusValue")).Text);
+        }
     }
 }

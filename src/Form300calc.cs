@@ -241,12 +241,15 @@ namespace _06image
 			if(dnum !=2){
 				f1 = new double[nx*ny];
 				or1 = new double[rx*ry];
-				Bitmap bmp = new Bitmap(_06image.Properties.Resources.lena_std);
+				Bitmap lena = _06image.Properties.Resources.lena_std;
+				Bitmap bmp = new Bitmap(lena);
 				for(int y=0;y<ny;y++){
 					for(int x=0;x<nx;x++){
 						f1[y*nx+x] = bmp.GetPixel(x,y).R ;
 					}
 				}
+				bmp.Dispose();
+				lena.Dispose();
 				form1.imf = new double[nx*ny];
 				form1.fileLen = nx*ny * 4;
 				for(int i=0; i<nx*ny; i++){
@@ -257,12 +260,15 @@ namespace _06image
 			else{
 				f2 = new double[nx*ny];
 				or2 = new double[rx*ry];
-				Bitmap bmp = new Bitmap(_06image.Properties.Resources.lena_std);
+				Bitmap lena = _06image.Properties.Resources.lena_std;
+				Bitmap bmp = new Bitmap(lena);
 				for(int y=0;y<ny;y++){
 					for(int x=0;x<nx;x++){
 						f2[y*nx+x] = bmp.GetPixel(x,y).R ;
 					}
 				}
+				bmp.Dispose();
+				lena.Dispose();
 				form1.imf = new double[nx*ny];
 				form1.fileLen = nx*ny * 4;
 				for(int i=0; i<nx*ny; i++){
@@ -294,6 +300,7 @@ namespace _06image
 			form390 = new Form390addnoise();
 			form390.form1 = form1;
 			form390.ShowDialog();
+			form390.Dispose();
 
 			nx = form1.nx;
 			ny = form1.ny;
@@ -330,6 +337,7 @@ namespace _06image
 					min = f1[i];
 				}
 			}
+			if(pictureBoxReal.Image != null) pictureBoxReal.Image.Dispose();
 			if(max > min){
 				Bitmap bitmap = new Bitmap(64,64);
 				for(int y=0;y<64;y++){
@@ -358,6 +366,7 @@ namespace _06image
 				g.PageUnit = GraphicsUnit.Pixel;
 				Pen red = new Pen(Color.Red);
 				g.DrawRectangle(red,0,0,63,63);
+				red.Dispose();
 				g.Dispose();
 			}
 		}
@@ -374,6 +383,7 @@ namespace _06image
 					min = f2[i];
 				}
 			}
+			if(pictureBoxImaginary.Image != null) pictureBoxImaginary.Image.Dispose();
 			if(max > min){
 				Bitmap bitmap = new Bitmap(64,64);
 				for(int y=0;y<64;y++){
@@ -402,6 +412,7 @@ namespace _06image
 				g.PageUnit = GraphicsUnit.Pixel;
 				Pen red = new Pen(Color.Red);
 				g.DrawRectangle(red,0,0,63,63);
+				red.Dispose();
 				g.Dispose();
 			}
 		}

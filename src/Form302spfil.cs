@@ -188,12 +188,15 @@ namespace _06image {
             form1.imf = null;
             form1.imf = new double[form1.nx * form1.ny];
             form1.fileLen = nx * ny * 4;
-            Bitmap btmp1 = new Bitmap(_06image.Properties.Resources.lena_std);
+            Bitmap lena = _06image.Properties.Resources.lena_std;
+            Bitmap btmp1 = new Bitmap(lena);
             for (int j = 0; j < ny; j++) {
                 for (int i = 0; i < nx; i++) {
                     fr[j * nx + i] = btmp1.GetPixel(i, j).R;
                 }
             }
+            btmp1.Dispose();
+            lena.Dispose();
             for (int k = 0; k < nx * ny; k++) {
                 form1.imf[k] = org[k] = fr[k];
             }
@@ -219,6 +222,7 @@ namespace _06image {
             form390 = new Form390addnoise();
             form390.form1 = form1;
             form390.ShowDialog();
+            form390.Dispose();
             nx = form1.nx;
             ny = form1.ny;
             fr = null;

@@ -100,7 +100,8 @@ namespace _06image
             form1.imf = null;
             form1.imf = new double[nx * ny];
             form1.fileLen = nx * ny * sizeof(float);
-            Bitmap bmp_ok = new Bitmap(global::_06image.Properties.Resources.lena_std);
+            Bitmap lena = global::_06image.Properties.Resources.lena_std;
+            Bitmap bmp_ok = new Bitmap(lena);
             for (int j = 0; j < ny; j++)
             {
                 for (int i = 0; i < nx; i++)
@@ -108,6 +109,8 @@ namespace _06image
                     fr[j * nx + i] = bmp_ok.GetPixel(i, j).R;
                 }
             }
+            bmp_ok.Dispose();
+            lena.Dispose();
             for (int i = 0; i < nx * ny; i++) form1.imf[i] = org[i] = fr[i];
             form1.menuItemFUpdate.Enabled = false;
             form1.toolStripButtonUpdate.Enabled = false;
@@ -125,6 +128,7 @@ namespace _06image
             form390 = new Form390addnoise();
             form390.form1 = form1;
             form390.ShowDialog();
+            form390.Dispose();
             nx = form1.nx;
             ny = form1.ny;
             fr = null;
@@ -278,6 +282,7 @@ namespace _06image
                 if ((x2 >= 0) && (x2 < nx)) y2 = (int)((pictureBoxProfile.Height - 5) * (max - lsf[x2]) / (max - min) + 1.5);
                 g.DrawLine(p, x1, y1, i, y2);
             }
+            p.Dispose();
             g.Dispose();
             pictureBoxProfile.Invalidate();
         }

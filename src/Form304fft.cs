@@ -259,7 +259,8 @@ namespace _06image
             form1.imf = null;
             form1.imf = new double[nx * ny];
             form1.fileLen = nx * ny * 4;
-            Bitmap b = new Bitmap(Properties.Resources.lena_std);
+            Bitmap lena = Properties.Resources.lena_std;
+            Bitmap b = new Bitmap(lena);
             for (int j = 0; j < ny; j++)
             {
                 for (int i = 0; i < nx; i++)
@@ -267,6 +268,8 @@ namespace _06image
                     fr[j * nx + i] = b.GetPixel(i, j).R;
                 }
             }
+            b.Dispose();
+            lena.Dispose();
 
             //lenaと代入
             for (int i = 0; i < nx * ny; i++)
@@ -312,6 +315,7 @@ namespace _06image
             form390 = new Form390addnoise();
             form390.form1 = form1;
             form390.ShowDialog();
+            form390.Dispose();
             nx = form1.nx;
             ny = form1.ny;
             if (dnum != 2)
@@ -353,6 +357,7 @@ namespace _06image
                 else if (fr[i] < min) { min = fr[i]; }
             }
 
+            if (pictureBoxReal.Image != null) pictureBoxReal.Image.Dispose();
             if (max > min)
             { //0 でないならば
                 Bitmap tmpimage = new Bitmap(64, 64);
@@ -382,6 +387,7 @@ namespace _06image
                 g.PageUnit = GraphicsUnit.Pixel;
                 Pen p = new Pen(Color.Red);	//赤ペン
                 g.DrawRectangle(p, 0, 0, 63, 63);
+                p.Dispose();
                 g.Dispose();
             }
         }
@@ -399,6 +405,7 @@ namespace _06image
                 else if (fi[i] < min) { min = fi[i]; }
             }
 
+            if (pictureBoxImaginary.Image != null) pictureBoxImaginary.Image.Dispose();
             if (max > min)
             { //0 でないならば
                 Bitmap tmpimage = new Bitmap(64, 64);
@@ -428,6 +435,7 @@ namespace _06image
                 g.PageUnit = GraphicsUnit.Pixel;
                 Pen p = new Pen(Color.Red);	//赤ペン，青ペン:Blue
                 g.DrawRectangle(p, 0, 0, 63, 63);
+                p.Dispose();
                 g.Dispose();
             }
         }

@@ -213,11 +213,14 @@ namespace _06image
 			this.form1.imf = new double[nx * ny];
 			this.form1.fileLen = nx * ny * 4;
 
-			Bitmap bmp = new Bitmap(Resources.lena_std);
+			Bitmap lena = Resources.lena_std;
+			Bitmap bmp = new Bitmap(lena);
 
 			for (int j = 0; j < ny; j++)
 				for (int i = 0; i < nx; i++)
 					fr[j * nx + i] = bmp.GetPixel(i, j).R;
+			bmp.Dispose();
+			lena.Dispose();
 
 			for (int i = 0; i < (nx * ny); i++)
 				this.form1.imf[i] = org[i] = fr[i];
@@ -255,6 +258,7 @@ namespace _06image
 			form390 = new Form390addnoise();
 			form390.form1 = this.form1;
 			form390.ShowDialog();
+			form390.Dispose();
 
 			nx = this.form1.nx;
 			ny = this.form1.ny;
@@ -296,6 +300,7 @@ namespace _06image
 				else if (fr[i] < min) min = fr[i];
 			}
 
+			if (pictureBoxReal.Image != null) pictureBoxReal.Image.Dispose();
 			if (max > min)
 			{
 				Bitmap bmp = new Bitmap(64, 64);
@@ -327,6 +332,7 @@ namespace _06image
 				g.PageUnit = GraphicsUnit.Pixel;
 				Pen pen_red = new Pen(Color.Red);
 				g.DrawRectangle(pen_red, 0, 0, 63, 63);
+				pen_red.Dispose();
 				g.Dispose();
 			}
 		}
@@ -342,6 +348,7 @@ namespace _06image
 				else if (fi[i] < min) min = fi[i];
 			}
 
+			if (pictureBoxImaginary.Image != null) pictureBoxImaginary.Image.Dispose();
 			if (max > min)
 			{
 				Bitmap bmp = new Bitmap(64, 64);
@@ -373,6 +380,7 @@ namespace _06image
 				g.PageUnit = GraphicsUnit.Pixel;
 				Pen pen_red = new Pen(Color.Red);
 				g.DrawRectangle(pen_red, 0, 0, 63, 63);
+				pen_red.Dispose();
 				g.Dispose();
 			}
 		}
@@ -581,6 +589,7 @@ namespace _06image
 				g.DrawRectangle(pen, 0, 0, pictureBoxButterworth.Width - 1, pictureBoxButterworth.Height - 1);
 			}
 
+			pen.Dispose();
 			g.Dispose();
 
 			pictureBoxButterworth.Invalidate();

@@ -129,7 +129,8 @@ namespace _06image
             form1.imf = new double[nx * ny];
             form1.fileLen = nx * ny * 4;
 
-            Bitmap input = new Bitmap(Properties.Resources.lena_std);
+            Bitmap lena = Properties.Resources.lena_std;
+            Bitmap input = new Bitmap(lena);
             for (int y = 0; y < ny; y++)
             {
                 for (int x = 0; x < nx; x++)
@@ -137,6 +138,8 @@ namespace _06image
                     fr[y * nx + x] = (double)(input.GetPixel(x, y).R);
                 }
             }
+            input.Dispose();
+            lena.Dispose();
             for (int n = 0; n < nx * ny; n++)
             {
                 form1.imf[n] = org[n] = fr[n];
@@ -160,6 +163,7 @@ namespace _06image
             form390 = new Form390addnoise();
             form390.form1 = form1;
             form390.ShowDialog();
+            form390.Dispose();
 
             nx = form1.nx;
             ny = form1.ny;

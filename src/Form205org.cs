@@ -41,6 +41,7 @@ namespace _06image
 		//-------------------------------
 		private void pictureBoxOriginalSize_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
+			if (e.X < 0 || e.Y < 0 || e.X >= form1.nx || e.Y >= form1.ny) return;	//画像の外（押したままのドラッグ）では読まない
 			px = e.X; py = e.Y;
 			//座標
 			toolStripStatusPoint.Text = "(" + px.ToString() + "," + py.ToString() + ")";

@@ -73,17 +73,21 @@ namespace _06image.Tests
 
         // 画像の外まで押したまま動かしても、値は最後の画像内の点のまま（Form9 は旧い原寸表示）
         [Theory]
-        [InlineData(-3, 10)]
-        [InlineData(10, 300)]
-        public void OldOriginalSizeViewKeepsTheLastPointWhenDraggedOutside(int x, int y)
+        [InlineData(false, -3, 10)]
+        [InlineData(false, 10, 300)]
+        [InlineData(true, -3, 10)]
+        [InlineData(true, 10, 300)]
+        public void OriginalSizeViewKeepsTheLastPointWhenDraggedOutside(bool old, int x, int y)
         {
             SetImage(256, 256);
             form1.imgsize = 256;
-            Form9 view = new Form9 { form1 = form1 };
-            view.Show();
+            Form view = old ? new Form9 { form1 = form1 } : null;
+            if (old) view.Show(); else form1.menuItemVOriginalSize.PerformClick();
+            view = view ?? Application.OpenForms.OfType<Form205org>().Single();
+            Control box = (Control)Field(view, "pictureBoxOriginalSize");
             MethodInfo move = typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic);
-            move.Invoke(view.pictureBoxOriginalSize, new object[] { new MouseEventArgs(MouseButtons.None, 0, 10, 20, 0) });
-            move.Invoke(view.pictureBoxOriginalSize, new object[] { new MouseEventArgs(MouseButtons.Left, 0, x, y, 0) });
+            move.Invoke(box, new object[] { new MouseEventArgs(MouseButtons.None, 0, 10, 20, 0) });
+            move.Invoke(box, new object[] { new MouseEventArgs(MouseButtons.Left, 0, x, y, 0) });
             Assert.Equal("Val : 30", ((ToolStripStatusLabel)Field(view, "toolStripStatusValue")).Text);
         }
     }

@@ -37,6 +37,7 @@ namespace _06image
 				for (int i=0;i<nx*ny;i++) org[i] = prj[i] = fr[i] = form1.imf[i];
 			}
 
+			if (numericUpDownProjection.Value > pa*4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = pa*4;
 			numericUpDownProjection.Value = pa;
 		}
@@ -63,6 +64,7 @@ namespace _06image
 			org = new double[rx*ry];
 			for (int i=0;i<nx*ny;i++) org[i] = prj[i] = fr[i] = form1.imf[i];
 
+			if (numericUpDownProjection.Value > pa*4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = pa*4;
 			numericUpDownProjection.Value = pa;
 		}
@@ -88,6 +90,7 @@ namespace _06image
 
 			form1.menuItemEReset_Click(sender, e);
 
+			if (numericUpDownProjection.Value > pa*4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = pa*4;
 			numericUpDownProjection.Value = pa;
 		}
@@ -127,6 +130,7 @@ namespace _06image
 
 			form1.menuItemEReset_Click(sender, e);
 
+			if (numericUpDownProjection.Value > pa*4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = pa*4;
 			numericUpDownProjection.Value = pa;
 		}
@@ -168,6 +172,7 @@ namespace _06image
 
 			form1.menuItemEReset_Click(sender, e);
 
+			if (numericUpDownProjection.Value > pa*4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = pa*4;
 			numericUpDownProjection.Value = pa;
 		}
@@ -190,6 +195,7 @@ namespace _06image
 			prj = new double[px*pa];
 			for (int i=0;i<nx*ny;i++) prj[i] = fr[i] = form1.imf[i];
 
+			if (numericUpDownProjection.Value > pa*4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = pa*4;
 			numericUpDownProjection.Value = pa;
 

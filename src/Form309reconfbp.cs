@@ -69,6 +69,7 @@ namespace _06image
 					org[i] = prj[i] = fr[i] = form1.imf[i];
 				}
 			}
+			if (numericUpDownProjection.Value > pa * 4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = pa * 4;
 			numericUpDownProjection.Value = pa;
 
@@ -93,6 +94,7 @@ namespace _06image
 				org[i] = prj[i] = fr[i] = form1.imf[i];
 			}
 			prz = null;
+			if (numericUpDownProjection.Value > pa * 4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = pa * 4;
 			numericUpDownProjection.Value = pa;
 
@@ -117,6 +119,7 @@ namespace _06image
 
 			form1.menuItemEReset_Click(sender, e);
 
+			if (numericUpDownProjection.Value > pa * 4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = pa * 4;
 			numericUpDownProjection.Value = pa;
 
@@ -153,6 +156,7 @@ namespace _06image
 			form1.menuItemEReset_Click(sender, e);
 
 			prz = null;
+			if (numericUpDownProjection.Value > pa * 4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = pa * 4;
 			numericUpDownProjection.Value = pa;
 
@@ -198,6 +202,7 @@ namespace _06image
 			form1.menuItemEReset_Click(sender, e);
 
 			prz = null;
+			if (numericUpDownProjection.Value > pa * 4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = pa * 4;
 			numericUpDownProjection.Value = pa;
 
@@ -222,6 +227,7 @@ namespace _06image
 			}
 
 			prz = null;
+			if (numericUpDownProjection.Value > pa * 4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = pa * 4;
 			numericUpDownProjection.Value = pa;
 

@@ -42,6 +42,7 @@ namespace _06image
             c1 = new double[pa * nx * ny];
             c2 = new double[pa * nx * ny];
             make_cij();
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
         }
@@ -65,6 +66,7 @@ namespace _06image
                 im0[i] = 1.0;
             }
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
             numericUpDownProjection.Value = pa;
@@ -83,6 +85,7 @@ namespace _06image
             }
             draw_image(sender, e, org, nx, ny);
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
             numericUpDownProjection.Value = pa;
@@ -118,6 +121,7 @@ namespace _06image
             form1.labelSize.Text = "[ 256x256 float ]";
 
             form1.menuItemEReset_Click(sender, e);
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
             numericUpDownProjection.Value = pa;
@@ -162,6 +166,7 @@ namespace _06image
 
             form1.menuItemEReset_Click(sender, e);
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
             numericUpDownProjection.Value = pa;
@@ -184,6 +189,7 @@ namespace _06image
                 im0[i] = 1.0;
             }
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
             numericUpDownProjection.Value = pa;

@@ -59,6 +59,7 @@ namespace _06image
 					org[i] = prj[i] = fr[i] = form1.imf[i];
 				}
 			}
+			if (numericUpDownProjection.Value > pa*4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = pa*4;
 			numericUpDownProjection.Value  = pa;
 			sd = (int)numericUpDownSourceDistance.Value;
@@ -86,6 +87,7 @@ namespace _06image
 			{
 				org[i] = prj[i] = fr[i] = form1.imf[i];
 			}
+			if (numericUpDownProjection.Value > pa*4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = pa*4;
 			numericUpDownProjection.Value  = pa;
 		}
@@ -108,6 +110,7 @@ namespace _06image
 				prj[i] = fr[i] = form1.imf[i] = org[i];
 			}
 			form1.menuItemEReset_Click( sender, e );
+			if (numericUpDownProjection.Value > pa*4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = pa*4;
 			numericUpDownProjection.Value  = pa;
 		}
@@ -144,6 +147,7 @@ namespace _06image
 			form1.labelSize.Text				= "[ 256x256 float ]";
 
 			form1.menuItemEReset_Click( sender, e );
+			if (numericUpDownProjection.Value > pa*4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = pa*4;
 			numericUpDownProjection.Value  = pa;
 		}
@@ -191,6 +195,7 @@ namespace _06image
 			form1.labelSize.Text				= "[ 512x512 float ]";
 
 			form1.menuItemEReset_Click( sender, e );
+			if (numericUpDownProjection.Value > pa*4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = pa*4;
 			numericUpDownProjection.Value  = pa;
 		}
@@ -213,6 +218,7 @@ namespace _06image
 			{
 				prj[i] = fr[i] = form1.imf[i];
 			}
+			if (numericUpDownProjection.Value > pa*4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = pa*4;
 			numericUpDownProjection.Value  = pa;
 			form1.menuItemEReset_Click( sender, e );

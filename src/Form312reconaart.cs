@@ -44,6 +44,7 @@ namespace _06image
                 draw_iteration_number();
             }
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
             wt = (double)numericUpDownWeight.Value;
@@ -66,6 +67,7 @@ namespace _06image
                 org[i] = prj[i] = fre[i] = form1.imf[i];
                 im0[i] = 1.0;
             }
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
             define_subset_sequence();
@@ -83,6 +85,7 @@ namespace _06image
             for (int i = 0; i < nx * ny; i++) im0[i] = 1;
             draw_image(sender, e, org, nx, ny);
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
             define_subset_sequence();
@@ -121,6 +124,7 @@ namespace _06image
 
             form1.menuItemEReset_Click(sender, e);
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
             define_subset_sequence();
@@ -167,6 +171,7 @@ namespace _06image
 
             form1.menuItemEReset_Click(sender, e);
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
             define_subset_sequence();
@@ -187,6 +192,7 @@ namespace _06image
             reset_array();
             for (int i = 0; i < nx * ny; i++) prj[i] = fre[i] = form1.imf[i];
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
 

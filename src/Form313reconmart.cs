@@ -73,6 +73,7 @@ namespace _06image
                 nn = 0;
                 draw_iteration_number();
             }
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
         }
@@ -93,6 +94,7 @@ namespace _06image
                 org[i] = prj[i] = fre[i] = form1.imf[i];
                 im0[i] = 1;
             }
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
             define_subset_sequence();
@@ -111,6 +113,7 @@ namespace _06image
                 im0[i] = 1;
             }
             draw_image(sender, e, org, nx, ny);
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
             define_subset_sequence();
@@ -144,6 +147,7 @@ namespace _06image
             form1.labelFname.Text = form1.filename;
             form1.labelSize.Text = "[ 256x256 float ]";
             form1.menuItemEReset_Click(sender, e);
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
             define_subset_sequence();
@@ -186,6 +190,7 @@ namespace _06image
             form1.labelFname.Text = form1.filename;
             form1.labelSize.Text = "[ 512x512 float ]";
             form1.menuItemEReset_Click(sender, e);
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
             define_subset_sequence();
@@ -207,6 +212,7 @@ namespace _06image
                 prj[i] = fre[i] = form1.imf[i];
                 im0[i] = 1.0;
             }
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
             form1.menuItemEReset_Click(sender, e);

@@ -46,6 +46,7 @@ namespace _06image
                     im0[i] = 1.0;
                 }
             }
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
         }
@@ -66,6 +67,7 @@ namespace _06image
                 org[i] = prj[i] = fre[i] = form1.imf[i];
                 im0[i] = 1.0;
             }
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
         }
@@ -81,6 +83,7 @@ namespace _06image
                 im0[i] = 1.0;
             }
             this.draw_image(sender, e, org, nx, ny);
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
         }
@@ -108,6 +111,7 @@ namespace _06image
             form1.labelFname.Text = form1.filename;
             form1.labelSize.Text = "[ 256x256 float ]";
             form1.menuItemEReset_Click(sender, e);
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
         }
@@ -141,6 +145,7 @@ namespace _06image
             form1.labelFname.Text = form1.filename;
             form1.labelSize.Text = "[ 512x512 float ]";
             form1.menuItemEReset_Click(sender, e);
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
         }
@@ -157,6 +162,7 @@ namespace _06image
             for (int i = 0; i < nx * ny; i++)
                 prj[i] = fre[i] = form1.imf[i];
             for (int i = 0; i < nx * ny; i++) im0[i] = 1.0;
+            if (numericUpDownProjection.Value > pa * 4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 4;
             numericUpDownProjection.Value = pa;
             form1.menuItemEReset_Click(sender, e);

@@ -88,6 +88,7 @@ namespace _06image
             c1 = new double[pa * nx * ny];
             c2 = new double[pa * nx * ny];
             make_cij();
+			if (numericUpDownProjection.Value > Convert.ToDecimal(pa * 10)) numericUpDownProjection.Value = Convert.ToDecimal(pa);    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = Convert.ToDecimal(pa * 10);
 			numericUpDownProjection.Value = Convert.ToDecimal(pa);
 			numericUpDownSubset.Maximum = Convert.ToDecimal(pa);
@@ -109,6 +110,7 @@ namespace _06image
 				org[i] = prj[i] = fre[i] = form1.imf[i];
 				im0[i] = 1.0;
 			}
+			if (numericUpDownProjection.Value > Convert.ToDecimal(pa * 10)) numericUpDownProjection.Value = Convert.ToDecimal(pa);    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = Convert.ToDecimal(pa * 10);
 			if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
 			numericUpDownProjection.Value = Convert.ToDecimal(pa);
@@ -128,6 +130,7 @@ namespace _06image
 				im0[i] = 1.0;
 			}
 			draw_image(sender, e, org, nx, ny);
+			if (numericUpDownProjection.Value > Convert.ToDecimal(pa * 10)) numericUpDownProjection.Value = Convert.ToDecimal(pa);    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = Convert.ToDecimal(pa * 10);
 			if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
 			numericUpDownProjection.Value = Convert.ToDecimal(pa);
@@ -160,6 +163,7 @@ namespace _06image
 			form1.labelFname.Text = form1.filename;
 			form1.labelSize.Text = "[ 256x256 float ]";
 			form1.menuItemEReset_Click(sender, e);
+			if (numericUpDownProjection.Value > Convert.ToDecimal(pa * 10)) numericUpDownProjection.Value = Convert.ToDecimal(pa);    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = Convert.ToDecimal(pa * 10);
 			if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
 			numericUpDownProjection.Value = Convert.ToDecimal(pa);
@@ -201,6 +205,7 @@ namespace _06image
 			form1.labelFname.Text = form1.filename;
 			form1.labelSize.Text = "[ 512x512 float ]";
 			form1.menuItemEReset_Click(sender, e);
+			if (numericUpDownProjection.Value > Convert.ToDecimal(pa * 10)) numericUpDownProjection.Value = Convert.ToDecimal(pa);    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = Convert.ToDecimal(pa * 10);
 			if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
 			numericUpDownProjection.Value = Convert.ToDecimal(pa);
@@ -223,6 +228,7 @@ namespace _06image
 				prj[i] = fre[i] = form1.imf[i];
 				im0[i] = 1.0;
 			}
+			if (numericUpDownProjection.Value > Convert.ToDecimal(pa * 10)) numericUpDownProjection.Value = Convert.ToDecimal(pa);    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
 			numericUpDownProjection.Maximum = Convert.ToDecimal(pa * 10);
 			if (cx != null && numericUpDownProjection.Value == pa) numericUpDownProjection_ValueChanged(sender, e); // 値が変わらなくても重みを作り直す（最初は Shown で作る）
 			numericUpDownProjection.Value = Convert.ToDecimal(pa);

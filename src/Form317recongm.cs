@@ -95,6 +95,7 @@ namespace _06image
                 }
             }
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;      // 投影数の仮設定
             numericUpDownProjection.Value = pa;
 
@@ -122,6 +123,7 @@ namespace _06image
                 im0[i] = 0;
             }
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;      // 投影数の仮設定
             numericUpDownProjection.Value = pa;
         }
@@ -141,6 +143,7 @@ namespace _06image
 
             draw_image(sender, e, org, nx, ny);             // 初期画像を描く
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;      // 投影数の仮設定
             numericUpDownProjection.Value = pa;
         }
@@ -177,6 +180,7 @@ namespace _06image
 
             form1.menuItemEReset_Click(sender, e);          // メインフォームの「編集」-「リセット」
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;      // 投影数の仮設定
             numericUpDownProjection.Value = pa;
         }
@@ -222,6 +226,7 @@ namespace _06image
 
             form1.menuItemEReset_Click(sender, e);          // メインフォームの「編集」-「リセット」
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;      // 投影数の仮設定
             numericUpDownProjection.Value = pa;
         }
@@ -243,6 +248,7 @@ namespace _06image
                 prj[i] = fre[i] = form1.imf[i];             // form1.imf をコピー
             }
 
+            if (numericUpDownProjection.Value > pa * 4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 4;       // 投影数の仮設定
             numericUpDownProjection.Value = pa;
             form1.menuItemEReset_Click(sender, e);

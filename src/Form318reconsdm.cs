@@ -26,6 +26,7 @@ namespace _06image {
                 for (int i = 0; i < nx * ny; i++) org[i] = prj[i] = fre[i] = form1.imf[i];
                 for (int i = 0; i < nx * ny; i++) im0[i] = 1;
             }
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
         }
@@ -39,6 +40,7 @@ namespace _06image {
             reset_array();
             for (int i = 0; i < nx * ny; i++) org[i] = prj[i] = fre[i] = form1.imf[i];
             for (int i = 0; i < nx * ny; i++) im0[i] = 0;
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
         }
@@ -49,6 +51,7 @@ namespace _06image {
             for (int i = 0; i < nx * ny; i++) prj[i] = fre[i] = org[i];
             for (int i = 0; i < nx * ny; i++) im0[i] = 0;
             draw_image(sender, e, org, nx, ny);
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
         }
@@ -72,6 +75,7 @@ namespace _06image {
             form1.labelFname.Text = form1.filename;
             form1.labelSize.Text = "[ 256x256 float ]";
             form1.menuItemEReset_Click(sender, e);
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
         }
@@ -102,6 +106,7 @@ namespace _06image {
             form1.labelFname.Text = form1.filename;
             form1.labelSize.Text = "[ 512x512 float ]";
             form1.menuItemEReset_Click(sender, e);
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
         }
@@ -114,6 +119,7 @@ namespace _06image {
             pa = ny = form1.ny;
             reset_array();
             for (int i = 0; i < nx * ny; i++) prj[i] = fre[i] = form1.imf[i];
+            if (numericUpDownProjection.Value > pa * 4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 4;
             numericUpDownProjection.Value = pa;
             form1.menuItemEReset_Click(sender, e);

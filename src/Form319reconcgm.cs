@@ -53,6 +53,7 @@ namespace _06image
                 }
             }
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
             //-----------------------------------
@@ -79,6 +80,7 @@ namespace _06image
                 im0[i] = 0;
             }
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
         }
@@ -97,6 +99,7 @@ namespace _06image
             }
             draw_image(sender, e, org, nx, ny);
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
         }
@@ -131,6 +134,7 @@ namespace _06image
 
             this.form1.menuItemEReset_Click(sender, e);
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
         }
@@ -173,6 +177,7 @@ namespace _06image
 
             this.form1.menuItemEReset_Click(sender, e);
 
+            if (numericUpDownProjection.Value > pa * 10) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 10;
             numericUpDownProjection.Value = pa;
         }
@@ -194,6 +199,7 @@ namespace _06image
                 prj[i] = fre[i] = this.form1.imf[i];
             }
 
+            if (numericUpDownProjection.Value > pa * 4) numericUpDownProjection.Value = pa;    //最大値を下げる前に：投影数（と投影）を切り詰めで変えない
             numericUpDownProjection.Maximum = pa * 4;
             numericUpDownProjection.Value = pa;
 

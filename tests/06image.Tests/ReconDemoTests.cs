@@ -168,6 +168,30 @@ namespace _06image.Tests
             Assert.Equal(new[] { 256, 256 }, new[] { form1.nx, form1.ny });
         }
 
+        // 投影数が画像の行数の 4（10）倍を超えていても、開いたデモは表示画像をそのまま投影として取る
+        [Theory]
+        [InlineData("menuItemDFourierMethod")]
+        [InlineData("menuItemDFBP")]
+        [InlineData("menuItemDMLEM")]
+        [InlineData("menuItemDFan")]
+        [InlineData("menuItemDAart")]
+        [InlineData("menuItemDMart")]
+        [InlineData("menuItemDMsirt")]
+        [InlineData("menuItemDOSEM")]
+        [InlineData("menuItemDGM")]
+        [InlineData("menuItemDSDM")]
+        [InlineData("menuItemDCGM")]
+        [InlineData("menuItemDMLEML12TV")]
+        public void TakesASmallImageAsTheProjection(string item)
+        {
+            SetImage(16, (x, y) => Disks(x, y, 16));
+            ((ToolStripMenuItem)Field(form1, item)).PerformClick();
+            Pump();
+            Form demo = Application.OpenForms.Cast<Form>().Single(f => f != form1);
+            Assert.Equal(16, ((NumericUpDown)Field(demo, "numericUpDownProjection")).Value);
+            Assert.Equal(form1.imf, (double[])Field(demo, "prj"));
+        }
+
         // 2 のべき乗でない数でも、投影（サブセット）を一度ずつ使う
         [Theory]
         [InlineData("menuItemDAart", "numericUpDownProjection")]

@@ -33,7 +33,6 @@ namespace _06image
         //------------------------------
         public void display()
         {
-            if (pictureBoxDsp.Image != null) pictureBoxDsp.Image.Dispose();
             pictureBoxDsp.Image = grayImage(256, 256);
             pictureBoxDsp.Refresh();
             if (menuItemVOriginalSize.Checked)

@@ -46,16 +46,7 @@ namespace _06image.Tests
             string shortFile = Path.GetTempFileName();
             File.WriteAllBytes(shortFile, new byte[length]);
             string message = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "数値エラー");
-                if (box == null) return;
-                timer.Dispose();
-                message = box.Text;
-                box.Close();
-            };
-            timer.Start();
+            WhenShown<Form>(box => { message = box.Text; box.Close(); }, f => f.Text == "数値エラー");
             OpenFile(shortFile);
             Assert.Equal("数値エラー", message);
             Assert.Same(shown, form1.imf);

@@ -134,17 +134,6 @@ namespace _06image.Tests
             Assert.All(form1.imf, v => Assert.True(v > 0 && !double.IsInfinity(v), v.ToString()));
         }
 
-        // 16×16 の円板の画像を表示して、Demo メニューの項目 item からデモを開き、投影数を 16 にする
-        Form Demo(string item)
-        {
-            SetImage(16, (x, y) => Disks(x, y, 16));
-            ((ToolStripMenuItem)Field(form1, item)).PerformClick();
-            Pump();
-            Form demo = Application.OpenForms.Cast<Form>().Single(f => f != form1);
-            Set(demo, "numericUpDownProjection", 16);
-            return demo;
-        }
-
         [Fact]
         public void FbpFollowsTheCountAndTheImage()
         {
@@ -184,10 +173,7 @@ namespace _06image.Tests
         [InlineData("menuItemDMLEML12TV")]
         public void TakesASmallImageAsTheProjection(string item)
         {
-            SetImage(16, (x, y) => Disks(x, y, 16));
-            ((ToolStripMenuItem)Field(form1, item)).PerformClick();
-            Pump();
-            Form demo = Application.OpenForms.Cast<Form>().Single(f => f != form1);
+            Form demo = OpenDemo(item);
             Assert.Equal(16, ((NumericUpDown)Field(demo, "numericUpDownProjection")).Value);
             Assert.Equal(form1.imf, (double[])Field(demo, "prj"));
         }

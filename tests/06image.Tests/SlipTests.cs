@@ -125,17 +125,6 @@ namespace _06image.Tests
             Assert.True(form1.imf.Max() > 0, "all zero");
         }
 
-        // 16×16 の円板の画像を表示して、Demo メニューの項目 item からデモを開き、投影数を 16 にする
-        Form Demo(string item)
-        {
-            SetImage(16, (x, y) => Disks(x, y, 16));
-            ((ToolStripMenuItem)Field(form1, item)).PerformClick();
-            Pump();
-            Form demo = Application.OpenForms.Cast<Form>().Single(f => f != form1);
-            SetValue(demo, "numericUpDownProjection", 16);
-            return demo;
-        }
-
         // before を押した後で投影数を 32 に増やし、投影を作り直さずに after を押す
         [Theory]
         [InlineData("menuItemDFan", "buttonProjection", "buttonCorrectProjection buttonFiltering buttonWBP")]

@@ -50,8 +50,8 @@ namespace _06image.Tests
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialog == null || (ready != null && !ready(dialog))) return;
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (ready == null || ready(f)));
+                if (dialog == null) return;
                 timer.Dispose();
                 act(dialog);
             };
@@ -68,6 +68,23 @@ namespace _06image.Tests
             for (int j = 0; j < n; j++)
                 for (int i = 0; i < n; i++) form1.imf[j * n + i] = f(i - n / 2, j - n / 2);
             form1.menuItemEReset_Click(null, null);
+        }
+
+        // 16×16 の円板の画像を表示して、Demo メニューの項目 item からデモを開く
+        protected Form OpenDemo(string item)
+        {
+            SetImage(16, (x, y) => Disks(x, y, 16));
+            ((ToolStripMenuItem)Field(form1, item)).PerformClick();
+            Pump();
+            return Application.OpenForms.Cast<Form>().Single(f => f != form1);
+        }
+
+        // OpenDemo で開き、投影数を 16 にする
+        protected Form Demo(string item)
+        {
+            Form demo = OpenDemo(item);
+            ((NumericUpDown)Field(demo, "numericUpDownProjection")).Value = 16;
+            return demo;
         }
 
         // 円板二つの模型

@@ -81,9 +81,17 @@ namespace _06image.Tests
         {
             SetImage(256, 256);
             form1.imgsize = 256;
-            Form view = old ? new Form9 { form1 = form1 } : null;
-            if (old) view.Show(); else form1.menuItemVOriginalSize.PerformClick();
-            view = view ?? Application.OpenForms.OfType<Form205org>().Single();
+            Form view;
+            if (old)
+            {
+                view = new Form9 { form1 = form1 };
+                view.Show();
+            }
+            else
+            {
+                form1.menuItemVOriginalSize.PerformClick();
+                view = Application.OpenForms.OfType<Form205org>().Single();
+            }
             Control box = (Control)Field(view, "pictureBoxOriginalSize");
             MethodInfo move = typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic);
             move.Invoke(box, new object[] { new MouseEventArgs(MouseButtons.None, 0, 10, 20, 0) });
